@@ -1,0 +1,30 @@
+using System;
+
+namespace School.API.BusinessEntity
+{
+	[Serializable]
+	[System.Xml.Serialization.XmlRootAttribute("TT_PeriodIns",IsNullable = false)]
+	public class TT_PeriodIns: SerializableList
+	{
+		/// <summary>
+		/// Reads the list's attributes, then one TT_PeriodInfo per matching child element.
+		/// </summary>
+		public override void ReadXml(System.Xml.XmlReader reader)
+		{
+			ReadAttributes(reader);
+			reader.Read();
+			while (reader.MoveToContent() == System.Xml.XmlNodeType.Element)
+			{
+				if(reader.LocalName == typeof(TT_PeriodInfo).Name)
+				{
+					TT_PeriodInfo entity = new TT_PeriodInfo();
+					entity.ReadXml(reader);
+					this.Items.Add(entity);
+					// Advances one node after each entity, before MoveToContent looks for the next
+					// element.
+					reader.Read();
+				}
+			}	
+		}	
+	}
+}

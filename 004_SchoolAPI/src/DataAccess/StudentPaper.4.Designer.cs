@@ -1,0 +1,9 @@
+namespace School.API.DataAccess {
+    internal class Studentpaper {
+
+        private class tblPaperListDataTable {
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,25 @@
+using System;
+using System.Configuration;
+
+namespace School.API.Framework
+{
+    public class DefPicUrl
+    {
+        public DefPicUrl()
+        {
+            
+        }
+
+        public string ReplaceDefUrl(string url)
+        {
+            var curl = url;
+            // Slashes are flipped first, so fsPath must use forward slashes to match; a null url
+            // throws.
+            var replaceUrl = curl.Replace(@"\", "/");
+            var replacePath = ConfigurationManager.AppSettings[@"PicUrl"].ToString();
+            var replaceLocPath = ConfigurationManager.AppSettings[@"fsPath"].ToString();
+            var returnUrl = replaceUrl.Replace(replaceLocPath, replacePath);
+            return returnUrl;
+        }
+    }
+}
