@@ -1,6 +1,5 @@
 using System.Xml;
 using System.Xml.Serialization;
-using School.API.DatabaseEntity;
 using log4net;
 using System;
 

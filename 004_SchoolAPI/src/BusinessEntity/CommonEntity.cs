@@ -4,8 +4,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Transactions;
-using Utility;
-using School.API.Common.BusinessEntities;
 
 namespace School.API.BusinessEntity 
 {

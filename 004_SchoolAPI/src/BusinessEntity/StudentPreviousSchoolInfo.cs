@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using School.API.Resources;
 using School.API;
 
 namespace School.API.BusinessEntity

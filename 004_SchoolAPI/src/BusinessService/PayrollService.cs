@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using School.API.BusinessEntity;
 using School.API.DataAccess;
-using School.API.Common;
 
 namespace School.API.BusinessService
 {

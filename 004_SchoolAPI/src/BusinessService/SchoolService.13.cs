@@ -8,7 +8,6 @@ using System.Data;
 using System.Web.Mail;
 using System.Configuration;
 using System.IO;
-using SmsTask;
 using System.Transactions;
 using System.IO.Compression;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using School.API.IBusinessService;
 using School.API.DataAccess;
 using School.API.BusinessEntity;
 using System.IO;

@@ -6,7 +6,6 @@ using System.Web.Security;
 
 using School.API.DataAccess;
 using School.API.BusinessEntity;
-using School.API.Common;
 
 namespace School.API.BusinessService
 {

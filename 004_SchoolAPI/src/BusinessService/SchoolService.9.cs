@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using System.Data.SqlClient;
 using System.Data;
 using log4net;
-using New.Utilities;
-using New.Framework.Logging.Log4NetHelper;
 
 using System.Linq;
 using System.Web.Security;

@@ -5,12 +5,7 @@ using System.Data.SqlClient;
 using System.Reflection;
 using System.Transactions;
 using School.API.Framework;
-using School.API.DataObject;
-using School.API.Exception;
-using School.API.Business;
 using School.API.DataAccess;
-using School.API.ValueObject;
-using School.API.ExceptionHandling;
 namespace School.API.DataAccess
 {
 	internal partial class LibraryDalc: BaseDalc

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Reflection;
 using School.API.Framework;
-using School.API.Entity;
 using System.Data;
 
 

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using School.API.Framework;
-using School.API.DataAccess.Common;
 using System.Reflection;
 
-using School.API.ContractFilters.Common;
 
 
 namespace School.API.DataAccess

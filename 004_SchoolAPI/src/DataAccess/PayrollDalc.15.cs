@@ -12,7 +12,7 @@ using System.Security.Cryptography;
 
 namespace School.API.DataAccess
 {
-    internal class PayrollDalc : BaseDalc
+    internal partial class PayrollDalc : BaseDalc
     {
         /// <summary>
         /// The value is in seconds; it is 15 minutes.

@@ -8,9 +8,8 @@ using School.API.Framework;
 
 namespace School.API.DataAccess
 {
-    internal class PayrollDalc : BaseDalc
+    internal partial class PayrollDalc : BaseDalc
     {
-        private int cmdTimeout = 0;
         #region PRL Tables Methods
 
         #region prl_shiftdetail_modify

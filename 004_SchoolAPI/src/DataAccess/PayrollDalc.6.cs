@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using School.API.Entities;
 using School.API.Framework;
-using School.API.WebServices;
 using System.Reflection;
 
 namespace School.API.DataAccess

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using School.API.Common;
 using School.API.Framework;
 using System.Reflection;
 
@@ -10,12 +9,8 @@ namespace School.API.DataAccess
     /// <summary>
     /// This data access class manages data for School Service.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
-        /// <summary>
-        /// Command Timeout
-        /// </summary>
-        int cmdTimeout;
 
         /// <summary>
         /// This method is used to insert/update student mentor

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using School.API.Framework;
-using School.API.BusinessEntities;
 using System;
 
 namespace School.API.DataAccess

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using School.API.Framework;
-using School.API.ShareCollection;
 
 namespace School.API.DataAccess
 {

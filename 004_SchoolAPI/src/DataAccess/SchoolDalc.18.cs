@@ -2,7 +2,6 @@ namespace School.API.DataAccess {
     using System;
     using System.Reflection;
     using School.API.Framework;
-    using School.API.objMessage;
     using System.Data.SqlClient;
     using System.Data;
     

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using School.API.Core;
 using System.Reflection;
 using School.API.Framework;
 

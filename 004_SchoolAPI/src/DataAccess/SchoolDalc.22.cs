@@ -12,11 +12,10 @@ namespace School.API.DataAccess
     /// method lets an exception reach the caller, so callers must read the returned XML to tell
     /// data from an error.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
         #region Private Variables
 
-        int cmdTimeout;        
 
         #endregion
 #region School Form Mapping Methods

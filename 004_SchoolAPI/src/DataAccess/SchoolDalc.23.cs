@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Reflection;
 
 using School.API.Framework;
-using School.API.DataAccess.BusinessEntity;
 
 namespace School.API.DataAccess
 {

@@ -2,7 +2,6 @@ using System;
 using School.API.Framework;
 using System.Data.SqlClient;
 using System.Data;
-using School.API.Entity;
 namespace School.API.DataAccess
 {
     internal partial class SchoolDalc : BaseDalc

@@ -1,11 +1,9 @@
 using System.Data;
 using School.API.Framework;
-using School.API.Entities;
 using System.Data.SqlClient;
 using System.Reflection;
 using System;
 
-using School.API.BusinessRules;
 
 namespace School.API.DataAccess
 {
@@ -14,9 +12,8 @@ namespace School.API.DataAccess
     /// BaseDalc.ConnectionString, and errors are logged through Log instead of being returned to
     /// the caller.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
-        int cmdTimeout;
 
         /// <summary>
         /// Runs usp_sch_student_rpt_detail for both the student and staff detail reports. Every

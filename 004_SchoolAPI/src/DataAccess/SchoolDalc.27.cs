@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
-using School.API.Framework.ValueObjects;
 using School.API.Framework;
 using obmetorServices = School.API.Framework;
-using School.API.Framework.Quack.Quacker;
 using log4net;
 
-using School.API.Framework.ValueObjects.School;
 using System.Configuration;
 
 namespace School.API.DataAccess
@@ -17,16 +14,9 @@ namespace School.API.DataAccess
     /// Data access for school reports. Each call opens its own connection from ConnectionString,
     /// which comes from BaseDalc.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
        #region "Variable"
-       /// <summary>
-       /// Read once per instance from the CommandTimeOut app setting. If the key is missing,
-       /// Convert.ToInt32(null) yields 0, and a CommandTimeout of 0 makes the command wait without
-       /// limit. A non-numeric value throws FormatException when the object is constructed, outside
-       /// any catch in this class.
-       /// </summary>
-       readonly int cmdTimeout = Convert.ToInt32(ConfigurationManager.AppSettings.Get("CommandTimeOut"));
        #endregion
 
         /// <summary>

@@ -12,12 +12,8 @@ namespace School.API.DataAccess
     /// <summary>
     /// Data access for the student mail list report, built on BaseDalc for the connection string.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
-        /// <summary>
-        /// Applied as the command timeout in seconds on each report query.
-        /// </summary>
-        private int cmdTimeout;
   
         /// <summary>
         /// Every filter is passed to the procedure unchanged. No value is checked or converted

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Web;
-using School.API.Domain;
 using School.API.Framework;
 
 namespace School.API.DataAccess

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using School.API.Objects;
 using School.API.Framework;
 using System.Data.SqlClient;
 using System.Reflection;

@@ -1,7 +1,6 @@
 namespace School.API.DataAccess
 {
     using School.API.Framework;
-    using School.API.EntityModel;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 
 using School.API.Framework;
-using School.API.Entity;
 
 namespace School.API.DataAccess
 {

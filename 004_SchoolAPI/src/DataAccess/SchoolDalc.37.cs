@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using School.API.DataObjects;
 using School.API.Framework;
 using System.Reflection;
 

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Reflection;
 using School.API.Framework;
-using School.API.Objects;
 
 namespace School.API.DataAccess
 {

@@ -2,8 +2,6 @@ using System;
 
 using System.Data.SqlClient;
 using School.API.Framework;
-using School.API.Transactions;
-using School.API.Metadata;
 using System.Data;
 using System.Reflection;
 using System.Xml.Schema;
@@ -16,15 +14,8 @@ namespace School.API.DataAccess
      /// method opens its own connection, runs one stored procedure, and closes and disposes both
      /// the connection and the command before returning.
      /// </summary>
-     internal class SchoolDalc : BaseDalc
+     internal partial class SchoolDalc : BaseDalc
     {
-         /// <summary>
-         /// Read once per instance from the cmdTimeout app setting and applied to every command in
-         /// this class. A missing setting converts to 0, which SqlCommand treats as no time limit.
-         /// A non-numeric value, or one above 32767, throws while the instance is being
-         /// constructed.
-         /// </summary>
-         private int cmdTimeout = Convert.ToInt16(System.Configuration.ConfigurationManager.AppSettings["cmdTimeout"]);
 
 
         #region Select

@@ -10,13 +10,8 @@ namespace School.API.DataAccess
     /// Data access for the report and lookup procedures. Every method opens its own connection and
     /// closes it in finally. Every method logs failures instead of throwing them.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
-        /// <summary>
-        /// This is applied as CommandTimeout to every command in this class, so one value governs
-        /// all the procedures below.
-        /// </summary>
-        private int cmdTimeout;
 
         /// <summary>
         /// Fills the role report table. On any error the failure is only logged, and the DataSet

@@ -10,10 +10,9 @@ namespace School.API.DataAccess
     /// Data access for fee refunds. Every method runs one stored procedure and always returns an
     /// XML status string, never throwing to the caller for database or other exceptions.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
         // Variables
-        int cmdTimeout = 0;
 
         // Functions
         internal string GetStudentforRefund(int StudentID,int SchoolyearID,long AdmissionID,int AdmissionschoolyearID,string Firstname,string Lastname,string Fathername,string Mothername,string Guardiansfullname,DateTime Birthdate,byte NationalityID,byte ReligionID,string Caste,string Subcaste,string Homelanguage,short StudentTypeID,byte HouseID,int SchoolyearboardID,int BoardclassID,int BoardclassdivisionID,string InquiryNo,string Gender,bool Showall_Gender,string Referencenumber,string GRnumber,string EnrollmentNo,string OldEnrollmentNo,string ApplicationNo,DateTime FromApplicationdate,DateTime ToApplicationdate,DateTime FromAdmissiondate,DateTime ToAdmissiondate,DateTime FromJoiningdate,DateTime ToJoiningdate,int BoardID,int ClassID,int AdmissionstatusID,bool ShowActive,bool Showall_Active,bool ShowCanceled,bool Showall_Canceled,bool ShowNewAdmission,bool Showall_NewAdmission,string OldGRnumber,byte RefundTypeID,int DivisionID,bool ConsiderClearanceDate,string UserType,string Search1,string Search2,string Search3,string Search4,string Search5)

@@ -4,8 +4,6 @@ using System.Reflection;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using School.API.Framework;
-using School.API.Entities;
-using School.API.Utility;
 
 
 namespace School.API.DataAccess

@@ -7,7 +7,6 @@ namespace School.API.DataAccess
 	#endregion
 
 	#region Custom Namespaces
-	using School.API.BusinessEntities;
 	using School.API.Framework;
 	#endregion
 	/// <summary>

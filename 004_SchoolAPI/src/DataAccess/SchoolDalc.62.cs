@@ -3,7 +3,6 @@
 using System;
 using System.Data.SqlClient;
 using School.API.Framework;
-using School.API.Entity;
 using System.Xml;
 using System.Data;
 

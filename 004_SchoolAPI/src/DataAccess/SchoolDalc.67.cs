@@ -10,10 +10,9 @@ namespace School.API.DataAccess
 /// for a single call and releases it before returning, so instances hold no open connection between
 /// calls.
 /// </summary>
-internal class SchoolDalc : BaseDalc
+internal partial class SchoolDalc : BaseDalc
 {
 	#region Private Variable Declaration
-	private int cmdTimeout;
 	#endregion
 
 	#region HelpedReports Methods

@@ -12,11 +12,10 @@ namespace School.API.DataAccess
     /// Defines various methods to interact with the data source.
     /// </summary>
 
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
         #region Private members.
 
-        private int cmdTimeout;
 
        
         /// <summary>

@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using School.API.Framework;
-using School.API.Utilities;
-using School.API.Utilities.EES.Response;
 
 namespace School.API.DataAccess
 {

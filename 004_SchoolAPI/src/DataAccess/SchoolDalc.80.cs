@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using School.API.Caching;
 using School.API.Framework;
 
 namespace School.API.DataAccess

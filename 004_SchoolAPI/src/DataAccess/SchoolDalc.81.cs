@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
-using School.API.Common;
 using School.API.Framework;
 #endregion
 

@@ -11,15 +11,10 @@ namespace School.API.DataAccess
     /// Each method opens its own connection and closes and disposes it before returning, so no
     /// connection is shared across calls.
     /// </summary>
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
         #region DBOperations
 
-        /// <summary>
-        /// A CommandTimeout of 0 makes SqlCommand wait without a time limit. The shown code only
-        /// reads this field and never assigns it.
-        /// </summary>
-        private int cmdTimeout;
 
         #region Methods
 

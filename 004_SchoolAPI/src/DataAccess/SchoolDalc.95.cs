@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using System.Reflection;
 
 using School.API.Framework;
-using School.API.Entity;
-using School.API.Common;
 #endregion
 
 namespace School.API.DataAccess

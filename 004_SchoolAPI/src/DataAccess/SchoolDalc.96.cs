@@ -8,9 +8,8 @@ using System.Web.Configuration;
 
 namespace School.API.DataAccess
 {
-    internal class  SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
 	{
-        private int cmdTimeout;
 
         #region rpt_SD_CCE_FormativeAssessment_Summary
 

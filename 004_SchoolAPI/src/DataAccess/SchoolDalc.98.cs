@@ -1,20 +1,14 @@
 using System;
 using System.Web;
-using School.API.Classes;
 using School.API.Framework;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 namespace School.API.DataAccess
 {
-    internal class SchoolDalc : BaseDalc
+    internal partial class SchoolDalc : BaseDalc
     {
         #region Declaration
-        /// <summary>
-        /// Assigned to CommandTimeout before every call in this class. ADO.NET treats zero as "wait
-        /// without limit", so this value alone decides how long each procedure may run.
-        /// </summary>
-        private int cmdTimeout;
 
         #endregion
 

@@ -1,9 +1,7 @@
 using System;
-using School.API.BusinessEntities;
 using School.API.Framework;
 using System.Data;
 using System.Data.SqlClient;
-using BEx = School.API.BusinessEntities;
 
 namespace School.API.DataAccess
 {

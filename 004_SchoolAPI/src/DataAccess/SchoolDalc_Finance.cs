@@ -5,7 +5,6 @@ using System.Web;
 
 using System.Reflection;
 
-using School.API.Entities;
 
 using School.API.Framework;
 

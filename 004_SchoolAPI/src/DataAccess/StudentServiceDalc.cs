@@ -2,7 +2,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using School.API.Common;
 using School.API.Framework;
 #endregion
 

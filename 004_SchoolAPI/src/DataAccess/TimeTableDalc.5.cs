@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
-using School.API.Entities;
 using School.API.Framework;
 
 namespace School.API.DataAccess

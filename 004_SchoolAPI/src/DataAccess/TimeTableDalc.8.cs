@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Reflection;
 using System.Data.SqlClient;
-using School.API.BusinessEntities;
 using School.API.Framework;
 
 namespace School.API.DataAccess

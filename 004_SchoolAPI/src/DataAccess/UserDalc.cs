@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using School.API.Framework;
 using System.Reflection;
-using School.API.Domain;
 namespace School.API.DataAccess
 {
     // Check the user if he/she exist or not	
