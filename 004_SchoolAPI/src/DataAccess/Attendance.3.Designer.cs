@@ -757,7 +757,6 @@ namespace School.API.DataAccess {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class tblstaffAttendanceRow : global::System.Data.DataRow {
             
             private tblstaffAttendanceDataTable tabletblstaffAttendance;

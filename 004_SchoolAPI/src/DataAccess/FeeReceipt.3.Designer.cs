@@ -426,11 +426,9 @@ namespace School.API.DataAccess
 		/// <summary>
 		///Represents strongly named DataRow class.
 		///</summary>
-		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
 		public partial class FeeReceiptRow : global::System.Data.DataRow
 		{
 
-			private FeeReceiptDataTable tableFeeReceipt;
 
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			internal FeeReceiptRow(global::System.Data.DataRowBuilder rb) : 

@@ -13,9 +13,7 @@ namespace School.API.DataAccess {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class PDCListtblRow : global::System.Data.DataRow {
-            private PDCListtblDataTable tablePDCListtbl;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.DateTime Receiptdate {

@@ -811,7 +811,6 @@ namespace School.API.DataAccess {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class tblFormalSubjectList_marksRow : global::System.Data.DataRow {
             
-            private tblFormalSubjectList_marksDataTable tabletblFormalSubjectList_marks;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal tblFormalSubjectList_marksRow(global::System.Data.DataRowBuilder rb) : 

@@ -418,7 +418,6 @@ namespace School.API.DataAccess {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class CentersStudentPaperRow : global::System.Data.DataRow {
             private CentersStudentPaperDataTable tableCentersStudentPaper;
             
