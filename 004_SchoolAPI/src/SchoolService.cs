@@ -5,12 +5,12 @@ using System.Data;
 using School.API.Framework;
 using School.API.DataAccess;
 
-namespace School.API
+namespace School.API.BusinessService
 {
     /// <summary>
     /// Represents the school management business logic.
     /// </summary>
-    public partial class SchoolService : BaseService
+    public partial class SchoolService
     {
         #region Method for insert
 

@@ -573,45 +573,6 @@ namespace School.API.BusinessService
             return result;
         }
 
-        /// <summary>
-        /// This is the Global Operation which will fetch the Class wise Student Movement List.
-        /// </summary>
-        /// <param name="FromApplicationdate"></param>
-        /// <param name="ToApplicationdate"></param>
-        /// <param name="FromAdmissiondate"></param>
-        /// <param name="ToAdmissiondate"></param>
-        /// <param name="FromJoiningdate"></param>
-        /// <param name="ToJoiningdate"></param>
-        /// <param name="FromDeenrolldate"></param>
-        /// <param name="ToDeenrolldate"></param>
-        /// <param name="Boardclass"></param>
-        /// <param name="Admissionstatus"></param>
-        /// <param name="UserID"></param>
-        /// <param name="ShowForNextYear"></param>
-        /// <param name="Showall"></param>
-        /// <param name="KidsDatabase"></param>
-        public DataSet Boardclass_student_Movement_rpt(DateTime FromApplicationdate
-                                                , DateTime ToApplicationdate
-                                                , DateTime FromAdmissiondate
-                                                , DateTime ToAdmissiondate
-                                                , DateTime FromJoiningdate
-                                                , DateTime ToJoiningdate
-                                                , DateTime FromDeenrolldate
-                                                , DateTime ToDeenrolldate
-                                                , string Boardclass
-                                                , string Admissionstatus
-                                                , long UserID
-                                                , bool ShowForNextYear
-                                                , bool Showall
-                                                , string KidsDatabase)
-        {
-                return scDalc.Boardclass_student_Movement_rpt(FromApplicationdate, ToApplicationdate
-                                                , FromAdmissiondate, ToAdmissiondate, FromJoiningdate
-                                                , ToJoiningdate, FromDeenrolldate, ToDeenrolldate
-                                                , Boardclass, Admissionstatus,UserID, ShowForNextYear
-                                                , Showall, KidsDatabase);
-           
-        }
 
 
 
@@ -660,87 +621,12 @@ namespace School.API.BusinessService
         }
 
 
-        /// <summary>
-        /// Function to Import the User data from Excel to DB for SMS Email Datasheet
-        /// </summary>
-        /// <param name="ExcelVersion"></param>
-        /// <param name="MasterFileName"></param>
-        /// <param name="FileName"></param>
-        /// <param name="LogFileName"></param>
-        /// <param name="DataType"></param>
-        /// <param name="Createdby"></param>
-        public string ImportUserdata_ForSMSEmail(string  ExcelVersion, string MasterFileName, string FileName,
-            string LogFileName, string DataType, int Createdby)
-        {
-            // The import result is kept in the shared xmlResult member before it is returned, so
-            // it stays on this instance until the next call overwrites it.
-            xmlResult = scDalc.ImportUserdata_ForSMSEmail(ExcelVersion, MasterFileName, FileName,
-             LogFileName, DataType, Createdby);
-            return xmlResult;
-        }
 
 
-        /// <summary>
-        /// Function to Get the Get the Fee Template for Attach with Filter
-        /// </summary>
-        /// <param name="FeetemplateID"></param>
-        /// <param name="SchoolyearID"></param>
-        /// <param name="SchoolyearboardID"></param>
-        /// <param name="BoardclassID"></param>
-        /// <param name="StudenttypeID"></param>
-        /// <param name="Optional"></param>
-        /// <param name="Showall"></param>
-        public string GetFeeTemplate_forAttach(int FeetemplateID, int SchoolyearID, int SchoolyearboardID,
-             int BoardclassID, short StudenttypeID, bool Optional, bool Showall)
-        {
-            return scDalc.GetFeeTemplate_forAttach(FeetemplateID, SchoolyearID, SchoolyearboardID,
-              BoardclassID, StudenttypeID, Optional, Showall);
-        }
 
 
-        /// <summary>
-        /// Function to Sync the User Onsite to Excel Datasheet
-        /// </summary>
-        /// <param name="ExcelVersion"></param>
-        /// <param name="MasterFileName"></param>
-        /// <param name="FileName"></param>
-        /// <param name="LogFileName"></param>
-        /// <param name="DataType"></param>
-        public string Sync_User_OnsiteToExcel(string ExcelVersion, string MasterFileName, string FileName,
-           string LogFileName, string DataType)
-        {
-            try
-            {
-                // Any exception from the data layer is rethrown to the caller rather than turned
-                // into a message string.
-                return scDalc.Sync_User_OnsiteToExcel(ExcelVersion, MasterFileName, FileName,
-                LogFileName, DataType);
-            }
-            catch(Exception ex)
-            {
-                throw ex;
-            }
-            
-        }
 
 
-        /// <summary>
-        /// Updates a data table from a spreadsheet file. Exceptions from the data layer reach the
-        /// caller in the same way as in Sync_User_OnsiteToExcel.
-        /// </summary>
-        public string Sync_DataTable_Update(string ExcelVersion, string FileName,
-            string LogFileName, string DataType)
-        {
-            try
-            {
-                return scDalc.Sync_DataTable_Update(ExcelVersion, FileName,
-                LogFileName, DataType);
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-        }
 
 
 
