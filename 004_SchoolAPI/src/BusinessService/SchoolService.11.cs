@@ -329,7 +329,7 @@ namespace School.API.BusinessService
         /// </summary>
         public DataSet GetJalroNor_Summaryrpt(System.DateTime FromReceiptDate, System.DateTime ToReceiptDate, System.DateTime FromInstrumentDate, System.DateTime ToInstrumentDate, System.DateTime FromInstrumentclearancedate, System.DateTime ToInstrumentclearancedate, System.DateTime FromEntryDate, System.DateTime ToEntryDate, bool Postedtotally, bool Showallpostedtotally, bool Cancelledentry, bool Showallcancelledentry, long UserID, string Instrumenttype, string Receipttype, string Columns, string Admissionstatus)
         {
-            return scDalc.GetJalroNor_Summaryrpt(FromReceiptDate, ToReceiptDate, FromInstrumentDate, ToInstrumentDate, FromInstrumentclearancedate, ToInstrumentclearancedate, FromEntryDate, ToEntryDate, Postedtotally, Showallpostedtotally, Cancelledentry, Showallcancelledentry, UserID, Instrumenttype, Receipttype, Columns, Admissionstatus);
+            return scDalc.GetHighKids_Summaryrpt(FromReceiptDate, ToReceiptDate, FromInstrumentDate, ToInstrumentDate, FromInstrumentclearancedate, ToInstrumentclearancedate, FromEntryDate, ToEntryDate, Postedtotally, Showallpostedtotally, Cancelledentry, Showallcancelledentry, UserID, Instrumenttype, Receipttype, Columns, Admissionstatus);
         }
 
 

@@ -121,7 +121,7 @@ namespace School.API.DataAccess
        /// </summary>
        internal System.Data.DataSet SelectSchool_rpt(Int32 SchoolID, string SchoolCode, string Schoolname, string Address, string Website, DateTime EstablishDate, bool Exactsearch, bool WithActiveYear)
         {
-            System.Data.DataSet ds = new School();
+            System.Data.DataSet ds = new System.Data.DataSet("School");
 
             SqlConnection cn = SqlUtil.GetConnection(ConnectionString);
             try
