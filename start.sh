@@ -1,0 +1,87 @@
+#!/usr/bin/env bash
+# Builds the program and starts it on 127.0.0.1: PostgreSQL with 004_SchoolAPI/Database loaded, the SQL Server
+# stand-in, the outside-service stand-ins and the web host (nginx in front of fastcgi-mono-server4). Prints the URL
+# and stops everything it started on Ctrl-C.
+#   ./start.sh                 serves on http://127.0.0.1:8080/
+# test.sh runs it as `RUN_DIR=... PORT_BASE=... ./start.sh --background`: it then returns once the program is up
+# and `./start.sh --stop` (same RUN_DIR) stops it.
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$PWD
+RUN_DIR=${RUN_DIR:-$ROOT/.run/start}
+PORT_BASE=${PORT_BASE:-8080}
+WEB_PORT=$PORT_BASE FCGI_PORT=$((PORT_BASE+1)) SQL_PORT=$((PORT_BASE+2)) PG_PORT=$((PORT_BASE+3))
+SMTP_PORT=$((PORT_BASE+4)) FTP_PORT=$((PORT_BASE+5)) SMS_PORT=$((PORT_BASE+6))
+PG_BIN=/usr/lib/postgresql/15/bin
+PY=/usr/bin/python3   # Debian's python, which has aiosmtpd and pyftpdlib
+
+stop() {
+    [ -d "$RUN_DIR/pids" ] || return 0
+    for f in "$RUN_DIR"/pids/*; do
+        [ -e "$f" ] || continue
+        case "$(basename "$f")" in
+            nginx) kill -QUIT "$(cat "$f")" 2>/dev/null || true ;;
+            postgres) runuser -u postgres -- "$PG_BIN/pg_ctl" -D "$RUN_DIR/pg" -m fast stop >/dev/null 2>&1 || true ;;
+            *) kill "$(cat "$f")" 2>/dev/null || true ;;
+        esac
+        rm -f "$f"
+    done
+}
+
+if [ "${1:-}" = "--stop" ]; then stop; exit 0; fi
+
+wait_port() {  # port, name
+    for _ in $(seq 1 120); do
+        (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
+        sleep 0.5
+    done
+    echo "$2 did not start on port $1 (logs: $RUN_DIR/logs)" >&2; stop; exit 1
+}
+
+start_bg() {  # name, command...
+    local name=$1; shift
+    "$@" >"$RUN_DIR/logs/$name.log" 2>&1 &
+    echo $! >"$RUN_DIR/pids/$name"
+}
+
+dotnet build School.sln -nologo -v q -c Release
+stop
+mkdir -p "$RUN_DIR/logs" "$RUN_DIR/pids" "$RUN_DIR/tmp" "$RUN_DIR/mail" "$RUN_DIR/ftp" "$RUN_DIR/files"
+chmod 1777 "$RUN_DIR/tmp"
+
+# PostgreSQL, a data folder of this run's own (it refuses to run as root)
+if [ ! -d "$RUN_DIR/pg" ]; then
+    mkdir -p "$RUN_DIR/pg" && chown postgres "$RUN_DIR/pg"
+    runuser -u postgres -- "$PG_BIN/initdb" -D "$RUN_DIR/pg" -A trust -U postgres >"$RUN_DIR/logs/initdb.log"
+fi
+runuser -u postgres -- "$PG_BIN/pg_ctl" -D "$RUN_DIR/pg" -l "$RUN_DIR/logs/postgres.log" \
+    -o "-p $PG_PORT -k /tmp -c listen_addresses=127.0.0.1" -w start >/dev/null
+echo postgres >"$RUN_DIR/pids/postgres"
+psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qtc "SELECT 1 FROM pg_database WHERE datname='school'" | grep -q 1 ||
+    psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qc "CREATE DATABASE school"
+for f in 004_SchoolAPI/Database/*.sql; do
+    [ -e "$f" ] || continue
+    psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d school -q -v ON_ERROR_STOP=1 -f "$f" >>"$RUN_DIR/logs/database.log"
+done
+
+# The web root: web/ with the build output; Web.config's @...@ names are this run's folder and ports
+rm -rf "$RUN_DIR/web" && cp -r web "$RUN_DIR/web" && rm -rf "$RUN_DIR/web/obj"
+sed -i -e "s#@RUN_DIR@#$RUN_DIR#g; s#@WEB_PORT@#$WEB_PORT#g; s#@SQL_PORT@#$SQL_PORT#g" \
+    -e "s#@SMTP_PORT@#$SMTP_PORT#g; s#@FTP_PORT@#$FTP_PORT#g; s#@SMS_PORT@#$SMS_PORT#g" \
+    "$RUN_DIR/web/Web.config"
+
+start_bg sqlserver dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --port "$SQL_PORT" \
+    --pg "Host=127.0.0.1;Port=$PG_PORT;Username=postgres;Database=school"
+start_bg fastcgi env TMPDIR="$RUN_DIR/tmp" fastcgi-mono-server4 --applications=/:"$RUN_DIR/web" \
+    --socket=tcp:127.0.0.1:"$FCGI_PORT"
+sed -e "s#@RUN_DIR@#$RUN_DIR#g; s#@WEB_PORT@#$WEB_PORT#; s#@FCGI_PORT@#$FCGI_PORT#" nginx.conf >"$RUN_DIR/nginx.conf"
+start_bg nginx nginx -c "$RUN_DIR/nginx.conf"
+
+wait_port "$SQL_PORT" "SQL Server stand-in"
+wait_port "$WEB_PORT" nginx
+echo "School web application: http://127.0.0.1:$WEB_PORT/ (SchoolService.asmx, DefaultRpt.aspx, ...)"
+
+if [ "${1:-}" = "--background" ]; then exit 0; fi
+trap 'stop; exit 0' INT TERM
+echo "Ctrl-C stops it."
+while true; do sleep 3600; done
