@@ -54,15 +54,16 @@ if [ ! -d "$RUN_DIR/pg" ]; then
     mkdir -p "$RUN_DIR/pg" && chown postgres "$RUN_DIR/pg"
     runuser -u postgres -- "$PG_BIN/initdb" -D "$RUN_DIR/pg" -A trust -U postgres >"$RUN_DIR/logs/initdb.log"
 fi
-runuser -u postgres -- "$PG_BIN/pg_ctl" -D "$RUN_DIR/pg" -l "$RUN_DIR/logs/postgres.log" \
+runuser -u postgres -- "$PG_BIN/pg_ctl" -D "$RUN_DIR/pg" -l "$RUN_DIR/pg/postgres.log" \
     -o "-p $PG_PORT -k /tmp -c listen_addresses=127.0.0.1" -w start >/dev/null
 echo postgres >"$RUN_DIR/pids/postgres"
-psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qtc "SELECT 1 FROM pg_database WHERE datname='school'" | grep -q 1 ||
+# the database is made and 004_SchoolAPI/Database loaded (in name order) when this run folder first starts
+if ! psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qtc "SELECT 1 FROM pg_database WHERE datname='school'" | grep -q 1; then
     psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qc "CREATE DATABASE school"
-for f in 004_SchoolAPI/Database/*.sql; do
-    [ -e "$f" ] || continue
-    psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d school -q -v ON_ERROR_STOP=1 -f "$f" >>"$RUN_DIR/logs/database.log"
-done
+    for f in 004_SchoolAPI/Database/*.sql; do
+        psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d school -q -v ON_ERROR_STOP=1 -f "$f" >>"$RUN_DIR/logs/database.log"
+    done
+fi
 
 # The web root: web/ with the build output; Web.config's @...@ names are this run's folder and ports
 rm -rf "$RUN_DIR/web" && cp -r web "$RUN_DIR/web" && rm -rf "$RUN_DIR/web/obj"
