@@ -170,7 +170,7 @@ namespace SqlServerStandIn
                     using (NpgsqlDataReader rd = call.ExecuteReader())
                         while (rd.Read()) cursorNames.Add(rd.GetString(0));
                     foreach (string cursor in cursorNames)
-                        using (var fetch = new NpgsqlCommand("FETCH ALL FROM " + Quote(cursor), pg, call.Transaction))
+                        using (var fetch = new NpgsqlCommand("FETCH ALL FROM " + Quote(cursor) + "; CLOSE " + Quote(cursor), pg, call.Transaction))
                         using (NpgsqlDataReader rd = fetch.ExecuteReader())
                             sets.Add(ReadSet(rd));
                 }

@@ -24,7 +24,8 @@
 //   boolean -> bit, numeric/money -> decimal(38, largest scale in the column), double precision/real -> float/real,
 //   timestamp/timestamptz/date -> datetime, uuid -> uniqueidentifier, bytea -> varbinary(max), everything else
 //   (text, varchar, xml, ...) -> nvarchar(max). A tinyint (domain) column comes back as smallint: PostgreSQL sends
-//   a domain's base type; typed DataSet byte columns and Convert.ToByte take it.
+//   a domain's base type; typed DataSet byte columns and Convert.ToByte take it. Column names go out as PostgreSQL
+//   names them (unquoted ones lower-cased): DataRow and typed DataSet lookups ignore case, XML text does not.
 // - Output parameters (Output/InputOutput): OUT arguments of the function carry them back; the first row's column of
 //   the same name (without '@', any case) gives the value, sent back in the type the client declared. An OUT argument
 //   is not passed in the call; an INOUT one is. The row of OUT columns is also the result set, so a caller's

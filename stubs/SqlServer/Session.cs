@@ -30,7 +30,7 @@ namespace SqlServerStandIn
                 byte[] payload;
                 while (channel.Read(out type, out status, out payload))
                 {
-                    if ((status & 0x18) != 0 && transaction != null) EndTransaction(false);
+                    if ((status & 0x08) != 0 && transaction != null) EndTransaction(false);
                     var w = new TdsWriter();
                     switch (type)
                     {
