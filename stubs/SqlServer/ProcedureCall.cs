@@ -124,7 +124,7 @@ namespace SqlServerStandIn
             bool cursors = false, isVoid = false, found = false;
             using (var cmd = new NpgsqlCommand(
                 "SELECT coalesce(p.proargnames, '{}'), coalesce(p.proargmodes::text[], '{}'), " +
-                "p.proretset AND p.prorettype = 'refcursor'::regtype, p.prorettype = 'void'::regtype " +
+                "p.prorettype = 'refcursor'::regtype, p.prorettype = 'void'::regtype " +
                 "FROM pg_proc p WHERE p.proname = $1 AND pg_function_is_visible(p.oid) LIMIT 1", pg, clientTransaction))
             {
                 cmd.Parameters.Add(new NpgsqlParameter { Value = function });

@@ -18,8 +18,8 @@
 //     DateTime/SmallDateTime -> timestamp, Money/Decimal -> numeric, Float -> double precision, Real -> real,
 //     UniqueIdentifier -> uuid, VarBinary/Binary/Image -> bytea.
 //   A parameter the function does not declare gives error 8145; an unknown function gives 2812.
-// - Results: a function returning void gives no result set; one returning SETOF refcursor gives one result set per
-//   cursor, in order (the cursors are fetched in the call's transaction); any other gives its rows as one result
+// - Results: a function returning void gives no result set; one returning (SETOF) refcursor gives one result set per
+//   cursor, in order (each is fetched and closed in the call's transaction); any other gives its rows as one result
 //   set (a scalar function: one row, one column). Column types sent: smallint/integer/bigint -> smallint/int/bigint,
 //   boolean -> bit, numeric/money -> decimal(38, largest scale in the column), double precision/real -> float/real,
 //   timestamp/timestamptz/date -> datetime, uuid -> uniqueidentifier, bytea -> varbinary(max), everything else
