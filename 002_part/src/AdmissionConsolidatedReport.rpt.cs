@@ -1,6 +1,4 @@
 public partial class DefaultRpt : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
-    private School.API.BusinessService.SchoolService ScService;
-    private CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
     public void SetFeetypeWise_FeeReceipt(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt, bool showdefault) {
         int feeReceiptId;
         long admissionId, studentId;

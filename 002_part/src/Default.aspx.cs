@@ -13,9 +13,7 @@ using CrystalDecisions.Web;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService();
     TimeTableService TTService = new TimeTableService();
-    ReportDocument objRpt;
 
     public void GetStudentLedger_rpt(ReportDocument objRpt, bool showdefault)
     {

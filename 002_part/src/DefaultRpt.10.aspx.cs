@@ -17,8 +17,6 @@ using School.API.BusinessService;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService();
-    PayrollService PRService = new PayrollService();
     ReportDocument objRpt = new ReportDocument();
 
     #region Heads

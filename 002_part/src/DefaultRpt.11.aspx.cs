@@ -16,9 +16,7 @@ using CrystalDecisions.Shared;
 /// </summary>
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    private School.API.BusinessService.SchoolService ScService = new School.API.BusinessService.SchoolService();
 
-    private CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
 
     public void getMappedevent_rpt(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt, Boolean showdefault, string Type)
     {

@@ -10,13 +10,9 @@ using System.Configuration;
 using System.Web.Security;
 
 using System.Xml;
-using Ionic.Zip;
-using Ionic.Zlib;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService();
-    ReportDocument objRpt;
 
 
     #region

@@ -1,4 +1,3 @@
-using ASP;
 using System;
 using System.CodeDom.Compiler;
 using System.Web;
@@ -16,7 +15,6 @@ using System.Data.SqlClient;
 
 public partial class DefaultRpt : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
     School.API.BusinessService.SchoolService ScService = new School.API.BusinessService.SchoolService();
-    CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
 
     public void GetStudent_Fees_Customrpt(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt, bool showdefault)
     {

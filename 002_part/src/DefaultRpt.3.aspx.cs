@@ -13,11 +13,9 @@ using School.API.BusinessService;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService();
 
     LibraryService LbService = new LibraryService();
 
-    ReportDocument objRpt;
 
     string curentreport;
 

@@ -14,10 +14,7 @@ using CrystalDecisions.Shared;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService();
     PayrollService PRService = new PayrollService();
-    ReportDocument objRpt;
-    string curentreport;
 
     public void GetAccountInfo_rpt(ReportDocument objRpt, bool showdefault)
     {

@@ -6,9 +6,7 @@ using School.API.DataAccess;
 public partial class DefaultRpt: System.Web.UI.Page
 {
 
-    SchoolService ScService=new SchoolService();
 
-    private CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
     public void SetCustomRpt_Student_Outstanding(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt,bool showdefault)
     {
 

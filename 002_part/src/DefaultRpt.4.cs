@@ -17,8 +17,6 @@ using CrystalDecisions.CrystalReports.Engine;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService;
-    ReportDocument objRpt;
     XmlDocument xmlReport = new XmlDocument();
     DataTable dtLogo = new DataTable("tblLogo");
     XmlDocument xmlSchoollogo = new XmlDocument();

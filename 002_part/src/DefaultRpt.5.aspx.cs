@@ -10,8 +10,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Web;
 public partial class DefaultRpt : System.Web.UI.Page 
 {
-    private School.API.BusinessService.SchoolService ScService = new School.API.BusinessService.SchoolService();
-    ReportDocument objRpt;
 
     public void SetFeereceipt_Collection(ReportDocument objRpt, bool showdefault)
     {

@@ -14,8 +14,6 @@ using System.Data.SqlClient;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService(); // Used to call the Method classes
-    CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
 
     #region "Report SetRefundRequest_rpt"
     ///----------------------------------------------------------------------------------

@@ -1,6 +1,5 @@
 using System;
 using School.API.BusinessService;
-using School.API.Entities;
 using System.Web;
 using System.Web.UI.HtmlControls;
 using System.Configuration.Assemblies;
@@ -9,9 +8,7 @@ using CrystalDecisions.CrystalReports.Engine;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService=new SchoolService();
 
-    CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
 
     /// <summary>
     /// Fills objRpt with vehicle rows. The filters come from one of three places: fixed defaults

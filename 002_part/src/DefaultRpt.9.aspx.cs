@@ -13,8 +13,6 @@ using System.Web.SessionState;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService();
-    ReportDocument objRpt;
     public void GetStopRpt(ReportDocument objRpt, bool showdefault)
     {
         int P_i_SchoolYearId;

@@ -19,8 +19,6 @@ using System.Xml.Serialization;
   public partial class DefaultRpt : System.Web.UI.Page
     {      
         #region Local Variables
-        SchoolService ScService = new SchoolService();
-        CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
         #endregion
         
         #region Methods    

@@ -14,8 +14,6 @@ using School.API.BusinessService;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService;
-    ReportDocument objRpt;
 
     public void StudentInfo_OutstandingFee(ReportDocument objRpt, bool showdefault, string reportheader)
     {

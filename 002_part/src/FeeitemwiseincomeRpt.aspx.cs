@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using School.API.BusinessService;
-using School.API.Entity;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -16,8 +15,6 @@ using CrystalDecisions.Shared;
 public partial class DefaultRpt : System.Web.UI.Page
 {
 
-    SchoolService ScService = new SchoolService();
-    CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
 
     public void ActivitywiseStudentInfo_FeeReceipt(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt, bool showdefault, string reportheader)
     {

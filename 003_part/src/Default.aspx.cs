@@ -2,9 +2,7 @@ using System;
 
 public partial class DefaultRpt : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
-    private School.API.BusinessService.AttendanceService AtService;
-    private CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt;
-    private string curentreport;
+    private School.API.BusinessService.AttendanceService AtService = new School.API.BusinessService.AttendanceService();
     public void SetStudent_Attendace_Customrpt_New(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt, bool showdefault, string reportheader)
     {
         long StudentID = 0;
