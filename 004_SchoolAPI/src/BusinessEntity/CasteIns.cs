@@ -1,0 +1,47 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace School.API.BusinessEntity
+{
+    /// <summary>
+    /// A batch of CasteInfo renames, all by CreatedBy.
+    /// </summary>
+    [Serializable]
+    [XmlRoot("CasteIns", IsNullable = false)]
+    public class CasteIns : SerializableList
+    {
+        #region Fields
+        private int createdBy;
+        #endregion Fields
+
+        #region Properties
+        public int CreatedBy
+        {
+            get { return createdBy; }
+            set { createdBy = value; }
+        }
+        #endregion Properties
+
+        /// <summary>
+        /// Reads the attributes, then each CasteInfo child into Items; other elements are skipped.
+        /// </summary>
+        public override void ReadXml(XmlReader reader)
+        {
+            ReadAttributes(reader);
+            reader.Read();
+            while (reader.MoveToContent() == XmlNodeType.Element)
+            {
+                if (reader.LocalName == typeof(CasteInfo).Name)
+                {
+                    CasteInfo item = new CasteInfo();
+                    item.ReadXml(reader);
+                    Items.Add(item);
+                    reader.Read();
+                }
+                else
+                    reader.Skip();
+            }
+        }
+    }
+}
