@@ -17,7 +17,6 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.IO.Compression; 
-using School.API.BusinessService.UTIL;
 using System.Data.SqlClient;
 using System.Web.Hosting;
 using System.Xml.Xsl;

@@ -1,7 +1,5 @@
 using School.API.BusinessEntity;
-using School.API.BusinessServices;
 using School.API.Framework;
-using School.API.Model;
 using System;
 using System.Web;
 using System.Web.Services;

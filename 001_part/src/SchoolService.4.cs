@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Services;
 using School.API.BusinessService;
 using School.API.Framework;
-using School.API.Utility;
 using System.Configuration;
 using System.Web.UI;
 

@@ -301,7 +301,7 @@ public partial class SchoolService : System.Web.Services.WebService
                         MarksheetURL = Path.GetFileName(bname);
                         isAvailable = true;
 
-                        response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, ref blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
+                        response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, out blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
 
                     }
                     else if (UseRptType == "2")
@@ -325,7 +325,7 @@ public partial class SchoolService : System.Web.Services.WebService
                             CrExportOptions.ExportDestinationType = ExportDestinationType.DiskFile;
                             objRpt.Export(CrExportOptions);
 
-                            response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, ref blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
+                            response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, out blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
                         }
                     }
 
@@ -347,7 +347,7 @@ public partial class SchoolService : System.Web.Services.WebService
                     if (response != "-1" && response != null)
                     {
                         isAvailable = true;
-                        response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, ref blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
+                        response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, out blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
                         Success = Success + TermID + "|" + AdmissionID + ",";
 
                         Success = "";
@@ -362,7 +362,7 @@ public partial class SchoolService : System.Web.Services.WebService
                 }
                 if ((!blGenerate) && (!blUpload))
                 {
-                    response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, ref blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
+                    response = ScService.InsertStudentMarksheet(AdmissionID, TermID, Description, MarksheetURL, isAvailable, CreatedBy, out blsign, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, Tag8, StudentID, Year, OldIDs);
                 }
             }
             catch (Exception ex)

@@ -2,7 +2,6 @@ using System.Web;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using ReportDocument = CrystalDecisions.CrystalReports.Engine.ReportDocument;
-using School.API.Utility;
 using School.API.BusinessEntity;
 using School.API.BusinessService;
 using School.API.Framework;

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using School.API.Utility;
 using School.API.BusinessEntity;
 using School.API.Framework;
 using School.API.BusinessService;
