@@ -11,9 +11,9 @@ namespace School.API.BusinessReport
 	/// Typed wrapper over the FinalMarksheet2-.rpt layout, giving named access to its sections and
 	/// parameter fields by position.
 	/// </summary>
-	public class FinalMarksheet2_: ReportClass
+	public class FinalMarksheet2: ReportClass
 	{
-		public FinalMarksheet2_()
+		public FinalMarksheet2()
 		{
 		}
 
@@ -191,13 +191,13 @@ namespace School.API.BusinessReport
 	}
 
 	/// <summary>
-	/// Cache-aware factory for FinalMarksheet2_, letting the report engine reuse generated
+	/// Cache-aware factory for FinalMarksheet2, letting the report engine reuse generated
 	/// instances.
 	/// </summary>
 	[ToolboxBitmapAttribute(typeof(ExportOptions), "report.bmp")]
-	public class CachedFinalMarksheet2_: Component, ICachedReport
+	public class CachedFinalMarksheet2: Component, ICachedReport
 	{
-		public CachedFinalMarksheet2_()
+		public CachedFinalMarksheet2()
 		{
 		}
 
@@ -247,7 +247,7 @@ namespace School.API.BusinessReport
 
 		public virtual ReportDocument CreateReport()
 		{
-			FinalMarksheet2_ rpt = new FinalMarksheet2_();
+			FinalMarksheet2 rpt = new FinalMarksheet2();
 			// The new report gets this component's Site, so it joins the same designer or
 			// container.
 			rpt.Site = this.Site;
