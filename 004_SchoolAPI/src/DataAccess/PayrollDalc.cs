@@ -22,7 +22,7 @@ namespace School.API.DataAccess
             rs.Url = "http://localhost/reportserver/ReportExecution2005.asmx";
 
             Byte[] results;
-            string lfilepath = "c:\\School.pdf";
+            string lfilepath = System.IO.Path.Combine(System.Configuration.ConfigurationManager.AppSettings["RenderTestPath"], "School.pdf");
             string reportPath = "/NortaTro/Schools";
             
             // Prepare Render arguments

@@ -25,7 +25,7 @@ namespace School.API.DataAccess
             rs.Url = "http://localhost/reportserver/ReportExecution2005.asmx";
 
             byte[] result = null;
-            string filename = @"c:\School.pdf";
+            string filename = Path.Combine(System.Configuration.ConfigurationManager.AppSettings["RenderTestPath"], "School.pdf");
             string reportpath = @"/NortaTro/Schools";
             string format = "PDF";
             string historyID = null;
