@@ -13,7 +13,7 @@ using CrystalDecisions.Web;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    TimeTableService TTService = new TimeTableService();
+    School.API.BusinessService.TimeTableService TTService = new School.API.BusinessService.TimeTableService();
 
     public void GetStudentLedger_rpt(ReportDocument objRpt, bool showdefault)
     {

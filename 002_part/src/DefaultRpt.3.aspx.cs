@@ -14,7 +14,7 @@ using School.API.BusinessService;
 public partial class DefaultRpt : System.Web.UI.Page
 {
 
-    LibraryService LbService = new LibraryService();
+    School.API.BusinessService.LibraryService LbService = new School.API.BusinessService.LibraryService();
 
 
     string curentreport;

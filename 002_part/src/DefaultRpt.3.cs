@@ -14,7 +14,7 @@ using CrystalDecisions.Shared;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    PayrollService PRService = new PayrollService();
+    School.API.BusinessService.PayrollService PRService = new School.API.BusinessService.PayrollService();
 
     public void GetAccountInfo_rpt(ReportDocument objRpt, bool showdefault)
     {

@@ -17,7 +17,7 @@ public partial class DefaultRpt : System.Web.UI.Page
     /// Each service field starts null and is not created in this partial class; anything that reads
     /// it must create it first or it will throw NullReferenceException.
     /// </summary>
-    CircularService clrService = null;
+    School.API.BusinessService.CircularService clrService = null;
     EventService EvService = null;
     string ReportFor;
     protected HtmlForm form1;

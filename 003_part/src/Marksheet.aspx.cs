@@ -16,6 +16,7 @@ using CrystalDecisions.Shared;
 using School.API.BusinessReport;
 using School.API.BusinessService;
 using School.API.DataAccess;
+using StudentPaper = School.API.DataAccess.StudentPaper;
 
 public partial class DefaultMarksheet : System.Web.UI.Page
 {
@@ -24,12 +25,12 @@ public partial class DefaultMarksheet : System.Web.UI.Page
     XmlDocument xmlReport = new XmlDocument();
     DataTable dtLogo = new DataTable("tblLogo");
     XmlDocument xmlSchoollogo = new XmlDocument();
-    SchoolService ScService;
+    School.API.BusinessService.SchoolService ScService;
     ReportDocument objRpt;
     protected void Page_Load(object sender, EventArgs e)
     {
         readXML();
-        ScService = new SchoolService();
+        ScService = new School.API.BusinessService.SchoolService();
         String strreportname;
         Int32 BoardclassIDs = 0;
         String finalreportname = "FINAL";
