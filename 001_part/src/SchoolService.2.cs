@@ -736,6 +736,267 @@ public partial class SchoolService : System.Web.Services.WebService
     }
     #endregion "FinalMarksheet4"
 
+    #region "FinalMarksheet_Cathedral"
+
+    /// <summary>
+    /// The earlier Cathedral final marksheet: the student list, the subject achievement scale and
+    /// the formal subject paper marks with group totals, under the school's name and address.
+    /// </summary>
+    public ReportDocument StudentSubjectfinalmarksheet_Cathedral(ReportDocument objRpt, string reportheader, XmlNode Node, XmlNode xmlSchoollogo)
+    {
+        int BoardClassID = Convert.ToInt32(Node.Attributes["BoardclassID"].Value);
+        long AdmissionID = Convert.ToInt64(Node.Attributes["AdmissionID"].Value);
+        int BoardClassDivisionID = Convert.ToInt32(Node.Attributes["BoardclassdivisionID"].Value);
+        int TermID = Convert.ToInt32(Node.Attributes["TermID"].Value);
+        int SchoolYearBoardID = Convert.ToInt32(Node.Attributes["SchoolyearboardID"].Value);
+        int DivisionID = Convert.ToInt32(Node.Attributes["DivisionID"].Value);
+        string usertype, WS1, WS2, WS3, WS4, WS5;
+
+        if (Node.Attributes["UserType"] != null)
+            usertype = Convert.ToString(Node.Attributes["UserType"].Value);
+        else
+            usertype = "2";
+
+        if (Node.Attributes["Search1"] != null)
+            WS1 = Convert.ToString(Node.Attributes["Search1"].Value);
+        else
+            WS1 = "";
+
+        if (Node.Attributes["Search2"] != null)
+            WS2 = Convert.ToString(Node.Attributes["Search2"].Value);
+        else
+            WS2 = "";
+
+        if (Node.Attributes["Search3"] != null)
+            WS3 = Convert.ToString(Node.Attributes["Search3"].Value);
+        else
+            WS3 = "";
+
+        if (Node.Attributes["Search4"] != null)
+            WS4 = Convert.ToString(Node.Attributes["Search4"].Value);
+        else
+            WS4 = "";
+
+        if (Node.Attributes["Search5"] != null)
+            WS5 = Convert.ToString(Node.Attributes["Search5"].Value);
+        else
+            WS5 = "";
+
+        DataSet StudDs = ScService.SelectStudentslist_marks_rpt(BoardClassID, BoardClassDivisionID, AdmissionID, TermID, DivisionID, usertype, WS1, WS2, WS3, WS4, WS5);
+        objRpt.SetDataSource(StudDs.Tables["tblStudentList_marks"]);
+
+        DataSet dsgrade = ScService.Selectgrade_rpt(BoardClassID, SchoolYearBoardID, 1, "2", "ONSUBJECT", "", "", "", "");
+        objRpt.Subreports["AchievementScale"].SetDataSource(dsgrade.Tables["tblAchievementscale"]);
+
+        // Formal subjects (type 1), every paper, with the group totals of exam pattern 1.
+        objRpt.Subreports["Formalsubjectmarks"].SetDataSource(ScService.StudentPaperMarks(BoardClassID, BoardClassDivisionID, DivisionID, AdmissionID, 1, TermID, 0, 0,
+            true, true, true, true, "", usertype, "1", WS2, "GroupWiseTotal2", WS4, WS5).Tables["StudentPaper"]);
+
+        XmlNode node = xmlSchoollogo.SelectSingleNode("/Config/Configs[@Key='MSADD2']");
+        ((TextObject)objRpt.ReportDefinition.Sections["Section3"].ReportObjects["txtSchoolAddress"]).Text = node.Attributes["Value"].Value.ToString();
+        node = xmlSchoollogo.SelectSingleNode("/Config/Configs[@Key='School']");
+        ((TextObject)objRpt.ReportDefinition.Sections["Section3"].ReportObjects["txtSchoolName"]).Text = node.Attributes["Value"].Value.ToString();
+        ((TextObject)objRpt.ReportDefinition.Sections["DetailSection4"].ReportObjects["txtExaminationName"]).Text = reportheader;
+
+        return objRpt;
+    }
+    #endregion "FinalMarksheet_Cathedral"
+
+    #region " Activityreportcard "
+
+    /// <summary>
+    /// The activity report card: the student list, the marks of the activities (non-formal
+    /// subjects, type 2) and their achievement scale, with the examination name and report date.
+    /// </summary>
+    public ReportDocument Activityreportcard(ReportDocument objRpt, string reportheader, XmlNode Node, XmlNode xmlSchoollogo)
+    {
+        int BoardclassID = Convert.ToInt32(Node.Attributes["BoardclassID"].Value);
+        long AdmissionID = Convert.ToInt64(Node.Attributes["AdmissionID"].Value);
+        int BoardclassDivisionID = Convert.ToInt32(Node.Attributes["BoardclassdivisionID"].Value);
+        int TermID = Convert.ToInt32(Node.Attributes["TermID"].Value);
+        int SchoolYearBoardID = Convert.ToInt32(Node.Attributes["SchoolyearboardID"].Value);
+        int DivisionID = Convert.ToInt32(Node.Attributes["DivisionID"].Value);
+        long ReqSubjectID = 0;
+        string ExaminationName = Convert.ToString(Node.Attributes["ExaminationName"].Value);
+        DateTime ReportDate = Convert.ToDateTime(Node.Attributes["ReportDate"].Value);
+        string usertype, WS1, WS2, WS3, WS4, WS5;
+
+        if (Node.Attributes["ReqSubjectID"] != null)
+            ReqSubjectID = Convert.ToInt64(Node.Attributes["ReqSubjectID"].Value);
+
+        if (Node.Attributes["UserType"] != null)
+            usertype = Convert.ToString(Node.Attributes["UserType"].Value);
+        else
+            usertype = "2";
+
+        if (Node.Attributes["Search1"] != null)
+            WS1 = Convert.ToString(Node.Attributes["Search1"].Value);
+        else
+            WS1 = "";
+
+        if (Node.Attributes["Search2"] != null)
+            WS2 = Convert.ToString(Node.Attributes["Search2"].Value);
+        else
+            WS2 = "";
+
+        if (Node.Attributes["Search3"] != null)
+            WS3 = Convert.ToString(Node.Attributes["Search3"].Value);
+        else
+            WS3 = "";
+
+        if (Node.Attributes["Search4"] != null)
+            WS4 = Convert.ToString(Node.Attributes["Search4"].Value);
+        else
+            WS4 = "";
+
+        if (Node.Attributes["Search5"] != null)
+            WS5 = Convert.ToString(Node.Attributes["Search5"].Value);
+        else
+            WS5 = "";
+
+        DataSet StudDs = ScService.SelectStudentslist_marks_rpt(BoardclassID, BoardclassDivisionID, AdmissionID, TermID, DivisionID, usertype, WS1, WS2, WS3, WS4, WS5);
+        objRpt.SetDataSource(StudDs.Tables["tblStudentList_marks"]);
+
+        objRpt.Subreports["NonFormalsubjectmarks"].SetDataSource(ScService.SelectStudentsNFsubjectmarkslist_marks_rpt(BoardclassID, BoardclassDivisionID, AdmissionID, 2, TermID, DivisionID, ReqSubjectID, usertype, WS1, WS2, WS3, WS4, WS5).Tables["tblNonFormalSubjectList_marks"]);
+
+        DataSet dsplan = ScService.Selectgrade_rpt(BoardclassID, SchoolYearBoardID, 2, usertype, WS1, WS2, WS3, WS4, WS5);
+        objRpt.Subreports["AchievementScale"].SetDataSource(dsplan.Tables["tblAchievementscale"]);
+
+        ((TextObject)objRpt.ReportDefinition.Sections["Section3"].ReportObjects["txtExaminationName"]).Text = ExaminationName;
+        ((TextObject)objRpt.ReportDefinition.Sections["DetailSection4"].ReportObjects["txtReportDate"]).Text = ReportDate.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+
+        return objRpt;
+    }
+    #endregion
+
+    #region " FinalMarksheet2 "
+
+    /// <summary>
+    /// Final marksheet (also the layout FinalMarksheet6): the student list, the formal subject
+    /// paper marks of the selected terms with group totals, averages and highest marks, and the
+    /// achievement scale, with the examination name and report date.
+    /// </summary>
+    public ReportDocument FinalMarksheet2(ReportDocument objRpt, string reportheader, XmlNode Node, XmlNode xmlSchoollogo)
+    {
+        int BoardclassID = Convert.ToInt32(Node.Attributes["BoardclassID"].Value);
+        int BoardclassDivisionID = Convert.ToInt32(Node.Attributes["BoardclassdivisionID"].Value);
+        int DivisionID = Convert.ToInt32(Node.Attributes["DivisionID"].Value);
+        long AdmissionID = Convert.ToInt64(Node.Attributes["AdmissionID"].Value);
+        short SubjecttypeID = Convert.ToInt16(Node.Attributes["SubjecttypeID"].Value);
+        int TermID = Convert.ToInt32(Node.Attributes["TermID"].Value);
+        int SchoolYearBoardID = Convert.ToInt32(Node.Attributes["SchoolyearboardID"].Value);
+        long DivisionSubjectID = Convert.ToInt64(Node.Attributes["DivisionSubjectID"].Value);
+        long ClasspaperID = Convert.ToInt64(Node.Attributes["ClasspaperID"].Value);
+        bool FPapers = Convert.ToBoolean(Node.Attributes["FPapers"].Value);
+        bool NFPapers = Convert.ToBoolean(Node.Attributes["NFPapers"].Value);
+        bool EXPapers = Convert.ToBoolean(Node.Attributes["EXPapers"].Value);
+        bool ShowAll = Convert.ToBoolean(Node.Attributes["ShowAll"].Value);
+        string orderbyclasspaper = Convert.ToString(Node.Attributes["Tagfield"].Value);
+        string Term = Convert.ToString(Node.Attributes["Term"].Value);
+        string examname = Convert.ToString(Node.Attributes["ExaminationName"].Value);
+        DateTime ReportDate = Convert.ToDateTime(Node.Attributes["ReportDate"].Value);
+        string UserType, WS1, WS2;
+
+        if (Node.Attributes["UserType"] != null)
+            UserType = Convert.ToString(Node.Attributes["UserType"].Value);
+        else
+            UserType = "2";
+
+        if (Node.Attributes["Search1"] != null)
+            WS1 = Convert.ToString(Node.Attributes["Search1"].Value);
+        else
+            WS1 = "1";
+
+        if (Node.Attributes["Search2"] != null)
+            WS2 = Convert.ToString(Node.Attributes["Search2"].Value);
+        else
+            WS2 = "3";
+
+        DataSet StudDs = ScService.SelectStudentslist_marks_rpt(BoardclassID, BoardclassDivisionID, AdmissionID, TermID, DivisionID, UserType, "", "", "", "", "");
+        objRpt.SetDataSource(StudDs.Tables["tblStudentList_marks"]);
+
+        // A SubjecttypeID of 0 is sent as 1 (formal subjects), as in FinalMarksheet4.
+        SubjecttypeID = (SubjecttypeID == 0) ? Convert.ToInt16(1) : SubjecttypeID;
+        objRpt.Subreports["Formalsubjectmarks"].SetDataSource(ScService.StudentPaperMarks(BoardclassID, BoardclassDivisionID, DivisionID
+                                                                   , AdmissionID, SubjecttypeID, TermID, DivisionSubjectID, ClasspaperID, FPapers, NFPapers
+                                                                   , EXPapers, ShowAll, orderbyclasspaper, UserType, WS1, WS2, "GroupWiseTotal2", Term, "Withavghigmarks").Tables["StudentPaper"]);
+
+        DataSet dsplan = ScService.Selectgrade_rpt(BoardclassID, SchoolYearBoardID, 1, "2", "ONSUBJECT", "", "", "", "");
+        objRpt.Subreports["AchievementScale"].SetDataSource(dsplan.Tables["tblAchievementscale"]);
+
+        ((TextObject)objRpt.ReportDefinition.Sections["Section3"].ReportObjects["txtExaminationName"]).Text = examname;
+        ((TextObject)objRpt.ReportDefinition.Sections["DetailSection4"].ReportObjects["txtReportDate"]).Text = ReportDate.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+
+        return objRpt;
+    }
+    #endregion
+
+    #region " FinalMarksheet3 "
+
+    /// <summary>
+    /// Final marksheet by subject: the student list, the formal subject marks (type 1), the
+    /// non-formal subject marks (type 2) and the achievement scale, with the examination name
+    /// and report date.
+    /// </summary>
+    public ReportDocument FinalMarksheet3(ReportDocument objRpt, string reportheader, XmlNode Node, XmlNode xmlSchoollogo)
+    {
+        int BoardclassID = Convert.ToInt32(Node.Attributes["BoardclassID"].Value);
+        long AdmissionID = Convert.ToInt64(Node.Attributes["AdmissionID"].Value);
+        int BoardclassDivisionID = Convert.ToInt32(Node.Attributes["BoardclassdivisionID"].Value);
+        int TermID = Convert.ToInt32(Node.Attributes["TermID"].Value);
+        int SchoolYearBoardID = Convert.ToInt32(Node.Attributes["SchoolyearboardID"].Value);
+        int DivisionID = Convert.ToInt32(Node.Attributes["DivisionID"].Value);
+        long ReqSubjectID = Convert.ToInt64(Node.Attributes["ReqSubjectID"].Value);
+        string ExaminationName = Convert.ToString(Node.Attributes["ExaminationName"].Value);
+        DateTime ReportDate = Convert.ToDateTime(Node.Attributes["ReportDate"].Value);
+        string usertype, WS1, WS2, WS3, WS4, WS5;
+
+        if (Node.Attributes["UserType"] != null)
+            usertype = Convert.ToString(Node.Attributes["UserType"].Value);
+        else
+            usertype = "2";
+
+        if (Node.Attributes["Search1"] != null)
+            WS1 = Convert.ToString(Node.Attributes["Search1"].Value);
+        else
+            WS1 = "";
+
+        if (Node.Attributes["Search2"] != null)
+            WS2 = Convert.ToString(Node.Attributes["Search2"].Value);
+        else
+            WS2 = "";
+
+        if (Node.Attributes["Search3"] != null)
+            WS3 = Convert.ToString(Node.Attributes["Search3"].Value);
+        else
+            WS3 = "";
+
+        if (Node.Attributes["Search4"] != null)
+            WS4 = Convert.ToString(Node.Attributes["Search4"].Value);
+        else
+            WS4 = "";
+
+        if (Node.Attributes["Search5"] != null)
+            WS5 = Convert.ToString(Node.Attributes["Search5"].Value);
+        else
+            WS5 = "";
+
+        DataSet StudDs = ScService.SelectStudentslist_marks_rpt(BoardclassID, BoardclassDivisionID, AdmissionID, TermID, DivisionID, usertype, WS1, WS2, WS3, WS4, WS5);
+        objRpt.SetDataSource(StudDs.Tables["tblStudentList_marks"]);
+
+        objRpt.Subreports["Formalsubjectmarks"].SetDataSource(ScService.SelectStudentsFsubjectmarkslist_marks_rpt(BoardclassID, BoardclassDivisionID, AdmissionID, 1, TermID, DivisionID, ReqSubjectID, usertype, WS1, WS2, WS3, WS4, WS5).Tables["tblFormalSubjectList_marks"]);
+        objRpt.Subreports["NonFormalsubjectmarks"].SetDataSource(ScService.SelectStudentsNFsubjectmarkslist_marks_rpt(BoardclassID, BoardclassDivisionID, AdmissionID, 2, TermID, DivisionID, ReqSubjectID, usertype, WS1, WS2, WS3, WS4, WS5).Tables["tblNonFormalSubjectList_marks"]);
+
+        DataSet dsplan = ScService.Selectgrade_rpt(BoardclassID, SchoolYearBoardID, 1, "2", "ONSUBJECT", "", "", "", "");
+        objRpt.Subreports["AchievementScale"].SetDataSource(dsplan.Tables["tblAchievementscale"]);
+
+        ((TextObject)objRpt.ReportDefinition.Sections["Section3"].ReportObjects["txtExaminationName"]).Text = ExaminationName;
+        ((TextObject)objRpt.ReportDefinition.Sections["DetailSection4"].ReportObjects["txtReportDate"]).Text = ReportDate.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+
+        return objRpt;
+    }
+    #endregion
+
     #region " function AddImageColumn "
 
     /// <summary>

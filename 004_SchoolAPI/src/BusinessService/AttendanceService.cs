@@ -114,8 +114,8 @@ namespace School.API.BusinessService
         }
 
         /// <summary>
-        /// One in/out time record per item. Every item is sent; the last item's message is
-        /// returned, or "" when Items is empty.
+        /// One in/out time record per item, saved as by the CreatedBy of the list. Every item is
+        /// sent; the last item's message is returned, or "" when Items is empty.
         /// </summary>
         public string InsertstudentattendanceTime(StudentAttendanceTimeIns objStudentAttendanceTimeIns)
         {
@@ -123,7 +123,7 @@ namespace School.API.BusinessService
 
             foreach (StudentAttendanceTimeInfo obj in objStudentAttendanceTimeIns.Items)
             {
-                result = atdDalc.InsertstudentattendanceTime(obj.AttendanceId, obj.AdmissionID, obj.AttendanceTypeID, obj.AttendanceEntityRecordID, obj.CardTypeID, obj.CardTag, obj.AttendanceDate, obj.InTime, obj.OutTime, obj.ShiftID, obj.HeadID, obj.InTimeHeadID, obj.OutTimeHeadID, obj.Description, obj.IsFreeze, obj.DeviceType, obj.Tagfield1, obj.Tagfield2, obj.Tagfield3, obj.Tagfield4, obj.Tagfield5, obj.IsActive, obj.SequenceNo, obj.CreatedBy);
+                result = atdDalc.InsertstudentattendanceTime(obj.AttendanceId, obj.AdmissionID, obj.AttendanceTypeID, obj.AttendanceEntityRecordID, obj.CardTypeID, obj.CardTag, obj.AttendanceDate, obj.InTime, obj.OutTime, obj.ShiftID, obj.HeadID, obj.InTimeHeadID, obj.OutTimeHeadID, obj.Description, obj.IsFreeze, obj.DeviceType, obj.Tagfield1, obj.Tagfield2, obj.Tagfield3, obj.Tagfield4, obj.Tagfield5, obj.IsActive, obj.SequenceNo, objStudentAttendanceTimeIns.CreatedBy);
             }
 
             return result;

@@ -51,7 +51,7 @@ namespace School.API.BusinessService
             long CircularID;
             string CircularNo;
             return crDalc.InsertCircular(objCircularInfo.SchoolyearID, objCircularInfo.CircularTemplateID, objCircularInfo.Circularname, objCircularInfo.Circulardate, objCircularInfo.FromDate, objCircularInfo.ToDate,
-                objCircularInfo.IsAlert, objCircularInfo.IsActive, objCircularInfo.Description, objCircularInfo.CircularContent, objCircularInfo.ContentImage, objCircularInfo.ShowContent, objCircularInfo.ShowContentImage, objCircularInfo.ShowMultiple,
+                objCircularInfo.IsAlert, objCircularInfo.IsActive, objCircularInfo.Description, objCircularInfo.CircularContent, objCircularInfo.ContentImage, objCircularInfo.ShowMultiple,
                 objCircularInfo.Tagfield, objCircularInfo.Tagfield1, objCircularInfo.Tagfield2, objCircularInfo.Tagfield3, objCircularInfo.Tagfield4, objCircularInfo.Tagfield5, objCircularInfo.Tagfield6, objCircularInfo.CreatedBy,
                 out CircularID, out CircularNo);
         }
@@ -63,7 +63,7 @@ namespace School.API.BusinessService
         {
             long UpdatedID;
             string result = crDalc.UpdateCircular(objCircularInfo.CircularID, objCircularInfo.SchoolyearID, objCircularInfo.CircularTemplateID, objCircularInfo.Circularname, objCircularInfo.Circulardate, objCircularInfo.FromDate, objCircularInfo.ToDate,
-                objCircularInfo.IsAlert, objCircularInfo.IsActive, objCircularInfo.Description, objCircularInfo.CircularContent, objCircularInfo.ContentImage, objCircularInfo.ShowContent, objCircularInfo.ShowContentImage, objCircularInfo.ShowMultiple,
+                objCircularInfo.IsAlert, objCircularInfo.IsActive, objCircularInfo.Description, objCircularInfo.CircularContent, objCircularInfo.ContentImage, objCircularInfo.ShowMultiple,
                 objCircularInfo.Tagfield, objCircularInfo.Tagfield1, objCircularInfo.Tagfield2, objCircularInfo.Tagfield3, objCircularInfo.Tagfield4, objCircularInfo.Tagfield5, objCircularInfo.Tagfield6, objCircularInfo.CreatedBy,
                 out UpdatedID);
             ResultID = (int)UpdatedID;

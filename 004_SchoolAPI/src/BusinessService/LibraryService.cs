@@ -248,8 +248,8 @@ namespace School.API.BusinessService
 
         /// <summary>
         /// Saves the items of a title under its TitleID: copies, the Lib_TitleAuthorInfo links of
-        /// a Lib_AuthorIns and the Lib_TitleMembertypeInfo links of a Lib_MemberIns (each link
-        /// added, or removed when Fordelete is set). Returns the message of the first item that
+        /// a Lib_AuthorIns and the member types (MembertypeID) of a Lib_MemberIns's items, each
+        /// link added, or removed when Fordelete is set. Returns the message of the first item that
         /// fails, or null when all are saved.
         /// </summary>
         private string SaveTitleItems(Lib_TitleIns objTitleIns)
@@ -295,11 +295,11 @@ namespace School.API.BusinessService
                 {
                     foreach (SerializableObject objLink in ((Lib_MemberIns)objItem).Items)
                     {
-                        Lib_TitleMembertypeInfo objTitleMembertypeInfo = objLink as Lib_TitleMembertypeInfo;
-                        if (objTitleMembertypeInfo == null)
+                        Lib_MemberInfo objMemberInfo = objLink as Lib_MemberInfo;
+                        if (objMemberInfo == null)
                             continue;
 
-                        result = libDalc.ModifyTitleMembertype(objTitleIns.TitleID, objTitleMembertypeInfo.MembertypeID, objTitleIns.CreatedBy, objTitleMembertypeInfo.Fordelete, out ResultID);
+                        result = libDalc.ModifyTitleMembertype(objTitleIns.TitleID, objMemberInfo.MembertypeID, objTitleIns.CreatedBy, objMemberInfo.Fordelete, out ResultID);
                         if (ResultID == -1)
                             return result;
                     }

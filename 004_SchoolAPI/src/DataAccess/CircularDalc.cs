@@ -71,7 +71,7 @@ namespace School.API.DataAccess
         /// Output attribute.
         /// </summary>
         internal string InsertCircular(long SchoolyearID, int CircularTemplateID, string Circularname, DateTime Circulardate, DateTime FromDate, DateTime ToDate,
-            bool IsAlert, bool IsActive, string Description, string CircularContent, string ContentImage, bool ShowContent, bool ShowContentImage, bool ShowMultiple,
+            bool IsAlert, bool IsActive, string Description, string CircularContent, string ContentImage, bool ShowMultiple,
             string Tagfield, string Tagfield1, string Tagfield2, bool Tagfield3, string Tagfield4, string Tagfield5, string Tagfield6, int CreatedBy,
             out long CircularID, out string CircularNo)
         {
@@ -87,8 +87,6 @@ namespace School.API.DataAccess
                 SqlUtil.GetParameter("@Description", SqlDbType.VarChar, 500, Description),
                 SqlUtil.GetParameter("@CircularContent", SqlDbType.VarChar, -1, CircularContent),
                 SqlUtil.GetParameter("@ContentImage", SqlDbType.VarChar, 500, ContentImage),
-                SqlUtil.GetParameter("@ShowContent", SqlDbType.Bit, ShowContent),
-                SqlUtil.GetParameter("@ShowContentImage", SqlDbType.Bit, ShowContentImage),
                 SqlUtil.GetParameter("@ShowMultiple", SqlDbType.Bit, ShowMultiple),
                 SqlUtil.GetParameter("@Tagfield", SqlDbType.VarChar, 500, Tagfield),
                 SqlUtil.GetParameter("@Tagfield1", SqlDbType.VarChar, 500, Tagfield1),
@@ -101,7 +99,7 @@ namespace School.API.DataAccess
         }
 
         internal string UpdateCircular(long CircularID, long SchoolyearID, int CircularTemplateID, string Circularname, DateTime Circulardate, DateTime FromDate, DateTime ToDate,
-            bool IsAlert, bool IsActive, string Description, string CircularContent, string ContentImage, bool ShowContent, bool ShowContentImage, bool ShowMultiple,
+            bool IsAlert, bool IsActive, string Description, string CircularContent, string ContentImage, bool ShowMultiple,
             string Tagfield, string Tagfield1, string Tagfield2, bool Tagfield3, string Tagfield4, string Tagfield5, string Tagfield6, int CreatedBy, out long ResultID)
         {
             return Save("usp_sch_circular_update", SqlUtil.enMessag.UpdateSuccessful, out ResultID,
@@ -117,8 +115,6 @@ namespace School.API.DataAccess
                 SqlUtil.GetParameter("@Description", SqlDbType.VarChar, 500, Description),
                 SqlUtil.GetParameter("@CircularContent", SqlDbType.VarChar, -1, CircularContent),
                 SqlUtil.GetParameter("@ContentImage", SqlDbType.VarChar, 500, ContentImage),
-                SqlUtil.GetParameter("@ShowContent", SqlDbType.Bit, ShowContent),
-                SqlUtil.GetParameter("@ShowContentImage", SqlDbType.Bit, ShowContentImage),
                 SqlUtil.GetParameter("@ShowMultiple", SqlDbType.Bit, ShowMultiple),
                 SqlUtil.GetParameter("@Tagfield", SqlDbType.VarChar, 500, Tagfield),
                 SqlUtil.GetParameter("@Tagfield1", SqlDbType.VarChar, 500, Tagfield1),
