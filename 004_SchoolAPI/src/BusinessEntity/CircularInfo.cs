@@ -21,6 +21,25 @@ namespace School.API.BusinessEntity
         private bool uploadpdf;
         private string tagfield4;
         private bool moveNext;
+        private long schoolyearID;
+        private int circularTemplateID;
+        private int circularlevelID;
+        private DateTime circulardate;
+        private DateTime fromDate;
+        private DateTime toDate;
+        private string description;
+        private string circularContent;
+        private string contentImage;
+        private bool isAlert;
+        private bool isAccepted;
+        private long id;
+        private string tagfield;
+        private string tagfield1;
+        private string tagfield2;
+        private bool tagfield3;
+        private string tagfield5;
+        private string tagfield6;
+        private int createdBy;
         #endregion Fields
 
         #region Properties
@@ -68,6 +87,101 @@ namespace School.API.BusinessEntity
         {
             get { return moveNext; }
             set { moveNext = value; }
+        }
+        public long SchoolyearID
+        {
+            get { return schoolyearID; }
+            set { schoolyearID = value; }
+        }
+        public int CircularTemplateID
+        {
+            get { return circularTemplateID; }
+            set { circularTemplateID = value; }
+        }
+        public int CircularlevelID
+        {
+            get { return circularlevelID; }
+            set { circularlevelID = value; }
+        }
+        public DateTime Circulardate
+        {
+            get { return circulardate; }
+            set { circulardate = value; }
+        }
+        public DateTime FromDate
+        {
+            get { return fromDate; }
+            set { fromDate = value; }
+        }
+        public DateTime ToDate
+        {
+            get { return toDate; }
+            set { toDate = value; }
+        }
+        public string Description
+        {
+            get { return description; }
+            set { description = value; }
+        }
+        public string CircularContent
+        {
+            get { return circularContent; }
+            set { circularContent = value; }
+        }
+        public string ContentImage
+        {
+            get { return contentImage; }
+            set { contentImage = value; }
+        }
+        public bool IsAlert
+        {
+            get { return isAlert; }
+            set { isAlert = value; }
+        }
+        public bool IsAccepted
+        {
+            get { return isAccepted; }
+            set { isAccepted = value; }
+        }
+        public long ID
+        {
+            get { return id; }
+            set { id = value; }
+        }
+        public string Tagfield
+        {
+            get { return tagfield; }
+            set { tagfield = value; }
+        }
+        public string Tagfield1
+        {
+            get { return tagfield1; }
+            set { tagfield1 = value; }
+        }
+        public string Tagfield2
+        {
+            get { return tagfield2; }
+            set { tagfield2 = value; }
+        }
+        public bool Tagfield3
+        {
+            get { return tagfield3; }
+            set { tagfield3 = value; }
+        }
+        public string Tagfield5
+        {
+            get { return tagfield5; }
+            set { tagfield5 = value; }
+        }
+        public string Tagfield6
+        {
+            get { return tagfield6; }
+            set { tagfield6 = value; }
+        }
+        public int CreatedBy
+        {
+            get { return createdBy; }
+            set { createdBy = value; }
         }
         #endregion Properties
 
