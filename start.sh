@@ -46,7 +46,9 @@ start_bg() {  # name, command...
 
 dotnet build School.sln -nologo -v q -c Release
 stop
-mkdir -p "$RUN_DIR/logs" "$RUN_DIR/pids" "$RUN_DIR/tmp" "$RUN_DIR/mail" "$RUN_DIR/ftp" "$RUN_DIR/files"
+mkdir -p "$RUN_DIR/logs" "$RUN_DIR/pids" "$RUN_DIR/tmp" "$RUN_DIR/mail" "$RUN_DIR/ftp"
+(cd "$RUN_DIR" && mkdir -p files/data files/sync files/ledger files/attendance files/results files/disciplinslip \
+    files/photos files/attachments files/circulars files/circulars-online files/events files/albums/thumbnails)
 chmod 1777 "$RUN_DIR/tmp"
 
 # PostgreSQL, a data folder of this run's own (it refuses to run as root)

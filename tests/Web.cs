@@ -1,11 +1,12 @@
 using System.Net;
+using System.Text;
 using Xunit;
 using System.Xml.Linq;
 
 namespace School.Tests;
 
 /// <summary>
-/// Calls the running program (test.sh starts it) the way its users do: the HttpPost form of the .asmx web methods
+/// Calls the running program (test.sh starts it) the way its users do: SOAP calls of the .asmx web methods
 /// and the report pages.
 /// </summary>
 public static class Web
@@ -14,14 +15,38 @@ public static class Web
     public static readonly string RunDir = Environment.GetEnvironmentVariable("RUN_DIR") ?? "";
     static readonly HttpClient Client = new HttpClient { BaseAddress = new Uri(BaseUrl), Timeout = TimeSpan.FromMinutes(5) };
 
-    /// <summary>Posts the form fields to service.asmx/method and returns the string the web method answered.</summary>
+    static readonly Dictionary<string, string> Namespaces = new();
+
+    /// <summary>Calls service.asmx's web method over SOAP 1.1 and returns the string it answered.</summary>
     public static string Call(string service, string method, params (string Name, object Value)[] args)
     {
-        var form = new FormUrlEncodedContent(args.Select(a => new KeyValuePair<string, string>(a.Name, Format(a.Value))));
-        var response = Client.PostAsync($"{service}.asmx/{method}", form).Result;
-        string body = response.Content.ReadAsStringAsync().Result;
-        Assert.True(response.StatusCode == HttpStatusCode.OK, $"{service}.{method}: {(int)response.StatusCode} {body}");
-        return XElement.Parse(body).Value;
+        string ns = Namespace(service);
+        var body = new XElement(XName.Get(method, ns),
+            args.Select(a => new XElement(XName.Get(a.Name, ns), Format(a.Value))));
+        XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        var envelope = new XElement(soap + "Envelope", new XElement(soap + "Body", body));
+        var request = new HttpRequestMessage(HttpMethod.Post, service + ".asmx")
+        {
+            Content = new StringContent(envelope.ToString(), Encoding.UTF8, "text/xml")
+        };
+        request.Headers.Add("SOAPAction", "\"" + ns + method + "\"");
+        var response = Client.SendAsync(request).Result;
+        string answer = response.Content.ReadAsStringAsync().Result;
+        Assert.True(response.StatusCode == HttpStatusCode.OK, $"{service}.{method}: {(int)response.StatusCode} {answer}");
+        return XElement.Parse(answer).Descendants(XName.Get(method + "Result", ns)).Single().Value;
+    }
+
+    static string Namespace(string service)
+    {
+        lock (Namespaces)
+        {
+            if (!Namespaces.TryGetValue(service, out string ns))
+            {
+                string wsdl = Client.GetStringAsync(service + ".asmx?WSDL").Result;
+                Namespaces[service] = ns = XElement.Parse(wsdl).Attribute("targetNamespace").Value;
+            }
+            return ns;
+        }
     }
 
     public static HttpResponseMessage Get(string path) => Client.GetAsync(path).Result;
