@@ -129,7 +129,11 @@ public partial class DefaultRpt : System.Web.UI.Page
             case "StudentMonthAttendance": objRpt = new ReportDocument(); SetStudent_Attendace_Customrpt_New(objRpt, showdefault, readparameter("CustomReport", curentreport)); break;
             case "StudentNotAttendedSummary": objRpt = new ReportDocument(); SetStudent_Attendace_Customrpt_New(objRpt, showdefault, readparameter("CustomReport", curentreport)); break;
             case "Student_Attendace_Customrpt": objRpt = new School.API.BusinessReport.CustomReport(); SetStudent_Attendace_Customrpt_New(objRpt, showdefault, readparameter("CustomReport", curentreport)); break;
-            default: throw new HttpException(404, "Unknown report: " + curentreport);
+            default:
+                Response.StatusCode = 404;
+                Response.Write("Unknown report: " + HttpUtility.HtmlEncode(curentreport));
+                Response.End();
+                break;
         }
         SetReportproperties(curentreport);
         CrystalReportViewer1.ReportSource = objRpt;
