@@ -13,11 +13,9 @@ using School.API.BusinessService;
 
 public partial class DefaultRpt : System.Web.UI.Page
 {
-    SchoolService ScService = new SchoolService();
 
-    LibraryService LbService = new LibraryService();
+    School.API.BusinessService.LibraryService LbService = new School.API.BusinessService.LibraryService();
 
-    ReportDocument objRpt;
 
     string curentreport;
 
