@@ -176,6 +176,26 @@ public class MastersTests
     }
 
     [Fact]
+    public void LeaveApplicationsAreListedAndCertified()
+    {
+        long applicant = 900000 + new Random().Next(90000);
+        Id(Web.Call("SchoolService", "Insertleaveapplication", ("LeaveapplicationXML",
+            $"<LeaveapplicationIns SchoolyearID='0' CreatedBy='1' ModifyBy='1'><LeaveapplicationInfo ApplicantID='{applicant}' LeaveTypeID='1' LeavestatusID='1' Applicationdate='2025-03-01' Fromdate='2025-03-01' Todate='2025-03-01' Progress='Good' Conduct='Very good' Reason='Moving {Run}' Remarks='' /><LeaveapplicationInfo ApplicantID='{applicant}' LeaveTypeID='2' LeavestatusID='2' Applicationdate='2025-03-02' Fromdate='2025-03-02' Todate='2025-03-02' Progress='' Conduct='' Reason='Bank {Run}' Remarks='' /></LeaveapplicationIns>")));
+        var applications = XElement.Parse(Web.Call("SchoolService", "Selectleaveapplication", ("LeaveapplicationID", 0), ("Leaveapplicationno", ""),
+            ("ApplicantID", applicant), ("RoleuserID", 0), ("LeaveTypeID", 0), ("LeavestatusID", 0), ("Applicationdate", "1900-01-01"), ("Applicationtodate", "1900-01-01"),
+            ("Fromdate", "1900-01-01"), ("Todate", "1900-01-01"), ("Progress", ""), ("Conduct", ""), ("Reason", ""), ("Remarks", ""), ("Deenrolled", false), ("ShowallDeenrolled", true),
+            ("BoardID", 0), ("ClassID", 0), ("DivisionID", 0), ("Tag1", ""), ("Tag2", ""), ("Tag3", ""), ("Tag4", ""), ("Tag5", 0), ("Tag6", 0), ("Tag7", 0),
+            ("UserType", ""), ("Search1", ""), ("Search2", ""), ("Search3", ""), ("Search4", ""), ("Search5", "")));
+        Assert.Equal(new[] { "Leaving certificate", "Bonafide certificate" }, applications.Elements("LeaveapplicationInfo").Select(a => (string)a.Attribute("Leavetype")));
+
+        // The certificate reads its heading from the configuration (LCADD7) and its row from the application.
+        string report = Report($"reportname=Leavingcertificate&LeaveApplicationdate=1900-01-01&Applicationtodate=1900-01-01&Fromdate=1900-01-01&Todate=1900-01-01&LeaveapplicationID=0&ApplicantID={applicant}&RoleuserID=0&LeaveTypeID=1&LeavestatusID=0&Leaveapplicationno=&Progress=&Conduct=&Reason=&Remarks=&BoardID=0&ClassID=0&DivisionID=0&Tag5=0&Tag6=0&Tag7=0&Tag1=&Tag2=&Tag3=&Tag4=");
+        Assert.Contains("School Leaving Certificate", report);
+        Assert.Contains("tblleaveappication (1 rows)", report);
+        Assert.Contains("Moving " + Run, report);
+    }
+
+    [Fact]
     public void SettingsAndLookupsAreRead()
     {
         var states = XElement.Parse(Web.Call("SchoolService", "GetState", ("StateID", 0), ("Name", ""), ("CountryID", 1)));
