@@ -1,6 +1,6 @@
 -- Masters: leave applications (a student's application for a leaving or bonafide certificate, or a leave),
 -- their types and statuses, and the certificates of DefaultRpt. Conventions as in 011_masters_school_procs.sql.
--- The applicant (ApplicantID) is an admission of the students area; sch_admission_person gives the person.
+-- The applicant (ApplicantID) is an admission of the students area; sch_masters_admission_person gives the person.
 
 CREATE FUNCTION usp_sch_leavetype_select(leavetypeid smallint, description text, usertype text, search1 text,
     search2 text, search3 text, search4 text, search5 text)
@@ -115,7 +115,7 @@ BEGIN
     LEFT JOIN board b ON b.boardid = l.boardid
     LEFT JOIN class c ON c.classid = l.classid
     LEFT JOIN division d ON d.divisionid = l.divisionid
-    LEFT JOIN LATERAL sch_admission_person(l.applicantid) p ON true
+    LEFT JOIN LATERAL sch_masters_admission_person(l.applicantid) p ON true
     WHERE (coalesce(leaveapplicationid, 0) = 0 OR l.leaveapplicationid = leaveapplicationid)
       AND (coalesce(leaveapplicationno, '') = '' OR l.leaveapplicationno = leaveapplicationno)
       AND (coalesce(applicantid, 0) = 0 OR l.applicantid = applicantid)

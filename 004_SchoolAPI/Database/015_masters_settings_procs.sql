@@ -46,33 +46,33 @@ END $$;
 -- Database backup and restore --------------------------------------------------------------------------
 
 -- A value as one shell word.
-CREATE FUNCTION sch_shell_quote(value text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+CREATE FUNCTION sch_masters_shell_quote(value text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
     SELECT '''' || replace(value, '''', '''\''''') || ''''
 $$;
 
 -- The server's own connection options for pg_dump / pg_restore.
-CREATE FUNCTION sch_pg_connection() RETURNS text LANGUAGE sql STABLE AS $$
-    SELECT '-h ' || sch_shell_quote(coalesce(host(inet_server_addr()), '127.0.0.1'))
-        || ' -p ' || current_setting('port') || ' -U ' || sch_shell_quote(current_user)
+CREATE FUNCTION sch_masters_pg_connection() RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT '-h ' || sch_masters_shell_quote(coalesce(host(inet_server_addr()), '127.0.0.1'))
+        || ' -p ' || current_setting('port') || ' -U ' || sch_masters_shell_quote(current_user)
 $$;
 
 -- Backs up the database DbName into the folder FolderPath (DbName_yyyymmdd_hhmiss.bak); 1 when done.
-CREATE FUNCTION sch_backup(dbname text, folderpath text) RETURNS integer LANGUAGE plpgsql AS $$
+CREATE FUNCTION sch_masters_backup(dbname text, folderpath text) RETURNS integer LANGUAGE plpgsql AS $$
 DECLARE
     target text := rtrim(folderpath, '/') || '/' || dbname || '_' || to_char(now(), 'YYYYMMDD_HH24MISS') || '.bak';
 BEGIN
     IF NOT EXISTS (SELECT 1 FROM pg_database WHERE datname = dbname) THEN
         RAISE EXCEPTION '50001: Database % does not exist', dbname;
     END IF;
-    EXECUTE format('COPY (SELECT 1) TO PROGRAM %L', 'pg_dump -Fc ' || sch_pg_connection() || ' -d '
-        || sch_shell_quote(dbname) || ' -f ' || sch_shell_quote(target) || ' >/dev/null');
+    EXECUTE format('COPY (SELECT 1) TO PROGRAM %L', 'pg_dump -Fc ' || sch_masters_pg_connection() || ' -d '
+        || sch_masters_shell_quote(dbname) || ' -f ' || sch_masters_shell_quote(target) || ' >/dev/null');
     RETURN 1;
 END $$;
 
 CREATE FUNCTION usp_sch_dbbackup(dbname text, folderpath text)
 RETURNS integer LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN sch_backup(dbname, folderpath);
+    RETURN sch_masters_backup(dbname, folderpath);
 END $$;
 
 -- Restores the backup file into DbName (made if missing; its objects replaced). LogicalFileName and
@@ -82,11 +82,11 @@ CREATE FUNCTION usp_sch_dbrestore(dbname text, bckpfilewithfullpath text, logica
 RETURNS integer LANGUAGE plpgsql AS $$
 BEGIN
     IF NOT EXISTS (SELECT 1 FROM pg_database WHERE datname = dbname) THEN
-        EXECUTE format('COPY (SELECT 1) TO PROGRAM %L', 'createdb ' || sch_pg_connection() || ' '
-            || sch_shell_quote(dbname));
+        EXECUTE format('COPY (SELECT 1) TO PROGRAM %L', 'createdb ' || sch_masters_pg_connection() || ' '
+            || sch_masters_shell_quote(dbname));
     END IF;
     EXECUTE format('COPY (SELECT 1) TO PROGRAM %L', 'pg_restore --clean --if-exists --no-owner '
-        || sch_pg_connection() || ' -d ' || sch_shell_quote(dbname) || ' ' || sch_shell_quote(bckpfilewithfullpath)
+        || sch_masters_pg_connection() || ' -d ' || sch_masters_shell_quote(dbname) || ' ' || sch_masters_shell_quote(bckpfilewithfullpath)
         || ' >/dev/null');
     RETURN 1;
 END $$;
@@ -100,7 +100,7 @@ BEGIN
     IF coalesce(folder, '') = '' THEN
         RAISE EXCEPTION '50001: No backup folder is set (configuration DbBackupFolder)';
     END IF;
-    RETURN sch_backup(current_database(), folder);
+    RETURN sch_masters_backup(current_database(), folder);
 END $$;
 
 -- Data sync files --------------------------------------------------------------------------------------

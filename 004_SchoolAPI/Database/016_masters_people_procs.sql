@@ -5,7 +5,7 @@
 
 -- The person of an admission: the student, the admission's numbers and dates, whether it was left, and the
 -- board, class and division it is in.
-CREATE FUNCTION sch_admission_person(admissionid bigint)
+CREATE FUNCTION sch_masters_admission_person(admissionid bigint)
 RETURNS TABLE (enrollmentno varchar, grnumber varchar, firstname varchar, middlename varchar, lastname varchar,
     fathername varchar, mothername varchar, gender varchar, birthdate timestamp, birthplace varchar,
     nationality varchar, religion varchar, caste varchar, admissiondate timestamp, deenrolled boolean,
@@ -35,7 +35,7 @@ BEGIN
 END $$;
 
 -- The person a login belongs to (student.userid), in the latest of the student's admissions.
-CREATE FUNCTION sch_user_person(userid bigint)
+CREATE FUNCTION sch_masters_user_person(userid bigint)
 RETURNS TABLE (firstname varchar, lastname varchar, fathername varchar, mothername varchar, boardname varchar,
     classname varchar, divisionname varchar)
 LANGUAGE plpgsql STABLE AS $$
@@ -46,7 +46,7 @@ BEGIN
     FROM student s
     JOIN LATERAL (SELECT a.admissionid FROM admission a WHERE a.studentid = s.studentid
                   ORDER BY a.schoolyearid DESC, a.admissionid DESC LIMIT 1) a ON true
-    CROSS JOIN LATERAL sch_admission_person(a.admissionid) p
+    CROSS JOIN LATERAL sch_masters_admission_person(a.admissionid) p
     WHERE s.userid = userid
     LIMIT 1;
 END $$;
