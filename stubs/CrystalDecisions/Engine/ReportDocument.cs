@@ -94,18 +94,28 @@ namespace CrystalDecisions.CrystalReports.Engine
             get { return subreports == null ? new ReportDocument[0] : subreports.Items; }
         }
 
+        /// <summary>
+        /// Binds the table as the report's data. A null table (a data set that came back without the
+        /// table asked for) binds none, and the report shows no rows.
+        /// </summary>
         public void SetDataSource(DataTable dataTable)
         {
             dataSources.Clear();
-            dataSources.Add(dataTable);
+            if (dataTable != null)
+            {
+                dataSources.Add(dataTable);
+            }
         }
 
         public void SetDataSource(DataSet dataSet)
         {
             dataSources.Clear();
-            foreach (DataTable table in dataSet.Tables)
+            if (dataSet != null)
             {
-                dataSources.Add(table);
+                foreach (DataTable table in dataSet.Tables)
+                {
+                    dataSources.Add(table);
+                }
             }
         }
 
