@@ -1,6 +1,7 @@
 -- Library (area 7): the catalogue (titles, their copies, authors, subjects, periodical subscriptions), library
 -- members, issues and returns (receipts, fines), member blocks and reservations. Members are users of the
--- masters' users table (students and staff); the functions are in 071_library_procs.sql.
+-- masters' users table (students and staff), their names and classes those of 020's students and admissions;
+-- the functions are in 071_library_procs.sql and 072_library_circulation_procs.sql.
 -- Numbers the procedures generate: Titlenumber T00001, copy Titledetailnumber <Titlenumber>/<n>,
 -- Titleissuenumber I00001, Titlereceiptnumber R00001, Reservationnumber RS00001.
 

@@ -1,11 +1,13 @@
 -- Library procedures, part 2: members, member blocks, reservations, issues and returns (receipts, fines), and
 -- the fee side's list of a student's library fines. Conventions as in 071_library_procs.sql.
 
--- A user with the name the library shows: a student's own name, else the user name.
+-- A user with the name the library shows: the person's own name (020's student, the person behind a login),
+-- else the user name.
 CREATE VIEW lib_user_v AS
-SELECT u.UserID, u.Username, NULL::varchar AS Firstname, NULL::varchar AS Lastname, NULL::varchar AS Fathername,
-       NULL::varchar AS OldEnrollmentNo, u.Username::varchar AS Name
-FROM users u;
+SELECT u.UserID, u.Username, s.Firstname, s.Lastname, s.Fathername, s.OldEnrollmentNo,
+       coalesce(nullif(trim(concat_ws(' ', s.Firstname, s.Lastname)), ''), u.Username)::varchar AS Name
+FROM users u
+LEFT JOIN LATERAL (SELECT st.* FROM student st WHERE st.UserID = u.UserID ORDER BY st.StudentID DESC LIMIT 1) s ON true;
 
 -- A member with the user's names.
 CREATE VIEW lib_member_v AS
@@ -16,14 +18,30 @@ FROM lib_member m
 JOIN lib_user_v uv ON uv.UserID = m.UserID
 LEFT JOIN lib_membertype mt ON mt.MembertypeID = m.MembertypeID;
 
--- Where a user studies: the board, class and division of the school year given (0: the latest year).
+-- Where a user studies: the board, class and division of the student's admission in the school year given (0: the
+-- latest year), its current division first.
 CREATE FUNCTION lib_user_class(userid bigint, schoolyearid integer)
 RETURNS TABLE (SchoolyearID integer, SchoolyearboardID integer, BoardclassID integer, BoardclassdivisionID integer,
     DivisionID integer, Boardname varchar, Classname varchar, Divisionname varchar)
 LANGUAGE sql STABLE AS $$
-    SELECT NULL::integer, NULL::integer, NULL::integer, NULL::integer, NULL::integer, NULL::varchar, NULL::varchar,
-           NULL::varchar
-    WHERE false
+    SELECT a.SchoolyearID, bc.SchoolyearboardID, a.BoardclassID, ad.BoardclassdivisionID, bcd.DivisionID, b.Boardname,
+           c.Classname, dv.Divisionname
+    FROM student s
+    JOIN admission a ON a.StudentID = s.StudentID AND NOT a.Iscanceled
+    JOIN schoolyear sy ON sy.SchoolyearID = a.SchoolyearID
+    JOIN academicyear ay ON ay.AcademicyearID = sy.AcademicyearID
+    JOIN boardclass bc ON bc.BoardclassID = a.BoardclassID
+    JOIN schoolyearboard sb ON sb.SchoolyearboardID = bc.SchoolyearboardID
+    JOIN board b ON b.BoardID = sb.BoardID
+    JOIN class c ON c.ClassID = bc.ClassID
+    LEFT JOIN LATERAL (SELECT d.BoardclassdivisionID FROM admissiondivision d WHERE d.AdmissionID = a.AdmissionID
+                       ORDER BY d.IsActive DESC, d.Fromdate DESC NULLS LAST, d.AdmissiondivisionID DESC LIMIT 1) ad ON true
+    LEFT JOIN boardclassdivision bcd ON bcd.BoardclassdivisionID = ad.BoardclassdivisionID
+    LEFT JOIN division dv ON dv.DivisionID = bcd.DivisionID
+    WHERE s.UserID = lib_user_class.userid
+      AND (lib_user_class.schoolyearid = 0 OR a.SchoolyearID = lib_user_class.schoolyearid)
+    ORDER BY ay.Fromdate DESC, a.AdmissionID DESC
+    LIMIT 1
 $$;
 
 -- Whether the member is blocked today (a block in force and not lifted).
