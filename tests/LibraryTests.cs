@@ -57,11 +57,18 @@ public class LibraryTests
             ("Titlenumber", ""), ("ISBN", ""), ("TitletypeID", 0), ("SubjecttypeID", 0), ("Title", ""), ("Language", ""),
             ("Publisher", ""), ("Keywords", ""), ("Author", author), ("Lyceumaccessno", "")));
 
-    // A user (SchoolService.InsertUser) made a library member of the type given.
+    static List<XElement> Members(string username, bool onlyMembers) =>
+        Rows(Lib("GetMembers", ("MemberID", 0), ("UserID", 0), ("RoleID", 0), ("Username", username), ("MembertypeID", 0),
+            ("Blocked", false), ("Showblockunblock", true), ("Showonlymembers", onlyMembers), ("UserType", ""), ("Search1", ""),
+            ("Search2", ""), ("Search3", ""), ("Search4", ""), ("Search5", "")));
+
+    // A user (SchoolService.InsertUser, whose message carries no id: the user is found by name) made a library
+    // member of the type given.
     static int NewMember(string username, int membertypeId)
     {
-        int userId = Id(Web.Call("SchoolService", "InsertUser",
+        Assert.Contains("code=\"2\"", Web.Call("SchoolService", "InsertUser",
             ("UserXML", $"<UserInfo Username=\"{username}\" Password=\"pw\" IsActive=\"true\" CreatedBy=\"1\" />")));
+        string userId = Members(username, false).Single().Attribute("UserID").Value;
         return Id(Lib("ModifyMember", ("MemberXml", $"<Lib_MemberIns CreatedBy=\"1\"><Lib_MemberInfo MemberID=\"0\" UserID=\"{userId}\" " +
             $"MembertypeID=\"{membertypeId}\" Maxbooksallowed=\"3\" Maxbooksamountallowed=\"2000\" Fordelete=\"false\" /></Lib_MemberIns>")));
     }
@@ -158,9 +165,7 @@ public class LibraryTests
         NewMember("anita" + tag, 1);
         NewMember("bose" + tag, 2);
 
-        List<XElement> members = Rows(Lib("GetMembers", ("MemberID", 0), ("UserID", 0), ("RoleID", 0), ("Username", tag), ("MembertypeID", 0),
-            ("Blocked", false), ("Showblockunblock", true), ("Showonlymembers", true), ("UserType", ""), ("Search1", ""), ("Search2", ""),
-            ("Search3", ""), ("Search4", ""), ("Search5", "")));
+        List<XElement> members = Members(tag, true);
         Assert.Equal(new[] { "anita" + tag + ":Student", "bose" + tag + ":Staff" },
             members.Select(m => m.Attribute("Username").Value + ":" + m.Attribute("Membertype").Value));
     }
