@@ -554,22 +554,11 @@ END $$;
 
 -- LibraryDalc.3.cs:DeletePeriodical (PeriodicalID, TitleID): the subscription, or with PeriodicalID 0 every
 -- subscription of the title; returns the number deleted.
--- LibraryDalc.4.cs:DeleteTitleissue calls this procedure too, with TitleissueID alone: it deletes that issue (one
--- with a receipt gives 547) and puts its copy back to Available when it was still out.
-CREATE FUNCTION usp_sch_lib_periodical_delete(periodicalid integer DEFAULT 0, titleid integer DEFAULT 0,
-    titleissueid integer DEFAULT 0) RETURNS SETOF integer
+CREATE FUNCTION usp_sch_lib_periodical_delete(periodicalid integer, titleid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE n integer;
 BEGIN
-    IF titleissueid <> 0 THEN
-        UPDATE lib_titledetail d SET TitlestatusID = 1, ModifyDate = now()
-        FROM lib_titleissue i
-        WHERE i.TitleissueID = titleissueid AND d.TitledetailID = i.TitledetailID
-          AND NOT i.Cancelledentry AND NOT i.Titlereceived AND d.TitlestatusID = 2;
-        RETURN QUERY DELETE FROM lib_titleissue i WHERE i.TitleissueID = titleissueid RETURNING i.TitleissueID;
-        RETURN;
-    END IF;
     IF periodicalid = 0 AND titleid = 0 THEN
         RETURN;
     END IF;
@@ -581,9 +570,22 @@ BEGIN
     END IF;
 END $$;
 
--- LibraryDalc.4.cs:CancelTitleissue calls this procedure with the issue's TitleissueID: the issue is kept, marked
--- cancelled, and its copy goes back to Available when it was still out.
-CREATE FUNCTION usp_sch_lib_periodical_cancel(titleissueid integer) RETURNS SETOF integer
+-- LibraryDalc.4.cs:DeleteTitleissue: deletes the issue (one with a receipt gives 547) and puts its copy back to
+-- Available when it was still out.
+CREATE FUNCTION usp_sch_lib_titleissue_delete(titleissueid integer) RETURNS SETOF integer
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+BEGIN
+    UPDATE lib_titledetail d SET TitlestatusID = 1, ModifyDate = now()
+    FROM lib_titleissue i
+    WHERE i.TitleissueID = titleissueid AND d.TitledetailID = i.TitledetailID
+      AND NOT i.Cancelledentry AND NOT i.Titlereceived AND d.TitlestatusID = 2;
+    RETURN QUERY DELETE FROM lib_titleissue i WHERE i.TitleissueID = titleissueid RETURNING i.TitleissueID;
+END $$;
+
+-- LibraryDalc.4.cs:CancelTitleissue: the issue is kept, marked cancelled, and its copy goes back to Available when
+-- it was still out.
+CREATE FUNCTION usp_sch_lib_titleissue_cancel(titleissueid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN

@@ -433,7 +433,7 @@ namespace School.API.DataAccess
             {
                 // Only TitleissueID is sent, so the procedure must be able to find everything it
                 // needs from that ID alone.
-                using (SqlCommand cmd = SqlUtil.GetSpCommand(con, "usp_sch_lib_periodical_delete",
+                using (SqlCommand cmd = SqlUtil.GetSpCommand(con, "usp_sch_lib_titleissue_delete",
                     SqlUtil.GetParameter("@TitleissueID", SqlDbType.Int, TitleissueID)))
                 {
                     try
@@ -486,7 +486,7 @@ namespace School.API.DataAccess
 
             using (SqlConnection con = SqlUtil.GetConnection(ConnectionString))
             {
-                using (SqlCommand cmd = SqlUtil.GetSpCommand(con, "usp_sch_lib_periodical_cancel",
+                using (SqlCommand cmd = SqlUtil.GetSpCommand(con, "usp_sch_lib_titleissue_cancel",
                     SqlUtil.GetParameter("@TitleissueID", SqlDbType.Int, TitleissueID)))
                 {
                     try
