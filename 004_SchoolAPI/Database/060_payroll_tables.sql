@@ -355,9 +355,9 @@ CREATE TABLE prl_userpayslip (
     createdby           integer,
     createdate          timestamp NOT NULL DEFAULT now(),
     modifyby            integer,
-    modifydate          timestamp
+    modifydate          timestamp,
+    CONSTRAINT prl_userpayslip_line UNIQUE (staffid, salaryperioddate, headid, usertemplatedetailid)
 );
-CREATE UNIQUE INDEX prl_userpayslip_line ON prl_userpayslip (staffid, salaryperioddate, headid, usertemplatedetailid);
 
 -- The payment of a staff member's salary for the month of SalaryPeriodDate (PaySlipNo: PS<year>/<n>).
 CREATE TABLE prl_payslip (

@@ -274,7 +274,7 @@ BEGIN
         RETURN QUERY UPDATE prl_headcategory AS c SET headcategory = headcategory, isactive = isactive,
             description = description, tagfield1 = tagfield1, tagfield2 = tagfield2, tagfield3 = tagfield3,
             tagfield4 = tagfield4, tagfield5 = tagfield5, tagfield6 = tagfield6, tagfield7 = tagfield7,
-            sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = now()
+            sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = localtimestamp
         WHERE c.headcategoryid = headcategoryid RETURNING c.headcategoryid;
     END IF;
 END $$;
@@ -349,7 +349,7 @@ BEGIN
             isactive = isactive, place = place, description = description, tagfield1 = tagfield1,
             tagfield2 = tagfield2, tagfield3 = tagfield3, tagfield4 = tagfield4, tagfield5 = tagfield5,
             tagfield6 = tagfield6, tagfield7 = tagfield7, sequenceno = coalesce(sequenceno, 0),
-            modifyby = createdby, modifydate = now()
+            modifyby = createdby, modifydate = localtimestamp
         WHERE h.headid = headid RETURNING h.headid;
     END IF;
 END $$;
@@ -428,7 +428,7 @@ BEGIN
         RETURN QUERY UPDATE prl_template AS p SET templatename = templatename, fix = fix, isactive = isactive,
             description = description, tagfield1 = tagfield1, tagfield2 = tagfield2, tagfield3 = tagfield3,
             tagfield4 = tagfield4, tagfield5 = tagfield5, tagfield6 = tagfield6, tagfield7 = tagfield7,
-            tagfield8 = tagfield8, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = now()
+            tagfield8 = tagfield8, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = localtimestamp
         WHERE p.prltemplateid = prltemplateid RETURNING p.prltemplateid;
     END IF;
 END $$;
@@ -468,7 +468,7 @@ BEGIN
             craccountid = coalesce(craccountid, 0), costcategory = costcategory, costcenter = costcenter,
             tagfield1 = tagfield1, tagfield2 = tagfield2, tagfield3 = tagfield3, tagfield4 = tagfield4,
             tagfield5 = tagfield5, tagfield6 = tagfield6, tagfield7 = tagfield7,
-            sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = now()
+            sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = localtimestamp
         WHERE d.prltemplatedetailid = prltemplatedetailid RETURNING d.prltemplatedetailid;
     END IF;
 END $$;
@@ -564,7 +564,7 @@ BEGIN
         RETURN QUERY UPDATE prl_leavetemplate AS l SET templatename = templatename, fix = fix, isactive = isactive,
             description = description, tagfield1 = tagfield1, tagfield2 = tagfield2, tagfield3 = tagfield3,
             tagfield4 = tagfield4, tagfield5 = tagfield5, tagfield6 = tagfield6, tagfield7 = tagfield7,
-            tagfield8 = tagfield8, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = now()
+            tagfield8 = tagfield8, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = localtimestamp
         WHERE l.leavetemplateid = leavetemplateid RETURNING l.leavetemplateid;
     END IF;
 END $$;
@@ -593,7 +593,7 @@ BEGIN
             generateinterval = coalesce(generateinterval, 0), intervalvalue = intervalvalue, fix = fix,
             isactive = isactive, description = description, tagfield1 = tagfield1, tagfield2 = tagfield2,
             tagfield3 = tagfield3, tagfield4 = tagfield4, tagfield5 = tagfield5, tagfield6 = tagfield6,
-            tagfield7 = tagfield7, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = now()
+            tagfield7 = tagfield7, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = localtimestamp
         WHERE d.leavetemplatedetailid = leavetemplatedetailid RETURNING d.leavetemplatedetailid;
     END IF;
 END $$;
@@ -658,11 +658,11 @@ BEGIN
     END IF;
     IF coalesce(usertemplatedetailid, 0) = 0 THEN
         UPDATE prl_usertemplatedetail AS u
-        SET detachdate = coalesce(attachdate, applyedfrom, now())::date - 1, modifyby = createdby, modifydate = now()
+        SET detachdate = coalesce(attachdate, applyedfrom, localtimestamp)::date - 1, modifyby = createdby, modifydate = localtimestamp
         WHERE u.staffid = staffid AND u.headid = headid AND u.isactive
           AND u.prltemplateid = coalesce(prltemplateid, 0) AND u.leavetemplateid = coalesce(leavetemplateid, 0)
           AND sch_prl_nodate(u.detachdate)
-          AND coalesce(u.attachdate, u.applyedfrom, '1900-01-01') < coalesce(attachdate, applyedfrom, now());
+          AND coalesce(u.attachdate, u.applyedfrom, '1900-01-01') < coalesce(attachdate, applyedfrom, localtimestamp);
         RETURN QUERY INSERT INTO prl_usertemplatedetail AS u (staffid, prltemplatedetailid, prltemplateid,
             leavetemplatedetailid, leavetemplateid, headid, count, allowedamount, amount, amountnew, formulafield,
             formulafieldnew, generateinterval, intervalvalue, isactive, fix, description, year, month, day,
@@ -687,7 +687,7 @@ BEGIN
             detachdate = detachdate, applyedfrom = applyedfrom, applyedto = applyedto, tagfield1 = tagfield1,
             tagfield2 = tagfield2, tagfield3 = tagfield3, tagfield4 = tagfield4, tagfield5 = tagfield5,
             tagfield6 = tagfield6, tagfield7 = tagfield7, tagfield8 = tagfield8,
-            sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = now()
+            sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = localtimestamp
         WHERE u.usertemplatedetailid = usertemplatedetailid RETURNING u.usertemplatedetailid;
     END IF;
 END $$;

@@ -17,7 +17,7 @@ BEGIN
     ELSE
         RETURN QUERY UPDATE prl_shift AS s SET shift = shift, displayname = displayname, description = description,
             isactive = isactive, tag = tag, tag1 = tag1, tag2 = tag2, tag3 = tag3, tag4 = tag4,
-            modifyby = createdby, modifydate = now()
+            modifyby = createdby, modifydate = localtimestamp
         WHERE s.shiftid = shiftid RETURNING s.shiftid;
     END IF;
 END $$;
@@ -36,12 +36,12 @@ BEGIN
         ON CONFLICT ON CONSTRAINT prl_shiftdetail_shiftid_dayid_key DO UPDATE SET starttime = EXCLUDED.starttime,
             endtime = EXCLUDED.endtime, isactive = EXCLUDED.isactive, tag = EXCLUDED.tag, tag1 = EXCLUDED.tag1,
             tag2 = EXCLUDED.tag2, tag3 = EXCLUDED.tag3, tag4 = EXCLUDED.tag4, modifyby = EXCLUDED.createdby,
-            modifydate = now()
+            modifydate = localtimestamp
         RETURNING d.shiftdetailid;
     ELSE
         RETURN QUERY UPDATE prl_shiftdetail AS d SET shiftid = shiftid, dayid = dayid, starttime = starttime,
             endtime = endtime, isactive = isactive, tag = tag, tag1 = tag1, tag2 = tag2, tag3 = tag3, tag4 = tag4,
-            modifyby = createdby, modifydate = now()
+            modifyby = createdby, modifydate = localtimestamp
         WHERE d.shiftdetailid = shiftdetailid RETURNING d.shiftdetailid;
     END IF;
 END $$;
@@ -188,15 +188,15 @@ RETURNS SETOF integer LANGUAGE plpgsql AS $$
 BEGIN
     IF unmap THEN
         RETURN QUERY UPDATE prl_staffshift AS m
-            SET detachdate = CASE WHEN sch_prl_nodate(detachdate) THEN now()::date ELSE detachdate END,
-                isactive = false, modifyby = modifyby, modifydate = now()
+            SET detachdate = CASE WHEN sch_prl_nodate(detachdate) THEN localtimestamp::date ELSE detachdate END,
+                isactive = false, modifyby = modifyby, modifydate = localtimestamp
         WHERE (coalesce(staffshiftid, 0) <> 0 AND m.staffshiftid = staffshiftid)
            OR (coalesce(staffshiftid, 0) = 0 AND m.admissionid = admissionid AND m.shiftid = shiftid AND m.isactive)
         RETURNING m.staffshiftid;
     ELSIF coalesce(staffshiftid, 0) = 0 THEN
         UPDATE prl_staffshift AS m
-        SET detachdate = coalesce(attachfromdate, now())::date - 1, isactive = false, modifyby = createdby,
-            modifydate = now()
+        SET detachdate = coalesce(attachfromdate, localtimestamp)::date - 1, isactive = false, modifyby = createdby,
+            modifydate = localtimestamp
         WHERE m.admissionid = admissionid AND m.isactive AND sch_prl_nodate(m.detachdate);
         RETURN QUERY INSERT INTO prl_staffshift AS m (admissionid, shiftid, isactive, attachfromdate, attachtodate,
             detachdate, tagfield1, tagfield2, tagfield3, tagfield4, tagfield5, tagfield6, tagfield7, tagfield8,
@@ -211,7 +211,7 @@ BEGIN
             detachdate = CASE WHEN sch_prl_nodate(detachdate) THEN NULL ELSE detachdate END, tagfield1 = tagfield1,
             tagfield2 = tagfield2, tagfield3 = tagfield3, tagfield4 = tagfield4, tagfield5 = tagfield5,
             tagfield6 = tagfield6, tagfield7 = tagfield7, tagfield8 = tagfield8, modifyby = modifyby,
-            modifydate = now()
+            modifydate = localtimestamp
         WHERE m.staffshiftid = staffshiftid RETURNING m.staffshiftid;
     END IF;
 END $$;
@@ -255,8 +255,8 @@ BEGIN
               AND sch_prl_has(m.tagfield7, tagfield7) AND sch_prl_has(m.tagfield8, tagfield8)
               AND (coalesce(createdby, 0) = 0 OR m.createdby = createdby)
               AND (coalesce(modifyby, 0) = 0 OR m.modifyby = modifyby)
-              AND (applied = notapplied OR (applied AND coalesce(m.attachfromdate, now()) <= now())
-                   OR (notapplied AND m.attachfromdate > now()))
+              AND (applied = notapplied OR (applied AND coalesce(m.attachfromdate, localtimestamp) <= localtimestamp)
+                   OR (notapplied AND m.attachfromdate > localtimestamp))
               AND sch_prl_user_sees(userid, m.admissionid)
             UNION ALL
             SELECT NULL, p.staffid, sch_prl_staffname(p.staffid), p.employeenumber, p.rolename, NULL, NULL, NULL,
@@ -278,7 +278,7 @@ CREATE FUNCTION usp_sch_prl_getnextdaysshifttime_select(boardclassid integer, ro
 RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
-    fromday date := CASE WHEN sch_prl_nodate(curdate) THEN now()::date ELSE curdate::date END;
+    fromday date := CASE WHEN sch_prl_nodate(curdate) THEN localtimestamp::date ELSE curdate::date END;
 BEGIN
     RETURN sch_xml('List', 'Shifttime', (SELECT json_agg(t) FROM (
         SELECT m.admissionid AS "StaffID", sch_prl_staffname(m.admissionid) AS "Staffname", s.shiftid AS "ShiftID",
@@ -338,7 +338,7 @@ BEGIN
             attendancedate = attendancedate::date, description = description, intime = intime, outtime = outtime,
             tagfield1 = tagfield1, tagfield2 = tagfield2, tagfield3 = tagfield3, tagfield4 = tagfield4,
             tagfield5 = tagfield5, tagfield6 = tagfield6, tagfield7 = tagfield7, tagfield8 = tagfield8,
-            isactive = isactive, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = now()
+            isactive = isactive, sequenceno = coalesce(sequenceno, 0), modifyby = createdby, modifydate = localtimestamp
         WHERE a.attendanceid = attendanceid RETURNING a.attendanceid;
     END IF;
 END $$;
@@ -409,7 +409,7 @@ BEGIN
     INSERT INTO prl_attendancefreeze AS f (roleid, year, month, freezdate, tag1, tag2, tag3, createdby)
     VALUES (roleid, year, month, freezdate, tag1, tag2, tag3, createdby)
     ON CONFLICT ON CONSTRAINT prl_attendancefreeze_roleid_year_month_key DO UPDATE SET freezdate = EXCLUDED.freezdate, tag1 = EXCLUDED.tag1,
-        tag2 = EXCLUDED.tag2, tag3 = EXCLUDED.tag3, modifydate = now()
+        tag2 = EXCLUDED.tag2, tag3 = EXCLUDED.tag3, modifydate = localtimestamp
     RETURNING f.attendancefreezeid INTO id;
     RETURN id;
 END $$;
