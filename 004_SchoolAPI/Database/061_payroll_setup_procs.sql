@@ -813,6 +813,7 @@ BEGIN
                string_agg(DISTINCT h.headname, ', ') AS "Heads"
         FROM prl_usertemplatedetail u
         JOIN prl_templatedetail d ON d.prltemplatedetailid = u.prltemplatedetailid
+             OR (u.prltemplatedetailid = 0 AND d.prltemplateid = u.prltemplateid AND d.headid = u.headid)
         JOIN prl_head h ON h.headid = u.headid
         WHERE u.isactive AND sch_prl_nodate(u.detachdate)
           AND (coalesce(d.costcenter, '') <> '' OR coalesce(d.costcategory, '') <> '')
