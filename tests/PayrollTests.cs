@@ -18,29 +18,33 @@ public class PayrollTests
 
     static readonly Dictionary<string, List<(string Name, string Type)>> Parameters = new();
 
-    // Calls a PRService web method with the arguments given; the others go as the screens send them when unused
-    // ("" for a string or date, 0, false).
-    static string PR(string method, params (string Name, object Value)[] args)
+    // Calls a web method with the arguments given; the others go as the screens send them when unused ("" for a
+    // string or date, 0, false).
+    static string Svc(string service, string method, params (string Name, object Value)[] args)
     {
         List<(string Name, string Type)> all;
         lock (Parameters)
         {
-            if (Parameters.Count == 0)
+            if (!Parameters.ContainsKey(service + "." + method))
             {
                 XNamespace s = "http://www.w3.org/2001/XMLSchema";
-                XElement wsdl = XElement.Parse(Web.Get("PRService.asmx?WSDL").Content.ReadAsStringAsync().Result);
+                XElement wsdl = XElement.Parse(Web.Get(service + ".asmx?WSDL").Content.ReadAsStringAsync().Result);
                 foreach (XElement e in wsdl.Descendants(s + "schema").Elements(s + "element"))
-                    Parameters[(string)e.Attribute("name")] = e.Descendants(s + "element")
+                    Parameters[service + "." + (string)e.Attribute("name")] = e.Descendants(s + "element")
                         .Select(p => ((string)p.Attribute("name"), (string)p.Attribute("type"))).ToList();
             }
-            all = Parameters[method];
+            all = Parameters[service + "." + method];
         }
-        return Web.Call("PRService", method, all.Select(p =>
+        return Web.Call(service, method, all.Select(p =>
         {
             var given = args.Where(a => a.Name == p.Name).ToList();
             return (p.Name, given.Count > 0 ? given[0].Value : p.Type == "s:string" ? "" : p.Type == "s:boolean" ? false : (object)0);
         }).ToArray());
     }
+
+    static string PR(string method, params (string Name, object Value)[] args) => Svc("PRService", method, args);
+    static string Sc(string method, params (string Name, object Value)[] args) => Svc("SchoolService", method, args);
+    static string TT(string method, params (string Name, object Value)[] args) => Svc("TimeTableService", method, args);
 
     static string Save(string method, string items) => PR(method, ("XMLRootClassXml", $"<XMLRootClass CreatedBy=\"1\" ModifyBy=\"1\">{items}</XMLRootClass>"));
 
@@ -322,5 +326,141 @@ public class PayrollTests
         Assert.Equal((string)XElement.Parse(payment).Attribute("Output"),
             (string)Rows(PR("GetPrlpayrequest", ("StaffID", (long)staff), ("ShowAllCancel", true), ("AllPostedtotally", true))).Single().Attribute("Payrequestnumber"));
         Assert.Equal("0", (string)validate().Attribute("PendingRequests"));
+    }
+
+    /// <summary>
+    /// A class of one school year with two divisions, the subjects English and Maths in division A, and a teacher
+    /// (a staff member's admission, SchoolService.InsertStudent) in a role of their own, made once for the staff tests.
+    /// </summary>
+    class StaffSetup
+    {
+        public readonly string Run = Tag();
+        public long SchoolYear, BoardClass, DivisionA, DivisionB, BcdA, Role, Staff, English, Maths, DsEnglish, DsMaths;
+
+        public StaffSetup()
+        {
+            string code = Run.Substring(0, 4);
+            long school = Id(Sc("InsertSchool", ("SchoolInfoXml", $"<SchoolInfo Schoolname='Staff School {Run}' Schoolcode='P{code}' Address='' EstablishDate='2001-06-01' Website='' CreatedBy='1' />")));
+            long year = Id(Sc("InsertAcademicYear", ("AcademicYearInfoXml", $"<AcademicYearInfo AcademicYearCode='P{code}' FromDate='2024-06-01' " +
+                "ToDate='2025-05-31' FinancialYearFromDate='2024-04-01' FinancialYearToDate='2025-03-31' IsCurrent='false' CreatedBy='1' />")));
+            Id(Sc("InsertSchoolYear", ("InsertSchoolYearXML", $"<SchoolInfo SchoolID='{school}' CreatedBy='1'><AcademicYearInfo AcademicYearID='{year}' " +
+                "IsActive='true' Mapped='false' /></SchoolInfo>")));
+            SchoolYear = (long)XElement.Parse(Sc("GetSchoolYear", ("SchoolID", (int)school), ("Mapped", true))).Element("AcademicYear").Attribute("SchoolyearID");
+            long board = Id(Sc("InsertBoard", ("BoardInfoXml", $"<BoardInfo Boardname='Board {Run}' CreatedBy='1' />")));
+            Id(Sc("InsertSchoolYearBoard", ("InsertSchoolYearBoardXML", $"<AcademicYearInfo SchoolyearID='{SchoolYear}' CreatedBy='1'>" +
+                $"<BoardInfo BoardID='{board}' Mapped='false' /></AcademicYearInfo>")));
+            long yearBoard = (long)XElement.Parse(Sc("GetSchoolYearBoard", ("SchoolyearID", (int)SchoolYear), ("Mapped", true))).Element("Board").Attribute("SchoolyearboardID");
+            long cls = Id(Sc("InsertClass", ("ClassInfoXml", $"<ClassInfo Classname='Six {Run}' CreatedBy='1' />")));
+            Id(Sc("InsertBoardClass", ("InsertBoardClassXML", $"<BoardInfo SchoolyearboardID='{yearBoard}' CreatedBy='1'><ClassInfo ClassID='{cls}' Mapped='false' /></BoardInfo>")));
+            BoardClass = (long)XElement.Parse(Sc("GetBoardClass", ("SchoolyearboardID", (int)yearBoard), ("Mapped", true))).Element("Class").Attribute("BoardclassID");
+            DivisionA = Id(Sc("InsertDivision", ("DivisionInfoXml", $"<DivisionInfo Divisionname='A{Run}' CreatedBy='1' />")));
+            DivisionB = Id(Sc("InsertDivision", ("DivisionInfoXml", $"<DivisionInfo Divisionname='B{Run}' CreatedBy='1' />")));
+            Sc("InsertBoardClassDivision", ("InsertBoardClassDivisionXML", $"<ClassInfo BoardclassID='{BoardClass}' CreatedBy='1'>" +
+                $"<DivisionInfo DivisionID='{DivisionA}' Seats='40' Mapped='false' /><DivisionInfo DivisionID='{DivisionB}' Seats='40' Mapped='false' /></ClassInfo>"));
+            BcdA = (long)Rows(Sc("GetBoardClassDivision", ("BoardclassID", (int)BoardClass), ("Mapped", true)))
+                .Single(d => (long)d.Attribute("DivisionID") == DivisionA).Attribute("BoardclassdivisionID");
+
+            English = Id(Sc("InsertSubject", ("SubjectInfoXml", $"<SubjectInfo Subjectname='English {Run}' ParentSubjectID='0' SubjectTypeID='1' CreatedBy='1' />")));
+            Maths = Id(Sc("InsertSubject", ("SubjectInfoXml", $"<SubjectInfo Subjectname='Maths {Run}' ParentSubjectID='0' SubjectTypeID='1' CreatedBy='1' />")));
+            Id(Sc("InsertDivisionSubjects", ("DivisionSubjectXml", $"<DivisionSubjectIns BoardclassdivisionID='{BcdA}' CreatedBy='1'>" +
+                $"<DivisionSubjectInfo DivisionsubjectID='0' SubjectID='{English}' SequenceNo='1' IsOptional='false' IsMapped='true' />" +
+                $"<DivisionSubjectInfo DivisionsubjectID='0' SubjectID='{Maths}' SequenceNo='2' IsOptional='false' IsMapped='true' /></DivisionSubjectIns>")));
+            List<XElement> mapped = Rows(Sc("GetmappedSubjectsList", ("BoardclassdivisionID", (int)BcdA)));
+            DsEnglish = (long)mapped.Single(m => (long)m.Attribute("SubjectID") == English).Attribute("DivisionsubjectID");
+            DsMaths = (long)mapped.Single(m => (long)m.Attribute("SubjectID") == Maths).Attribute("DivisionsubjectID");
+
+            Role = Id(Sc("InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Teacher {Run}' Active='true' /></RoleIns>")));
+            // The message's Output is "AdmissionID,ApplicationNo[,EnrollmentNo]".
+            string staff = Sc("InsertStudent", ("StudentInfoXml", $"<StudentInfo SchoolyearID='{SchoolYear}' Firstname='Latha' Lastname='{Run}' " +
+                $"Fathername='Gopal' Gender='F' Birthdate='1990-01-01T00:00:00' BoardclassID='{BoardClass}' AdmissionstatusID='2' " +
+                "Applicationdate='2024-05-01T00:00:00' Admissiondate='2024-05-02T00:00:00' Joiningdate='2024-06-01T00:00:00' " +
+                $"Admissionstatusdate='2024-05-02T00:00:00' NewAdmission='true' IsActive='true' RoleID='{Role}' UserTypeID='2' CreatedBy='1' />"));
+            Staff = long.Parse(((string)XElement.Parse(staff).Attribute("Output")).Split(',')[0]);
+            Id(Sc("InsertStaffrole", ("AdmissionDivisionHouseInfoXml", $"<XMLRootClass CreatedBy='1'><AdmissionDivisionHouseInfo AdmissionID='{Staff}' " +
+                $"RoleID='{Role}' Fromdate='2024-06-01T00:00:00' Todate='{NoDate}' IsActive='true' CreatedBy='1' CreateDate='2024-06-01T00:00:00' " +
+                "RecordInsert='true' RecordUpdate='false' RoleUserID='0' /></XMLRootClass>")));
+        }
+    }
+
+    static readonly Lazy<StaffSetup> Staff = new Lazy<StaffSetup>(() => new StaffSetup());
+
+    [Fact]
+    public void StaffRolesAndDivisions_AreListedAndReported()
+    {
+        StaffSetup s = Staff.Value;
+        XElement role = Rows(Sc("GetStaffrole", ("AdmissionID", s.Staff), ("IsActive", true), ("Showall", true))).Single();
+        Assert.Equal("Teacher " + s.Run, (string)role.Attribute("Rolename"));
+
+        Id(Sc("InsertStaffdivision", ("AdmissionDivisionHouseInfoXml", "<XMLRootClass CreatedBy='1'>" + string.Concat(new[] { s.DivisionA, s.DivisionB }.Select(d =>
+            $"<AdmissionDivisionHouseInfo StaffBGDID='0' AdmissionID='{s.Staff}' BoardclassID='{s.BoardClass}' DivisionID='{d}' Fromdate='2024-06-01T00:00:00' " +
+            $"Todate='{NoDate}' IsActive='true' CreatedBy='1' CreateDate='2024-06-01T00:00:00' RecordInsert='true' RecordUpdate='false' />")) + "</XMLRootClass>")));
+        List<XElement> divisions = Rows(Sc("GetStaffdivision", ("BoardclassID", (int)s.BoardClass), ("Mapped", true), ("AdmissionID", s.Staff),
+            ("IsActive", true), ("Showall", true), ("ShowallDiv", true)));
+        Assert.Equal(new[] { "A" + s.Run, "B" + s.Run }, divisions.Select(d => (string)d.Attribute("DivisionName")).OrderBy(d => d));
+        string report = Report("StaffBGD", ("BoardclassID", s.BoardClass), ("Mapped", true), ("AdmissionID", s.Staff), ("Showall", true), ("ShowallDiv", true));
+        Assert.Contains("A" + s.Run, report);
+        Assert.Contains("B" + s.Run, report);
+    }
+
+    [Fact]
+    public void StaffSubjects_AreMappedListedAndReported()
+    {
+        StaffSetup s = Staff.Value;
+        Id(Sc("InsertStaffdivision", ("AdmissionDivisionHouseInfoXml", $"<XMLRootClass CreatedBy='1'><AdmissionDivisionHouseInfo StaffBGDID='0' " +
+            $"AdmissionID='{s.Staff}' BoardclassID='{s.BoardClass}' DivisionID='{s.DivisionA}' Fromdate='2024-06-01T00:00:00' Todate='{NoDate}' IsActive='true' " +
+            "CreatedBy='1' CreateDate='2024-06-01T00:00:00' RecordInsert='true' RecordUpdate='false' /></XMLRootClass>")));
+        Id(Sc("InsertstaffSubjects", ("StaffSubjectsXML", $"<DivisionSubjectIns BoardclassdivisionID='{s.BcdA}' CreatedBy='1'>" +
+            $"<DivisionSubjectInfo DivisionsubjectID='{s.DsMaths}' SubjectID='{s.Maths}' SequenceNo='2'><StudentSubjectInfo StaffSubjectID='0' StaffBGDID='0' " +
+            $"AdmissionID='{s.Staff}' IsCurrent='true' AppliedDate='2024-06-01T00:00:00' /></DivisionSubjectInfo></DivisionSubjectIns>")));
+
+        XElement staff = XElement.Parse(Sc("GetDivisionstaffsubjecttree", ("BoardclassdivisionID", (int)s.BcdA), ("AdmissionID", s.Staff), ("Mapped", true),
+            ("ShowAll", true), ("IsActive", true), ("ShowallDiv", true))).Element("Staff");
+        Assert.Equal(new[] { "English " + s.Run + ":0", "Maths " + s.Run + ":1" },
+            staff.Elements("Subject").Select(x => x.Attribute("Subjectname").Value + ":" + x.Attribute("Mapped").Value).OrderBy(x => x));
+        string report = Report("StaffBGDSubject", ("AdmissionID", s.Staff), ("Mapped", true), ("Showall", false), ("IsActive", true), ("ShowallDiv", true));
+        Assert.Contains("Maths " + s.Run, report);
+        Assert.DoesNotContain("English " + s.Run, report);
+        Assert.Equal(s.Staff, (long)Rows(TT("GetSubject_staff", ("DivisionsubjectID", (int)s.DsMaths))).Single().Attribute("AdmissionID"));
+    }
+
+    [Fact]
+    public void StaffAwaySlots_AreListedAndBookThem()
+    {
+        StaffSetup s = Staff.Value;
+        TT("InsertSlotTypes", ("InfoXml", $"<TT_SlotTypeIns><TT_SlotTypeInfo SlottypeID='0' Slottype='Lecture {s.Run}' Duration='45' IsActive='true' /></TT_SlotTypeIns>"));
+        int type = (int)Rows(TT("GetSlotTypes", ("Slottype", "Lecture " + s.Run), ("ShowAllActive", true))).Single().Attribute("SlottypeID");
+        TT("InsertSlots", ("InfoXml", $"<TT_SlotIns><TT_SlotInfo SlotID='0' SlottypeID='{type}' SlotName='P1 {s.Run}' StartTime='1900-01-01T08:00:00' " +
+            "EndTime='1900-01-01T08:45:00' Sequence='1' IsActive='true' /></TT_SlotIns>"));
+        int slot = (int)Rows(TT("GetSlots", ("SlotName", "P1 " + s.Run), ("ShowAllActive", true))).Single().Attribute("SlotID");
+        TT("InsertStaffDates", ("InfoXml", $"<TT_StaffDateIns><TT_StaffDateInfo StaffDateID='0' AdmissionID='{s.Staff}' SlotID='{slot}' " +
+            "Date='2024-06-03T00:00:00' IsActive='true' /></TT_StaffDateIns>"));
+
+        XElement away = Rows(TT("GetStaffDates", ("AdmissionID", (int)s.Staff), ("strFromdate", "2024-06-01"), ("strTodate", "2024-06-30"), ("ShowAllActive", true))).Single();
+        Assert.Equal(slot, (int)away.Attribute("SlotID"));
+        Assert.Equal("1", (string)Rows(TT("GetStaffWithTT", ("StaffAdmissionID", (int)s.Staff), ("SlotID", slot), ("strDate", "2024-06-03"))).Single().Attribute("Booked"));
+    }
+
+    [Fact]
+    public void StaffReceipts_PayBackAnAdvance()
+    {
+        StaffSetup s = Staff.Value;
+        long advance = NewHead("Advance" + s.Run, NewCategory("Recoveries" + s.Run), fix: false);
+        long request = Id(Save("InsertUpdateRequestpayment", $"<PrlStaffPayReqRctInfo StaffRequestID=\"0\" Requestdate=\"2024-06-01T00:00:00\" PrlRequestTypeID=\"2\" " +
+            $"StaffID=\"{s.Staff}\" HeadID=\"{advance}\" Status=\"Approved\" Fromdate=\"{NoDate}\" Todate=\"{NoDate}\" Requestedamount=\"6000\" " +
+            "ApproveDate=\"2024-06-02T00:00:00\" Approvedamount=\"6000\" />"));
+        Id(Save("InsertUpdatePayrequest", $"<PrlStaffPayReqRctInfo PayrequestID=\"0\" Paydate=\"2024-06-05T00:00:00\" StaffID=\"{s.Staff}\" " +
+            $"StaffRequestID=\"{request}\" Amount=\"6000\" InstrumenttypeID=\"1\" Instrumentdate=\"{NoDate}\" Instrumentclearancedate=\"{NoDate}\" />"));
+        Func<List<XElement>> due = () => Rows(PR("GetPrlStaffReceiptDetail", ("InsertMode", true), ("StaffID", s.Staff), ("HeadID", (int)advance)));
+        Assert.Equal(6000m, decimal.Parse(due().Single().Attribute("Amounttopay").Value));
+
+        // Two instalments of 2000 paid back.
+        foreach (string day in new[] { "2024-07-01", "2024-08-01" })
+            Id(PR("InsertUpdateStaffReceipt", ("FeeReceiptInfoXml", $"<FeeReceiptInfo FeereceiptID=\"0\" AdmissionID=\"{s.Staff}\" SchoolyearID=\"{s.SchoolYear}\" " +
+                $"TypeID=\"4\" Receiptdate=\"{day}T00:00:00\" Amountreceived=\"2000\" InstrumenttypeID=\"2\" Instrumentnumber=\"Q{day}\" " +
+                $"Instrumentdate=\"{day}T00:00:00\" Instrumentclearancedate=\"{NoDate}\" CreatedBy=\"1\"><FeeReceiptdetailInfo StaffreceiptdetailID=\"0\" " +
+                $"HeadID=\"{advance}\" Amounttopay=\"6000\" Amount=\"2000\" IsActive=\"true\" SalaryPeriodDate=\"{NoDate}\" /></FeeReceiptInfo>")));
+
+        Assert.Equal(2, Rows(PR("GetStaffReceipt", ("AdmissionID", s.Staff), ("Shoallpostedtotally", true), ("Shoallcancelledentry", true))).Count);
+        Assert.Equal(2000m, decimal.Parse(due().Single().Attribute("Amounttopay").Value));
     }
 }
