@@ -106,7 +106,8 @@ BEGIN
                c.headcategory, a.amount, extract(day FROM m.month + interval '1 month' - interval '1 day')::numeric,
                0::numeric, a.amount, true, NULL::varchar, false, NULL::timestamp, false
         FROM months m
-        CROSS JOIN (SELECT DISTINCT u.staffid FROM prl_usertemplatedetail u WHERE u.prltemplateid <> 0 OR u.leavetemplateid = 0) st
+        CROSS JOIN (SELECT DISTINCT u.staffid FROM prl_usertemplatedetail u
+                    WHERE u.leavetemplateid = 0 AND (coalesce(forstaffid, 0) = 0 OR u.staffid = forstaffid)) st
         CROSS JOIN LATERAL sch_prl_staff_amounts(st.staffid, m.month) a
         JOIN prl_head h ON h.headid = a.headid
         JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
