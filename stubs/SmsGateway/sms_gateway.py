@@ -1,0 +1,63 @@
+#!/usr/bin/env python3
+"""Stand-in for the SMS gateway that the program's message jobs call over HTTP.
+
+A plain replacement for the outside gateway this machine lacks. ModifyMessageSMS builds a GET
+URL from the settings smsapi + apit1 & apit2 & apit3 & apit4<mobile numbers> & apit5<text> & apit6
+(School.API BusinessService/SchoolService.13.cs) and sends it with SchoolDalc.SendHttp; it counts
+the message as sent when the answer's body contains "success". This gateway takes such a GET
+on any path: it needs the query parameters "to" (comma-separated mobile numbers) and "message";
+every call is appended to the record file as one JSON line (time, path, query parameters, the
+answer), and the answer names the numbers the text was accepted for, or what was missing.
+
+Usage: sms_gateway.py <port> <record file>   (listens on 127.0.0.1)
+"""
+import datetime
+import json
+import sys
+import threading
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from urllib.parse import parse_qs, urlsplit
+
+lock = threading.Lock()
+record_file = None
+sent = [0]
+
+
+class Handler(BaseHTTPRequestHandler):
+    def do_GET(self):
+        url = urlsplit(self.path)
+        query = {k: v[-1] for k, v in parse_qs(url.query, keep_blank_values=True).items()}
+        numbers = [n.strip() for n in query.get("to", "").split(",") if n.strip()]
+        text = query.get("message", "")
+        with lock:
+            if not numbers:
+                code, answer = 400, "Error: no mobile number given (to)"
+            elif not text:
+                code, answer = 400, "Error: no message text given (message)"
+            else:
+                sent[0] += 1
+                code, answer = 200, "Success: message %d accepted for %s" % (sent[0], ",".join(numbers))
+            entry = {"time": datetime.datetime.now().isoformat(), "path": url.path,
+                     "query": query, "status": code, "answer": answer}
+            with open(record_file, "a", encoding="utf-8") as f:
+                f.write(json.dumps(entry) + "\n")
+        data = answer.encode("utf-8")
+        self.send_response(code)
+        self.send_header("Content-Type", "text/plain; charset=utf-8")
+        self.send_header("Content-Length", str(len(data)))
+        self.end_headers()
+        self.wfile.write(data)
+
+
+def main():
+    global record_file
+    if len(sys.argv) != 3:
+        sys.exit("usage: sms_gateway.py <port> <record file>")
+    port, record_file = int(sys.argv[1]), sys.argv[2]
+    server = ThreadingHTTPServer(("127.0.0.1", port), Handler)
+    print("SMS gateway stand-in on http://127.0.0.1:%d/ recording to %s" % (port, record_file), flush=True)
+    server.serve_forever()
+
+
+if __name__ == "__main__":
+    main()
