@@ -511,7 +511,7 @@ public partial class SchoolService : System.Web.Services.WebService
 
          
             #region
-         string sourceFilePath = @"E:\ERP_System\DbBckp";  
+         string sourceFilePath = System.Configuration.ConfigurationManager.AppSettings["LocalDataFilePath"];  
           string searchCriteria = "bak";  
 
     DirectoryInfo dir = new DirectoryInfo(sourceFilePath);  
@@ -521,17 +521,17 @@ public partial class SchoolService : System.Web.Services.WebService
         {
                 foreach (FileInfo fi in dir.GetFiles("*." + searchCriteria))
                 {
-                    FileStream outFile = File.Create(Path.ChangeExtension(sourceFilePath + "\\" + fi.Name, "zip"));
+                    FileStream outFile = File.Create(Path.ChangeExtension(Path.Combine(sourceFilePath, fi.Name), "zip"));
                     GZipStream compress = new GZipStream(outFile, CompressionMode.Compress);
-                    FileStream sourceFile = new FileStream(sourceFilePath + "\\" + fi.Name, FileMode.Open, FileAccess.Read);
+                    FileStream sourceFile = new FileStream(Path.Combine(sourceFilePath, fi.Name), FileMode.Open, FileAccess.Read);
                     byte[] buffer = new byte[sourceFile.Length];
                     int read = sourceFile.Read(buffer, 0, buffer.Length);
                     compress.Write(buffer, 0, buffer.Length);
                     compress.Close();
                     sourceFile.Close();
                     #region ftp
-                    sourceFile = File.Open(Path.ChangeExtension(sourceFilePath + "\\" + fi.Name, "zip"), FileMode.Open, FileAccess.Read);
-                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://192.168.0.2/LiveDbBackup/DataBckp/" + Path.ChangeExtension(fi.Name, "zip"));
+                    sourceFile = File.Open(Path.ChangeExtension(Path.Combine(sourceFilePath, fi.Name), "zip"), FileMode.Open, FileAccess.Read);
+                    FtpWebRequest request = (FtpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["DbBackupFtpUrl"] + Path.ChangeExtension(fi.Name, "zip"));
                     request.Credentials = new NetworkCredential("<FTP_USER>", "<FTP_PASSWORD>");
                     request.Method = "STOR";
                     request.KeepAlive = false;
