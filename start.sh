@@ -11,7 +11,7 @@ ROOT=$PWD
 RUN_DIR=${RUN_DIR:-$ROOT/.run/start}
 PORT_BASE=${PORT_BASE:-8080}
 WEB_PORT=$PORT_BASE FCGI_PORT=$((PORT_BASE+1)) SQL_PORT=$((PORT_BASE+2)) PG_PORT=$((PORT_BASE+3))
-SMTP_PORT=$((PORT_BASE+4)) FTP_PORT=$((PORT_BASE+5)) SMS_PORT=$((PORT_BASE+6))
+SMTP_PORT=$((PORT_BASE+4)) FTP_PORT=$((PORT_BASE+5)) SMS_PORT=$((PORT_BASE+6)) SMTPS_PORT=$((PORT_BASE+7))
 PG_BIN=/usr/lib/postgresql/15/bin
 PY=/usr/bin/python3   # Debian's python, which has aiosmtpd and pyftpdlib
 
@@ -46,9 +46,12 @@ start_bg() {  # name, command...
 
 dotnet build School.sln -nologo -v q -c Release
 stop
-mkdir -p "$RUN_DIR/logs" "$RUN_DIR/pids" "$RUN_DIR/tmp" "$RUN_DIR/mail" "$RUN_DIR/ftp"
+mkdir -p "$RUN_DIR/logs" "$RUN_DIR/pids" "$RUN_DIR/tmp" "$RUN_DIR"/mail/{cur,new,tmp}
 (cd "$RUN_DIR" && mkdir -p files/data files/sync files/ledger files/attendance files/results files/disciplinslip \
-    files/photos files/attachments files/circulars files/circulars-online files/events files/albums/thumbnails)
+    files/photos files/attachments files/circulars files/circulars-online files/events files/albums/thumbnails \
+    files/reports files/marksheet)
+(mkdir -p "$RUN_DIR/ftp" && cd "$RUN_DIR/ftp" && mkdir -p Marksheet Ledger Attendance Results Disciplinslip Inquiry \
+    DataBckp LiveDbBackup/DataBckp)
 chmod 1777 "$RUN_DIR/tmp"
 
 # PostgreSQL, a data folder of this run's own (it refuses to run as root)
@@ -69,19 +72,36 @@ fi
 
 # The web root: web/ with the build output; Web.config's @...@ names are this run's folder and ports
 rm -rf "$RUN_DIR/web" && cp -r web "$RUN_DIR/web" && rm -rf "$RUN_DIR/web/obj"
-sed -i -e "s#@RUN_DIR@#$RUN_DIR#g; s#@WEB_PORT@#$WEB_PORT#g; s#@SQL_PORT@#$SQL_PORT#g" \
-    -e "s#@SMTP_PORT@#$SMTP_PORT#g; s#@FTP_PORT@#$FTP_PORT#g; s#@SMS_PORT@#$SMS_PORT#g" \
+sed -i -e "s#@RUN_DIR@#$RUN_DIR#g; s#@WEB_PORT@#$WEB_PORT#g; s#@SQL_PORT@#$SQL_PORT#g; s#@SMTP_PORT@#$SMTP_PORT#g" \
+    -e "s#@SMTPS_PORT@#$SMTPS_PORT#g; s#@FTP_PORT@#$FTP_PORT#g; s#@SMS_PORT@#$SMS_PORT#g" \
     "$RUN_DIR/web/Web.config"
 
 start_bg sqlserver dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --port "$SQL_PORT" \
     --pg "Host=127.0.0.1;Port=$PG_PORT;Username=postgres;Database=school"
-start_bg fastcgi env TMPDIR="$RUN_DIR/tmp" fastcgi-mono-server4 --applications=/:"$RUN_DIR/web" \
-    --socket=tcp:127.0.0.1:"$FCGI_PORT"
+# Outside services: Debian's aiosmtpd (plain, and with STARTTLS and a login for System.Net.Mail, whose certificate
+# the web host's Mono trusts) and pyftpdlib with the code's own FTP login; the SMS gateway and Reporting Services
+# stand-ins (the latter at the address the code names, port 80)
+if [ ! -f "$RUN_DIR/smtp.crt" ]; then
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost -addext "subjectAltName=DNS:localhost" \
+        -keyout "$RUN_DIR/smtp.key" -out "$RUN_DIR/smtp.crt" 2>/dev/null
+    XDG_CONFIG_HOME="$RUN_DIR/config" cert-sync --user "$RUN_DIR/smtp.crt" >/dev/null
+fi
+start_bg smtp $PY -m aiosmtpd -n -l 127.0.0.1:"$SMTP_PORT" -c aiosmtpd.handlers.Mailbox "$RUN_DIR/mail"
+start_bg smtps $PY stubs/MailServer/smtp_server.py 127.0.0.1:"$SMTPS_PORT" "$RUN_DIR/mail" \
+    --tls "$RUN_DIR/smtp.crt" "$RUN_DIR/smtp.key" --login news@school.example '<SMTP_PASSWORD>'
+start_bg ftp $PY -m pyftpdlib -i 127.0.0.1 -p "$FTP_PORT" -w -d "$RUN_DIR/ftp" -u '<FTP_USER>' -P '<FTP_PASSWORD>'
+start_bg sms $PY stubs/SmsGateway/sms_gateway.py "$SMS_PORT" "$RUN_DIR/sms.jsonl"
+start_bg reportserver $PY stubs/ReportServer/report_server.py 80
+
+start_bg fastcgi env -C "$RUN_DIR/web" TMPDIR="$RUN_DIR/tmp" XDG_CONFIG_HOME="$RUN_DIR/config" \
+    fastcgi-mono-server4 --applications=/:"$RUN_DIR/web" --socket=tcp:127.0.0.1:"$FCGI_PORT"
 sed -e "s#@RUN_DIR@#$RUN_DIR#g; s#@WEB_PORT@#$WEB_PORT#; s#@FCGI_PORT@#$FCGI_PORT#" nginx.conf >"$RUN_DIR/nginx.conf"
 start_bg nginx nginx -c "$RUN_DIR/nginx.conf"
 
-wait_port "$SQL_PORT" "SQL Server stand-in"
-wait_port "$WEB_PORT" nginx
+for p in "$SQL_PORT:SQL Server stand-in" "$SMTP_PORT:mail server" "$SMTPS_PORT:mail server (STARTTLS)" \
+    "$FTP_PORT:FTP server" "$SMS_PORT:SMS gateway stand-in" "$WEB_PORT:web host"; do
+    wait_port "${p%%:*}" "${p#*:}"
+done
 echo "School web application: http://127.0.0.1:$WEB_PORT/ (SchoolService.asmx, DefaultRpt.aspx, ...)"
 
 if [ "${1:-}" = "--background" ]; then exit 0; fi

@@ -1,0 +1,60 @@
+using System.IO.Compression;
+using Xunit;
+
+namespace School.Tests;
+
+/// <summary>Jobs that reach servers outside the program; test.sh runs their stand-ins (see README).</summary>
+public class OutsideServicesTests
+{
+    [Fact]
+    public void MessageSentArrivesAtTheMailServer()
+    {
+        string subject = "Fees due " + Guid.NewGuid().ToString("N");
+        Web.Call("SchoolService", "SendMessage", ("MessageInsXml",
+            $"<MessageIns><MessageInfo Emailid=\"parent@school.example\" Name=\"{subject}\" Message=\"Please pay by Friday.\" SCc=\"\" SBcc=\"\" /></MessageIns>"));
+        string mail = Directory.GetFiles(Path.Combine(Web.RunDir, "mail", "new"))
+            .Select(File.ReadAllText).SingleOrDefault(m => m.Contains(subject));
+        Assert.NotNull(mail);
+        Assert.Contains("Please pay by Friday.", mail);
+    }
+
+    [Fact]
+    public void MessageWithAttachmentArrivesOverStartTls()
+    {
+        Assert.Equal("Content disposition", Web.Call("SchoolService", "CreateMessageWithAttachment", ("server", "localhost")));
+        string mail = Directory.GetFiles(Path.Combine(Web.RunDir, "mail", "new")).Select(File.ReadAllText)
+            .Where(m => m.Contains("Test EMail-Sample.")).Last();
+        Assert.Contains("Data.xls", mail);
+    }
+
+    [Fact]
+    public void DatabaseBackupIsUploadedToTheFtpServer()
+    {
+        string name = "school_" + Guid.NewGuid().ToString("N");
+        byte[] backup = Guid.NewGuid().ToByteArray();
+        File.WriteAllBytes(Path.Combine(Web.RunDir, "files", "data", name + ".bak"), backup);
+        Assert.Equal("Success", Web.Call("SchoolService", "ExecuteJob"));
+        using var zip = new GZipStream(File.OpenRead(Path.Combine(Web.RunDir, "ftp", "LiveDbBackup", "DataBckp", name + ".zip")), CompressionMode.Decompress);
+        using var copy = new MemoryStream();
+        zip.CopyTo(copy);
+        Assert.Equal(backup, copy.ToArray());
+    }
+
+    [Fact]
+    public void SmsReachesTheGatewayWithItsText()
+    {
+        string text = "Holiday tomorrow " + Guid.NewGuid().ToString("N");
+        Web.Call("SchoolService", "ModifyMessageSMS", ("MessageInsXml",
+            $"<MessageIns><MessageInfo MessageID=\"0\" Mobilenos=\"9800000001\" Message=\"{text}\" /></MessageIns>"));
+        string call = File.ReadAllLines(Path.Combine(Web.RunDir, "sms.jsonl")).SingleOrDefault(l => l.Contains(text));
+        Assert.NotNull(call);
+        Assert.Contains("9800000001", call);
+    }
+
+    [Fact]
+    public void RenderTestRendersThroughReportingServices()
+    {
+        Assert.Equal("Success", Web.Call("SchoolService", "RenderTest"));
+        Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(Web.RunDir, "files", "reports", "School.pdf")));
+    }
+}
