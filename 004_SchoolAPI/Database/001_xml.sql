@@ -13,3 +13,13 @@ CREATE FUNCTION sch_xml(root text, rowname text, rows json) RETURNS text LANGUAG
         || '</' || root || '>'
     FROM json_array_elements(coalesce(rows, '[]')) r
 $$;
+
+-- An element's opening tag with the object's members as attributes ('<ModuleInfo ModuleID="1" ...>'), and rows as
+-- bare elements (sch_xml without its root): for XML that nests rows inside rows.
+CREATE FUNCTION sch_xml_open(rowname text, obj json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT left(x, -7) || '>' FROM (SELECT substr(sch_xml('r', rowname, json_build_array(obj)), 4) AS x) s
+$$;
+
+CREATE FUNCTION sch_xml_rows(rowname text, rows json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
+    SELECT substr(x, 4, length(x) - 7) FROM (SELECT sch_xml('r', rowname, rows) AS x) s
+$$;

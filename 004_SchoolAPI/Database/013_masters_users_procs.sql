@@ -211,16 +211,6 @@ END $$;
 
 -- Modules, actions and rights --------------------------------------------------------------------------
 
--- An element's opening tag with the object's members as attributes ('<ModuleInfo ModuleID="1" ...>'), and
--- rows as bare elements: sch_xml without its root.
-CREATE FUNCTION sch_masters_xml_open(rowname text, obj json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT left(x, -7) || '>' FROM (SELECT substr(sch_xml('r', rowname, json_build_array(obj)), 4) AS x) s
-$$;
-
-CREATE FUNCTION sch_masters_xml_rows(rowname text, rows json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT substr(x, 4, length(x) - 7) FROM (SELECT sch_xml('r', rowname, rows) AS x) s
-$$;
-
 -- The module tree under one parent as nested <ModuleInfo> elements. With a role (and role user) the actions
 -- carry that role's rights: ActionInfo Access = the role's, Useraccess = the role user's own where set.
 CREATE FUNCTION sch_module_tree(parent smallint, showall boolean, showactions boolean, roleid integer,
@@ -235,14 +225,14 @@ BEGIN
              WHERE x.parentmoduleid = parent AND x.moduleid <> parent AND (showall OR x.includeinmodulelist)
              ORDER BY x.sequenceno, x.moduleid
     LOOP
-        result := result || sch_masters_xml_open('ModuleInfo', json_build_object(
+        result := result || sch_xml_open('ModuleInfo', json_build_object(
             'ModuleID', m.moduleid, 'Modulename', m.modulename, 'ParentModuleID', m.parentmoduleid,
             'IncludeinList', m.includeinlist, 'IncludeinModulelist', m.includeinmodulelist,
             'IsApplication', m.isapplication, 'SwfPath', m.swfpath, 'IconURL', m.iconurl, 'Width', m.width,
             'Height', m.height, 'Pagetype', m.pagetype, 'SequenceNo', m.sequenceno, 'Tagfield', m.tagfield,
             'Tagfield1', m.tagfield1, 'Tagfield2', m.tagfield2, 'Allowcontinuouseread', m.allowcontinuouseread));
         IF showactions THEN
-            result := result || sch_masters_xml_rows('ActionInfo', (SELECT json_agg(t) FROM (
+            result := result || sch_xml_rows('ActionInfo', (SELECT json_agg(t) FROM (
                 SELECT a.actionid AS "ActionID", a.action AS "Action", rr.rolerightsid AS "RolerightsID",
                        coalesce(rr.access, false) AS "Access", urr.roleuserrightsid AS "RoleuserrightsID",
                        coalesce(urr.access, rr.access, false) AS "Useraccess"
@@ -292,7 +282,7 @@ RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN '<RoleIns>' || coalesce((
-        SELECT string_agg(sch_masters_xml_open('RoleInfo', json_build_object(
+        SELECT string_agg(sch_xml_open('RoleInfo', json_build_object(
                    'RoleID', r.roleid, 'Rolename', r.rolename, 'Active', r.active))
                || sch_module_tree(0::smallint, true, true, r.roleid, 0) || '</RoleInfo>', '' ORDER BY r.rolename)
         FROM role r
@@ -308,7 +298,7 @@ RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN '<Roleusers>' || coalesce((
-        SELECT string_agg(sch_masters_xml_open('UserInfo', json_build_object(
+        SELECT string_agg(sch_xml_open('UserInfo', json_build_object(
                    'RoleuserID', ru.roleuserid, 'RoleID', r.roleid, 'Rolename', r.rolename, 'UserID', u.userid,
                    'Username', u.username, 'IsActive', u.isactive))
                || sch_module_tree(0::smallint, true, true, r.roleid, ru.roleuserid) || '</UserInfo>', ''

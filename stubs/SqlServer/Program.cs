@@ -37,7 +37,8 @@
 // - Transactions: TRANSACTION MANAGER requests begin/commit/rollback a PostgreSQL transaction; inside one, each call
 //   runs under a savepoint so that a failed call leaves the transaction usable, as on SQL Server. Outside one, each
 //   call runs in a transaction of its own.
-// SQL batches (CommandType.Text) are not served: they get error 50000.
+// SQL batches (CommandType.Text) are not served (error 50000), but for ChangeDatabase's "use [name]", which is
+// answered as done: every database name is the one PostgreSQL database of --pg.
 
 using System;
 using System.Net;

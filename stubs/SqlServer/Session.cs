@@ -1,6 +1,7 @@
 // Stand-in for SQL Server: one client connection: pre-login, login, transactions, and the dispatch of its requests.
 
 using System;
+using System.Text;
 using System.Net.Sockets;
 using Npgsql;
 
@@ -45,6 +46,16 @@ namespace SqlServerStandIn
                             break;
                         case TdsChannel.TransactionManager:
                             Transaction(new TdsReader(payload), w);
+                            break;
+                        case TdsChannel.SqlBatch:
+                            // The one batch the data layer sends is ChangeDatabase's "use [name]": every database
+                            // name is served by the one PostgreSQL database of --pg.
+                            var batch = new TdsReader(payload);
+                            batch.SkipAllHeaders();
+                            string sql = Encoding.Unicode.GetString(payload, batch.Position, payload.Length - batch.Position).Trim();
+                            if (!sql.StartsWith("use ", StringComparison.OrdinalIgnoreCase)) goto default;
+                            w.EnvChange(1, sql.Substring(4).Trim(' ', '[', ']'), "master");
+                            w.Done(TdsWriter.DoneToken, 0, 0, 0);
                             break;
                         case TdsChannel.Attention:
                             w.Done(TdsWriter.DoneToken, TdsWriter.DoneAttention, 0, 0);
