@@ -471,3 +471,44 @@ JOIN board b ON b.boardid = syb.boardid
 JOIN schoolyear sy ON sy.schoolyearid = syb.schoolyearid
 JOIN school sc ON sc.schoolid = sy.schoolid
 JOIN academicyear ay ON ay.academicyearid = sy.academicyearid;
+
+-- Every paper of every division subject a student takes, with the marks entered (NULL when none yet). A
+-- student takes a compulsory subject of the division unless a student subject row says otherwise, and an
+-- optional one (or one added at student level) when a current student subject row says so. ConvertedMarks
+-- scale the marks to the paper's Convertto (when set); Outof is what they are out of.
+CREATE VIEW exam_paper_marks AS
+SELECT e.*, ds.divisionsubjectid, ds.subjectid, s.subjectname, s.parentsubjectid, s.subjecttypeid,
+       sty.subjecttypename, s.allowaccesment, ds.isoptional, ds.sequenceno AS subjectsequenceno,
+       ds.tag1 AS divisionsubjecttag1, ds.gradegroupname,
+       cp.classpaperid, cp.classpaper, cp.termid, tm.termname, tm.sequenceno AS termsequenceno,
+       cp.classpapergroupid, g.description AS groupdescription, g.grouptypeid, g.average AS groupaverage,
+       g.outof AS groupoutof, g.weightage AS groupweightage, g.bestof AS groupbestof, g.remark AS groupremark,
+       g.sequenceno AS groupsequenceno, g.tagfield1 AS grouptagfield1,
+       cp.totalmraks, cp.passingmraks, cp.convertto, cp.weightage, cp.includeinavg, cp.grade AS gradepaper,
+       cp.sequenceno AS papersequenceno, cp.fromtime, cp.totime, cp.tagfield1 AS papertagfield1,
+       m.classpapermarksid, m.marksobtained, m.tagfield1 AS markstagfield1,
+       CASE WHEN cp.convertto > 0 AND cp.totalmraks > 0 THEN round(m.marksobtained * cp.convertto / cp.totalmraks, 2)
+            ELSE m.marksobtained END AS convertedmarks,
+       CASE WHEN cp.convertto > 0 THEN cp.convertto ELSE cp.totalmraks END AS outof
+FROM exam_student e
+JOIN divisionsubject ds ON ds.boardclassdivisionid = e.boardclassdivisionid
+JOIN subject s ON s.subjectid = ds.subjectid
+JOIN subjecttype sty ON sty.subjecttypeid = s.subjecttypeid
+JOIN classpaper cp ON cp.divisionsubjectid = ds.divisionsubjectid
+JOIN term tm ON tm.termid = cp.termid
+LEFT JOIN classpapergroup g ON g.classpapergroupid = cp.classpapergroupid
+LEFT JOIN classpapermarks m ON m.classpaperid = cp.classpaperid AND m.admissionid = e.admissionid
+LEFT JOIN studentsubject ss ON ss.divisionsubjectid = ds.divisionsubjectid AND ss.admissionid = e.admissionid
+WHERE coalesce(ss.iscurrent, NOT ds.isoptional AND NOT ds.addedatstudentlevel);
+
+-- A student's marks in a subject for a term: the converted marks of the papers that count (IncludeinAvg),
+-- over what they are out of, and the percentage.
+CREATE VIEW exam_subject_marks AS
+SELECT pm.admissionid, pm.divisionsubjectid, pm.termid,
+       sum(pm.convertedmarks) AS marks, sum(pm.outof) FILTER (WHERE pm.marksobtained IS NOT NULL) AS outof,
+       CASE WHEN sum(pm.outof) FILTER (WHERE pm.marksobtained IS NOT NULL) > 0
+            THEN round(100 * sum(pm.convertedmarks) / sum(pm.outof) FILTER (WHERE pm.marksobtained IS NOT NULL), 2)
+       END AS percent
+FROM exam_paper_marks pm
+WHERE pm.includeinavg
+GROUP BY pm.admissionid, pm.divisionsubjectid, pm.termid;
