@@ -396,7 +396,8 @@ CREATE TABLE curriculumplantracker (
     lectures                integer NOT NULL DEFAULT 0,
     createdate              timestamp NOT NULL DEFAULT now(),
     modifydate              timestamp,
-    UNIQUE (curriculumtopicid, boardclassid, divisionid, curriculumplanuserid, trackertypeid)
+    CONSTRAINT curriculumplantracker_key
+        UNIQUE (curriculumtopicid, boardclassid, divisionid, curriculumplanuserid, trackertypeid)
 );
 
 CREATE TABLE curriculumfeedbacktype (
@@ -432,7 +433,8 @@ CREATE TABLE curriculumtopicfeedback (
     tag2                        varchar(500),
     createdate                  timestamp NOT NULL DEFAULT now(),
     modifydate                  timestamp,
-    UNIQUE (curriculumtopicid, boardclassid, divisionid, curriculumplanuserid, trackertypeid)
+    CONSTRAINT curriculumtopicfeedback_key
+        UNIQUE (curriculumtopicid, boardclassid, divisionid, curriculumplanuserid, trackertypeid)
 );
 
 CREATE TABLE curriculumtopicfeedbackvalue (
@@ -446,7 +448,8 @@ CREATE TABLE curriculumtopicfeedbackvalue (
     feedbackvalueid                 integer REFERENCES curriculumfeedbackvalue ON DELETE CASCADE,
     tag1                            varchar(500),
     tag2                            varchar(500),
-    UNIQUE (curriculumtopicid, boardclassid, divisionid, curriculumplanuserid, trackertypeid, feedbacktypeid)
+    CONSTRAINT curriculumtopicfeedbackvalue_key
+        UNIQUE (curriculumtopicid, boardclassid, divisionid, curriculumplanuserid, trackertypeid, feedbacktypeid)
 );
 
 -- Students as the exam screens and marksheets show them: an admission with its student, its current
