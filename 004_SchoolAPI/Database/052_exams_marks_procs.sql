@@ -590,7 +590,8 @@ BEGIN
 END $$;
 
 -- GetSubjectpercent: a student's percentage in each subject of a term (or in one paper group of it),
--- with the grade it gets.
+-- with the grade it gets; a percentage set by hand (updatepercentageMarks, sublevelcalpercent of 010) stands
+-- in place of the one computed from the papers.
 CREATE FUNCTION usp_sch_subjectcalpercent_select(boardclassid integer, boardclassdivisionid integer,
     divisionid integer, schoolyearid integer, termid integer, classpapergroupid integer, divisionsubjectid bigint,
     admissionid bigint, subjecttypeid integer, usertype text, search1 text, search2 text, search3 text,
@@ -603,7 +604,8 @@ BEGIN
                x.divisionsubjectid AS "DivisionsubjectID", x.subjectname AS "Subjectname",
                x.subjecttypeid AS "SubjectTypeID", x.termid AS "TermID", x.termname AS "Termname",
                nullif(classpapergroupid, 0) AS "ClasspapergroupID", x.marks AS "Marks", x.outof AS "Outof",
-               x.percent AS "Percent", exam_grade(x.boardclassid, x.subjecttypeid, x.percent) AS "Grade"
+               coalesce(sp.percent, x.percent) AS "Percent",
+               exam_grade(x.boardclassid, x.subjecttypeid, coalesce(sp.percent, x.percent)) AS "Grade"
         FROM (SELECT pm.admissionid, pm.student, pm.enrollmentno, pm.rollno, pm.boardclassid, pm.divisionsubjectid,
                      pm.subjectname, pm.subjecttypeid, pm.subjectsequenceno, pm.termid, pm.termname,
                      sum(pm.convertedmarks) AS marks, sum(pm.outof) AS outof,
@@ -621,6 +623,8 @@ BEGIN
                 AND (subjecttypeid = 0 OR pm.subjecttypeid = subjecttypeid)
               GROUP BY pm.admissionid, pm.student, pm.enrollmentno, pm.rollno, pm.boardclassid, pm.divisionsubjectid,
                        pm.subjectname, pm.subjecttypeid, pm.subjectsequenceno, pm.termid, pm.termname) x
+        LEFT JOIN sublevelcalpercent sp ON sp.admissionid = x.admissionid AND sp.divisionsubjectid = x.divisionsubjectid
+             AND sp.termid = x.termid AND sp.classpapergroupid = coalesce(classpapergroupid, 0)
         ORDER BY x.rollno, x.student, x.subjectsequenceno, x.subjectname, x.termid) t));
 END $$;
 

@@ -306,9 +306,10 @@ BEGIN
     RETURN NEXT c;
 END $$;
 
--- The CBSE marksheet's aggregate over the terms listed (tblNonFormalSubjectList_marks). (This name and the
--- next are longer than PostgreSQL's 63 characters: it keeps the first 63, here and in the call alike.)
-CREATE FUNCTION usp_sch_studentssubjectmarkslisthigh_marks_rpt_select_lasttermagg_cbse(boardclassid integer,
+-- The CBSE marksheet's aggregate over the terms listed (tblNonFormalSubjectList_marks):
+-- usp_sch_studentssubjectmarkslisthigh_marks_rpt_select_LastTermAgg_CBSE. PostgreSQL keeps the first 63
+-- characters of a name (the call's name too), so this and the next are declared with those.
+CREATE FUNCTION usp_sch_studentssubjectmarkslisthigh_marks_rpt_select_lastterma(boardclassid integer,
     boardclassdivisionid integer, divisionid integer, admissionid bigint, subjecttypeid integer, term text,
     reqsubjectid bigint, usertype text, search1 text, search2 text, search3 text, search4 text, search5 text)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
@@ -320,8 +321,9 @@ BEGIN
     RETURN NEXT c;
 END $$;
 
--- The marksheet with paper detail: each subject followed by its papers when ShowPaperLevel.
-CREATE FUNCTION usp_sch_studentssubjectmarkslisthigh_marks_rpt_select_group_paper_detail(boardclassid integer,
+-- The marksheet with paper detail (usp_sch_studentssubjectmarkslisthigh_marks_rpt_select_Group_Paper_Detail):
+-- each subject followed by its papers when ShowPaperLevel.
+CREATE FUNCTION usp_sch_studentssubjectmarkslisthigh_marks_rpt_select_group_pap(boardclassid integer,
     boardclassdivisionid integer, divisionid integer, admissionid bigint, subjecttypeid integer, term text,
     reqsubjectid bigint, usertype text, search1 text, search2 text, search3 text, search4 text, search5 text,
     showgrouplevel boolean, showpaperlevel boolean, showtermlevel boolean, search6 text, search7 text,
@@ -389,7 +391,8 @@ BEGIN
 END $$;
 
 -- FinalMarksheet_Remarks: the students' remarks of the term, subject by subject (tblStudentAllSubjectRemark
--- or tblStudentList_marks, as the page asks).
+-- or tblStudentList_marks, as the page asks). A board class, division or admission already fixes the school
+-- year, so SchoolYearID (the page sends 1) only narrows a list that none of them narrows.
 CREATE FUNCTION usp_sch_studentremark_select_rpt(boardclassid integer, boardclassdivisionid integer,
     divisionid integer, enrollmentno text, schoolyearid integer, remarkid bigint, admissionid bigint,
     termid integer, usertype text, search1 text, search2 text, search3 text, search4 text, search5 text)
@@ -415,7 +418,8 @@ BEGIN
       AND (boardclassdivisionid = 0 OR e.boardclassdivisionid = boardclassdivisionid)
       AND (divisionid = 0 OR e.divisionid = divisionid)
       AND (coalesce(enrollmentno, '') = '' OR e.enrollmentno = enrollmentno)
-      AND (schoolyearid = 0 OR e.schoolyearid = schoolyearid)
+      AND (schoolyearid = 0 OR boardclassid <> 0 OR boardclassdivisionid <> 0 OR divisionid <> 0 OR admissionid <> 0
+           OR e.schoolyearid = schoolyearid)
       AND (remarkid = 0 OR r.remarkid = remarkid)
       AND (admissionid = 0 OR e.admissionid = admissionid)
       AND (termid = 0 OR r.termid = termid)
