@@ -344,7 +344,7 @@ CREATE TABLE studentattendance (
     createdby                   integer,
     createdate                  timestamp NOT NULL DEFAULT now(),
     modifydate                  timestamp,
-    UNIQUE (admissionid, attendancedate, attendancetypeid, attendanceentityrecordid)
+    CONSTRAINT studentattendance_day UNIQUE (admissionid, attendancedate, attendancetypeid, attendanceentityrecordid)
 );
 
 -- A student's month as entered for a class (the days themselves are rows of studentattendance), with the
@@ -366,7 +366,7 @@ CREATE TABLE studentmonthattendance (
     createdby                   integer,
     createdate                  timestamp NOT NULL DEFAULT now(),
     modifydate                  timestamp,
-    UNIQUE (admissionid, year, month, attendancetypeid, attendanceentityrecordid)
+    CONSTRAINT studentmonthattendance_month UNIQUE (admissionid, year, month, attendancetypeid, attendanceentityrecordid)
 );
 
 -- The working days of a month for a board class (or one division of it: DivisionID 0 for the whole class).

@@ -6,6 +6,12 @@
 -- IsActive unless ShowAllActive is set. "#variable_conflict use_variable" lets arguments share names with
 -- columns, which are always written with their table's alias.
 
+-- The name of a staff member or student (an admission).
+CREATE FUNCTION sch_tta_admission_name(admissionid bigint) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT trim(s.firstname || ' ' || coalesce(s.lastname, ''))
+    FROM admission a JOIN student s ON s.studentid = a.studentid WHERE a.admissionid = $1;
+$$;
+
 -- Slot types --------------------------------------------------------------------------------------------
 
 CREATE FUNCTION usp_sch_tt_slottype_select(slottypeid integer, duration integer, slottype text, isactive boolean,
@@ -450,4 +456,22 @@ CREATE FUNCTION usp_sch_tt_activitypreferreddayslot_update(activitypreferreddays
 RETURNS SETOF integer LANGUAGE sql AS $$
     UPDATE tt_activitypreferreddayslot p SET activityid = $2, slotid = $3, dayid = $4, isactive = $5
     WHERE p.activitypreferreddayslotid = $1 RETURNING 1;
+$$;
+
+-- The staff dates (listed with the staff procedures; it reads only this table).
+CREATE FUNCTION usp_sch_tt_staffdate_select(staffdateid integer, admissionid integer, slotid integer,
+    fromdate timestamp, todate timestamp, isactive boolean, showallactive boolean)
+RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT sch_xml('StaffDates', 'StaffDate', (SELECT json_agg(t) FROM (
+        SELECT m.staffdateid AS "StaffDateID", m.admissionid AS "AdmissionID",
+               sch_tta_admission_name(m.admissionid) AS "StaffName", m.slotid AS "SlotID", s.slotname AS "SlotName",
+               m.date AS "Date", m.isactive AS "IsActive"
+        FROM tt_staffdate m JOIN tt_slot s ON s.slotid = m.slotid
+        WHERE ($1 = 0 OR m.staffdateid = $1)
+          AND ($2 = 0 OR m.admissionid = $2)
+          AND ($3 = 0 OR m.slotid = $3)
+          AND (coalesce($4, '1900-01-01') = '1900-01-01' OR m.date >= $4::date)
+          AND (coalesce($5, '1900-01-01') = '1900-01-01' OR m.date <= $5::date)
+          AND ($7 OR m.isactive = $6)
+        ORDER BY m.date, s.sequence) t));
 $$;

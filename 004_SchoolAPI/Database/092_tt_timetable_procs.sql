@@ -3,12 +3,6 @@
 -- blank periods, the venues in use, and the timetable report of DefaultRpt (TT_Time_Date). Same conventions
 -- as 091: XML text for selects, the new key for inserts, 1 for an update.
 
--- The name of a staff member or student (an admission).
-CREATE FUNCTION sch_tta_admission_name(admissionid bigint) RETURNS text LANGUAGE sql STABLE AS $$
-    SELECT trim(s.firstname || ' ' || coalesce(s.lastname, ''))
-    FROM admission a JOIN student s ON s.studentid = a.studentid WHERE a.admissionid = $1;
-$$;
-
 -- Timetables and drafts -----------------------------------------------------------------------------------
 -- StartDate/EndDate list the timetables in force on some day between them.
 
