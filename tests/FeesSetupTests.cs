@@ -1,0 +1,231 @@
+using System.Net;
+using System.Xml.Linq;
+using Xunit;
+
+namespace School.Tests;
+
+/// <summary>
+/// Fees setup (SchoolService): receipt and refund lookups, fee types, collection schedules, fee templates with their
+/// lines, the classes and students they are attached to, the fee lists, yearly interest rates; entered through the
+/// insert methods and read back through the selects and DefaultRpt.
+/// </summary>
+public class FeesSetupTests
+{
+    // A mark made unique per call: each test names its rows with one, so that it finds only its own.
+    static string Tag() => Guid.NewGuid().ToString("N").Substring(0, 6);
+
+    static string S(string method, params (string, object)[] args) => Web.Call("SchoolService", method, args);
+
+    static readonly (string, object)[] NoSearch =
+        { ("UserType", ""), ("Search1", ""), ("Search2", ""), ("Search3", ""), ("Search4", ""), ("Search5", "") };
+
+    static (string, object)[] With(params (string, object)[] args) => args.Concat(NoSearch).ToArray();
+
+    // The id of a success message (inserted 2, updated 3, deleted 4).
+    static int Id(string message)
+    {
+        XElement m = XElement.Parse(message);
+        Assert.True((string)m.Attribute("code") is "2" or "3" or "4", message);
+        return (int)m.Attribute("id");
+    }
+
+    static List<XElement> Rows(string xml) => XElement.Parse(xml).Elements().ToList();
+
+    static string Report(string query)
+    {
+        HttpResponseMessage response = Web.Get("DefaultRpt.aspx?" + query);
+        string body = response.Content.ReadAsStringAsync().Result;
+        Assert.True(response.StatusCode == HttpStatusCode.OK, body);
+        return body;
+    }
+
+    // A school year with one board and two classes: the year, the board and the two board classes.
+    static (int Year, int Board, int[] Classes) NewSchoolYear(string tag)
+    {
+        int school = Id(S("InsertSchool", ("SchoolInfoXml", $"<SchoolInfo Schoolname='Fees {tag}' Schoolcode='F{tag.Substring(0, 4)}' Address='' EstablishDate='2001-06-01' Website='' CreatedBy='1' />")));
+        int academic = Id(S("InsertAcademicYear", ("AcademicYearInfoXml", $"<AcademicYearInfo AcademicYearCode='F{tag.Substring(0, 4)}' FromDate='2025-06-01' ToDate='2026-05-31' FinancialYearFromDate='2025-04-01' FinancialYearToDate='2026-03-31' IsCurrent='false' CreatedBy='1' />")));
+        Id(S("InsertSchoolYear", ("InsertSchoolYearXML", $"<SchoolInfo SchoolID='{school}' CreatedBy='1'><AcademicYearInfo AcademicYearID='{academic}' IsActive='true' Mapped='false' /></SchoolInfo>")));
+        int year = (int)Rows(S("GetSchoolYear", With(("SchoolID", school), ("Mapped", true))))[0].Attribute("SchoolyearID");
+
+        int board = Id(S("InsertBoard", ("BoardInfoXml", $"<BoardInfo Boardname='Board {tag}' CreatedBy='1' />")));
+        Id(S("InsertSchoolYearBoard", ("InsertSchoolYearBoardXML", $"<AcademicYearInfo SchoolyearID='{year}' CreatedBy='1'><BoardInfo BoardID='{board}' Mapped='false' /></AcademicYearInfo>")));
+        int syb = (int)Rows(S("GetSchoolYearBoard", With(("SchoolyearID", year), ("Mapped", true))))[0].Attribute("SchoolyearboardID");
+        int one = Id(S("InsertClass", ("ClassInfoXml", $"<ClassInfo Classname='One {tag}' CreatedBy='1' />")));
+        int two = Id(S("InsertClass", ("ClassInfoXml", $"<ClassInfo Classname='Two {tag}' CreatedBy='1' />")));
+        Id(S("InsertBoardClass", ("InsertBoardClassXML", $"<BoardInfo SchoolyearboardID='{syb}' CreatedBy='1'><ClassInfo ClassID='{one}' Mapped='false' /><ClassInfo ClassID='{two}' Mapped='false' /></BoardInfo>")));
+        int[] classes = Rows(S("GetBoardClass", With(("SchoolyearboardID", syb), ("Mapped", true))))
+            .Select(c => (int)c.Attribute("BoardclassID")).ToArray();
+        return (year, board, classes);
+    }
+
+    static short NewFeeType(string name, bool optional) =>
+        (short)Id(S("InsertFeeType", ("FeeTypeInfoXml", $"<FeeTypeInfo Name='{name}' Optional='{optional.ToString().ToLower()}' CostCenterCategory='' OH_CostCenter='' CreatedBy='1' />")));
+
+    static int NewSchedule(int year, string name, string from, string to) =>
+        Id(S("InsertCollectionSchedule", ("CollectionScheduleInfoXml", $"<CollectionScheduleInfo SchoolyearID='{year}' Name='{name}' Schedulestartdate='{from}' Scheduleenddate='{to}' Collectionstartdate='{from}' Collectionenddate='{to}' CreatedBy='1' />")));
+
+    static string Line(short feetype, int schedule, decimal amount, string action = "", int id = 0) =>
+        $"<FeeTemplatedetailInfo Action='{action}' FeetemplatedetailID='{id}' FeetypeID='{feetype}' CollectionscheduleID='{schedule}' StudenttypeID='0' Amount='{amount}' Newadmissionamount='0' Fineable='false' Fineamount='0' Finepercentage='0' Fineinterval='0' Feegenerate='true' Feegeneratedebitaccount='Debtors' Feegeneratecreditaccount='Fee income' Collectiondebitaccount='Cash' Collectioncreditaccount='Debtors' CostCenterCategory='' OH_CostCenter='' />";
+
+    static int NewTemplate(int year, string code, bool optional, string lines) =>
+        Id(S("InsertFeeTemplate", ("FeeTemplateInfoXml", $"<FeeTemplateInfo Code='{code}' Name='Template {code}' SchoolyearID='{year}' Optional='{optional.ToString().ToLower()}' CreatedBy='1'>{lines}</FeeTemplateInfo>")));
+
+    static List<XElement> Lines(int template) =>
+        Rows(S("GetFeeTemplateDetail", With(("FeetemplateID", template), ("FeetypeID", 0), ("CollectionscheduleID", 0), ("StudenttypeID", 0),
+            ("Fineable", false), ("Showall", true), ("Showcancelledentry", false), ("Showall_Cancelledentry", false))));
+
+    [Fact]
+    public void Lookups_ListReceiptRefundAndInstrumentTypesAndAccounts()
+    {
+        Assert.Contains(Rows(S("GetReceipttype", With(("ReceipttypeID", 0), ("Receipttype", "")))), r => (string)r.Attribute("Receipttype") == "Fees");
+        Assert.Equal("Cash", (string)Rows(S("GetInstrumentType", With(("InstrumenttypeID", 1))))[0].Attribute("Instrumenttype"));
+        Assert.NotEmpty(Rows(S("GetRefundtype", With(("RefundTypeID", 0), ("RefundType", "")))));
+        Assert.All(Rows(S("GetRefundrequeststatus", With(("RefundRequeststatusID", 0), ("RefundRequeststatus", ""), ("Tagfield1", "Open")))),
+            r => Assert.Equal("Open", (string)r.Attribute("Tagfield1")));
+        Assert.Equal("Accounts", XElement.Parse(S("GetAccount", With(("AccountID", 0), ("Account", ""), ("Showdebitaccount", true), ("Showcreditaccount", false)))).Name.LocalName);
+    }
+
+    [Fact]
+    public void FeeTypes_AreListedUpdatedKeptOnceAndDeleted()
+    {
+        string tag = Tag();
+        short tuition = NewFeeType("Tuition " + tag, false);
+        short bus = NewFeeType("Bus " + tag, true);
+
+        List<XElement> types = Rows(S("GetFeeType", With(("FeetypeID", 0), ("Name", tag), ("Optional", false), ("Showall", true))));
+        Assert.Equal(new[] { "Bus " + tag, "Tuition " + tag }, types.Select(t => (string)t.Attribute("Name")));
+        Assert.Single(Rows(S("GetFeeType", With(("FeetypeID", 0), ("Name", tag), ("Optional", true), ("Showall", false)))));
+
+        Id(S("UpdateFeeType", ("FeeTypeInfoXml", $"<FeeTypeInfo FeetypeID='{bus}' Name='Transport {tag}' Optional='true' CostCenterCategory='Transport' OH_CostCenter='' CreatedBy='1' />")));
+        Assert.Equal("Transport", (string)Rows(S("GetFeeType", With(("FeetypeID", bus), ("Name", ""), ("Optional", false), ("Showall", true))))[0].Attribute("CostCenterCategory"));
+
+        // The same fee type entered twice is refused.
+        Assert.Contains("Duplicate record", S("InsertFeeType", ("FeeTypeInfoXml", $"<FeeTypeInfo Name='Tuition {tag}' Optional='false' CreatedBy='1' />")));
+
+        S("DeleteFeeType", ("FeetypeID", tuition));
+        Assert.Single(Rows(S("GetFeeType", With(("FeetypeID", 0), ("Name", tag), ("Optional", false), ("Showall", true)))));
+    }
+
+    [Fact]
+    public void CollectionSchedules_OfASchoolYear_AreListedUpdatedAndDeleted()
+    {
+        string tag = Tag();
+        int year = NewSchoolYear(tag).Year;
+        int first = NewSchedule(year, "Term 1", "2025-06-01", "2025-09-30");
+        NewSchedule(year, "Term 2", "2025-10-01", "2026-01-31");
+
+        (string, object)[] Query(string from) => new (string, object)[] { ("CollectionscheduleID", 0), ("SchoolyearID", year), ("Name", ""),
+            ("strSchedulestartdate", from), ("strScheduleenddate", ""), ("strCollectionstartdate", ""), ("strCollectionenddate", "") };
+        Assert.Equal(new[] { "Term 1", "Term 2" }, Rows(S("GetCollectionSchedule", Query(""))).Select(c => (string)c.Attribute("Name")));
+        Assert.Equal(new[] { "Term 2" }, Rows(S("GetCollectionSchedule", Query("2025-10-01"))).Select(c => (string)c.Attribute("Name")));
+
+        Id(S("UpdateCollectionSchedule", ("CollectionScheduleInfoXml", $"<CollectionScheduleInfo CollectionscheduleID='{first}' Name='First term' Schedulestartdate='2025-06-01' Scheduleenddate='2025-09-30' Collectionstartdate='2025-06-01' Collectionenddate='2025-06-15' CreatedBy='1' />")));
+        XElement updated = Rows(S("GetCollectionSchedule", Query("")))[0];
+        Assert.Equal("First term", (string)updated.Attribute("Name"));
+        Assert.Equal("2025-06-15T00:00:00", (string)updated.Attribute("Collectionenddate"));
+
+        S("DeleteCollectionSchedule", ("CollectionscheduleID", first));
+        Assert.Single(Rows(S("GetCollectionSchedule", Query(""))));
+    }
+
+    [Fact]
+    public void FeeTemplates_WithTheirLines_AreListedChangedAndDeleted()
+    {
+        string tag = Tag();
+        int year = NewSchoolYear(tag).Year;
+        short tuition = NewFeeType("Tuition " + tag, false);
+        short lab = NewFeeType("Lab " + tag, false);
+        int term1 = NewSchedule(year, "Term 1", "2025-06-01", "2025-09-30");
+        int term2 = NewSchedule(year, "Term 2", "2025-10-01", "2026-01-31");
+
+        int primary = NewTemplate(year, "P" + tag, false, Line(tuition, term1, 1000) + Line(tuition, term2, 900) + Line(lab, term1, 200));
+        NewTemplate(year, "Q" + tag, true, Line(lab, term2, 150));
+        Assert.Equal(new[] { "P" + tag, "Q" + tag }, Rows(S("GetFeeTemplate", With(("FeetemplateID", 0), ("Code", tag), ("Name", ""),
+            ("SchoolyearID", year), ("Optional", false), ("Showall", true)))).Select(t => (string)t.Attribute("Code")));
+        Assert.Equal("2100.0000", (string)Rows(S("GetFeeTemplate", With(("FeetemplateID", primary), ("Code", ""), ("Name", ""),
+            ("SchoolyearID", 0), ("Optional", false), ("Showall", true))))[0].Attribute("Amount"));
+
+        // The header renamed, one line changed, one cancelled and one added.
+        List<XElement> lines = Lines(primary);
+        int labLine = (int)lines.Single(l => (string)l.Attribute("FeetypeID") == lab.ToString()).Attribute("FeetemplatedetailID");
+        int term2Line = (int)lines.Single(l => (string)l.Attribute("CollectionscheduleID") == term2.ToString()).Attribute("FeetemplatedetailID");
+        Id(S("UpdateFeeTemplate", ("FeeTemplateInfoXml", $"<FeeTemplateInfo FeetemplateID='{primary}' Code='P{tag}' Name='Primary {tag}' Optional='false' CreatedBy='1'>" +
+            Line(tuition, term2, 950, "update", term2Line) + Line(lab, term1, 0, "cancel", labLine) + Line(lab, term2, 250, "insert") + "</FeeTemplateInfo>")));
+        lines = Lines(primary);
+        Assert.Equal(new[] { "1000.0000", "250.0000", "950.0000" }, lines.Select(l => (string)l.Attribute("Amount")));
+        Assert.Single(Rows(S("GetFeeTemplateDetail", With(("FeetemplateID", primary), ("FeetypeID", 0), ("CollectionscheduleID", 0), ("StudenttypeID", 0),
+            ("Fineable", false), ("Showall", true), ("Showcancelledentry", true), ("Showall_Cancelledentry", false)))));
+
+        // The accounts of a line, and several headers at once.
+        S("UpdateFeeTemplateDetailAccount", ("FeeTemplateInfoXml", $"<FeeTemplateInfo CreatedBy='1'><FeeTemplatedetailInfo Action='update' FeetemplatedetailID='{term2Line}' Feegenerate='false' Feegeneratedebitaccount='' Feegeneratecreditaccount='' Collectiondebitaccount='Bank' Collectioncreditaccount='Fees' CostCenterCategory='' OH_CostCenter='' /></FeeTemplateInfo>"));
+        Assert.Equal("Bank", (string)Lines(primary).Single(l => (int)l.Attribute("FeetemplatedetailID") == term2Line).Attribute("Collectiondebitaccount"));
+        Id(S("UpdateMultipleFeeTemplate", ("FeeTemplateInfoXml", $"<FeeTemplateIns><FeeTemplateInfo FeetemplateID='{primary}' Code='P{tag}' Name='Primary A {tag}' Optional='false' CreatedBy='1' /></FeeTemplateIns>")));
+        Assert.Equal("Primary A " + tag, (string)Rows(S("GetFeeTemplate", With(("FeetemplateID", primary), ("Code", ""), ("Name", ""),
+            ("SchoolyearID", 0), ("Optional", false), ("Showall", true))))[0].Attribute("Name"));
+
+        S("DeleteFeeTemplate", ("FeetemplateID", primary));
+        Assert.Single(Rows(S("GetFeeTemplate", With(("FeetemplateID", 0), ("Code", tag), ("Name", ""), ("SchoolyearID", year), ("Optional", false), ("Showall", true)))));
+    }
+
+    [Fact]
+    public void TemplatesOfClasses_GiveTheFeeAndScheduleLists()
+    {
+        string tag = Tag();
+        (int year, int board, int[] classes) = NewSchoolYear(tag);
+        short tuition = NewFeeType("Tuition " + tag, false);
+        short sports = NewFeeType("Sports " + tag, true);
+        int term1 = NewSchedule(year, "Term 1", "2025-06-01", "2025-09-30");
+        int term2 = NewSchedule(year, "Term 2", "2025-10-01", "2026-01-31");
+        int primary = NewTemplate(year, "P" + tag, false, Line(tuition, term1, 1000) + Line(tuition, term2, 900));
+        NewTemplate(year, "S" + tag, true, Line(sports, term1, 300));
+
+        Id(S("InsertFeeTemplateClass", ("FeeTemplateClassInfoXml", $"<FeeTemplateIns FeetemplateID='{primary}' CreatedBy='1'>" +
+            string.Concat(classes.Select(c => $"<FeeTemplateClassInfo BoardclassID='{c}' />")) + "</FeeTemplateIns>")));
+        List<XElement> links = Rows(S("GetFeeTemplateClass", With(("FeetemplateclassID", 0), ("FeetemplateID", primary), ("SchoolyearID", 0), ("SchoolyearboardID", 0), ("BoardclassID", 0))));
+        Assert.Equal(new[] { "One " + tag, "Two " + tag }, links.Select(l => (string)l.Attribute("Classname")));
+
+        // The fee lines of the templates of the first class, then only the templates, then by schedule.
+        string boardclass = $"{board}-{(int)links[0].Attribute("ClassID")}#";
+        List<XElement> fees = Rows(S("feetemplate_feeslist", ("SchoolyearID", year), ("UserID", 1), ("Boardclass", boardclass), ("ShowMapped", true),
+            ("ShowUnMapped", true), ("ShowNormal", true), ("ShowOptional", true), ("ShowOnlyFeeTemplates", false), ("StudentType", "")));
+        Assert.Equal(new[] { "1000.0000", "900.0000", "300.0000" }, fees.Select(f => (string)f.Attribute("Amount")));
+        List<XElement> templates = Rows(S("feetemplate_feeslist", ("SchoolyearID", year), ("UserID", 1), ("Boardclass", boardclass), ("ShowMapped", true),
+            ("ShowUnMapped", false), ("ShowNormal", false), ("ShowOptional", false), ("ShowOnlyFeeTemplates", true), ("StudentType", "")));
+        Assert.Equal("1900.0000", (string)templates.Single().Attribute("Amount"));
+        List<XElement> schedules = Rows(S("getFeeschedulelist", With(("SchoolyearID", year), ("UserID", 1), ("Boardclass", boardclass), ("ShowMapped", true),
+            ("ShowUnMapped", false), ("ShowNormal", true), ("ShowOptional", false), ("StudentType", ""))));
+        Assert.Equal(new[] { "Term 1", "Term 2" }, schedules.Select(s => (string)s.Attribute("Collectionschedule")));
+
+        // The lines not attached to the class yet: the sports template's.
+        List<XElement> open = Rows(S("GetFeeTemplate_forAttach", ("FeetemplateID", 0), ("SchoolyearID", year), ("SchoolyearboardID", 0),
+            ("BoardclassID", classes[0]), ("StudenttypeID", 0), ("Optional", false), ("Showall", true)));
+        Assert.Equal("S" + tag, (string)open.Single().Attribute("Code"));
+
+        S("DeleteFeeTemplateClass", ("FeetemplateclassID", (int)links[1].Attribute("FeetemplateclassID")));
+        Assert.Single(Rows(S("GetFeeTemplateClass", With(("FeetemplateclassID", 0), ("FeetemplateID", primary), ("SchoolyearID", 0), ("SchoolyearboardID", 0), ("BoardclassID", 0)))));
+    }
+
+    [Fact]
+    public void YearInterestRates_AreSavedListedAndWorkedOut()
+    {
+        string tag = Tag();
+        int year = NewSchoolYear(tag).Year;
+        string Rate(int id, string years, decimal rate, string from, string to) =>
+            $"<YearinterestrateInfo YearinterestrateID='{id}' Years='{years}' InterestRate='{rate}' SchoolyearID='{year}' SchoolyearboardID='0' Tag1='0' Tag2='' CreatedBy='1' FromDate='{from}' ToDate='{to}' ReceiptTypeID='2' TDSRate='10' TDSExemptedAmount='100' TDSPaidBySchool='false' TDSDeducted='true' Tag3='' Tag4='' />";
+        Assert.NotEqual("-1", S("UpdateYearInterestRate", ("XMLRootClassXml", "<XMLRootClass>" +
+            Rate(0, "H1", 6, "2025-06-01", "2025-11-30") + Rate(0, "H2", 6.5m, "2025-12-01", "2026-05-31") + "</XMLRootClass>")));
+
+        (string, object)[] Query() => With(("YearinterestrateID", 0), ("Year", ""), ("InterestRate", 0), ("SchoolyearID", year), ("SchoolyearboardID", 0),
+            ("Tag1", 0), ("Tag2", ""), ("ReceiptTypeID", 0), ("Tag3", ""), ("Tag4", ""));
+        List<XElement> rates = Rows(S("GetYearInterestRate", Query()));
+        Assert.Equal(new[] { "H1", "H2" }, rates.Select(r => (string)r.Attribute("Years")));
+
+        int second = (int)rates[1].Attribute("YearinterestrateID");
+        Assert.NotEqual("-1", S("UpdateYearInterestRate", ("XMLRootClassXml", "<XMLRootClass>" + Rate(second, "H2", 7, "2025-12-01", "2026-05-31") + "</XMLRootClass>")));
+        Assert.Equal("7.0000", (string)Rows(S("GetYearInterestRate", Query()))[1].Attribute("InterestRate"));
+
+        Assert.Equal("1", S("CalculateInterestRateAmount", ("SchoolyearID", year), ("SchoolyearboardID", 0), ("BoardclassID", 0), ("BoardclassdivisionID", 0),
+            ("DivisionID", 0), ("TypeID", 0), ("AdmissionID", 0), ("StudentID", 0), ("EnrollmentNo", ""), ("ApplicationNo", ""), ("Asondate", "2026-03-31"),
+            ("ConsiderClearanceDate", true), ("ConsiderDeEnrollDate", true)));
+    }
+}
