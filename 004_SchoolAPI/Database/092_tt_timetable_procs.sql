@@ -36,24 +36,7 @@ RETURNS SETOF integer LANGUAGE sql AS $$
     WHERE m.timetableid = $1 RETURNING 1;
 $$;
 
--- A draft is read and written as a timetable: its key goes out as TimeTableID.
-CREATE FUNCTION usp_sch_tt_timetable_tmp_select(timetableidtmp integer, timetable text, startdate timestamp,
-    enddate timestamp, isactive boolean, showallactive boolean)
-RETURNS text LANGUAGE plpgsql AS $$
-#variable_conflict use_variable
-BEGIN
-    RETURN sch_xml('TT_TimeTableIns', 'TT_TimeTableInfo', (SELECT json_agg(t) FROM (
-        SELECT m.timetableidtmp AS "TimeTableID", m.timetable AS "TimeTable", m.fromdate AS "FromDate",
-               m.todate AS "ToDate", m.isactive AS "IsActive"
-        FROM tt_timetable_tmp m
-        WHERE (timetableidtmp = 0 OR m.timetableidtmp = timetableidtmp)
-          AND (coalesce(timetable, '') = '' OR m.timetable ILIKE '%' || timetable || '%')
-          AND (coalesce(startdate, '1900-01-01') = '1900-01-01' OR m.todate >= startdate::date)
-          AND (coalesce(enddate, '1900-01-01') = '1900-01-01' OR m.fromdate <= enddate)
-          AND (showallactive OR m.isactive = isactive)
-        ORDER BY m.fromdate, m.timetable) t));
-END $$;
-
+-- Drafts (GetTimeTableTmp reads the timetables, not the drafts: no job reads the drafts' list).
 CREATE FUNCTION usp_sch_tt_timetable_tmp_insert(timetable text, fromdate timestamp, todate timestamp,
     isactive boolean)
 RETURNS integer LANGUAGE sql AS $$

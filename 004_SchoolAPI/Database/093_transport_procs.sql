@@ -618,7 +618,7 @@ LANGUAGE sql STABLE AS $$
     JOIN student st ON st.studentid = x.studentid
     JOIN routestopfeetemplate f ON f.routestopfeetemplateid = x.routestopfeetemplateid
     JOIN stop sp ON sp.stopid = f.stopid
-    JOIN feetemplate ft ON ft.feetemplateid = f.feetemplateid
+    LEFT JOIN feetemplate ft ON ft.feetemplateid = f.feetemplateid
     JOIN sch_tta_runs() r ON (r.d).vehicleschedulerouteDriverid = x.vehicleschedulerouteDriverid
     LEFT JOIN LATERAL (
         SELECT a.enrollmentno, b.boardname || ' ' || c.classname AS boardgrade
