@@ -1,6 +1,7 @@
 using System.Net;
 using System.Xml.Linq;
 using Xunit;
+using static School.Tests.TimetableTransportAttendanceTests;
 
 namespace School.Tests;
 
@@ -13,26 +14,26 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
     readonly Campus c;
     public TimetableTransportAttendanceTests(Campus campus) { c = campus; }
 
-    static string Sc(string method, params (string, object)[] args) => Web.Call("SchoolService", method, args);
-    static string Tt(string method, params (string, object)[] args) => Web.Call("TimeTableService", method, args);
-    static string At(string method, params (string, object)[] args) => Web.Call("AttendanceService", method, args);
+    internal static string Sc(string method, params (string, object)[] args) => Web.Call("SchoolService", method, args);
+    internal static string Tt(string method, params (string, object)[] args) => Web.Call("TimeTableService", method, args);
+    internal static string At(string method, params (string, object)[] args) => Web.Call("AttendanceService", method, args);
 
     static readonly (string, object)[] NoSearch =
         { ("UserType", ""), ("Search1", ""), ("Search2", ""), ("Search3", ""), ("Search4", ""), ("Search5", "") };
-    static (string, object)[] Search(params (string, object)[] args) => args.Concat(NoSearch).ToArray();
+    internal static (string, object)[] Search(params (string, object)[] args) => args.Concat(NoSearch).ToArray();
 
     // The id of a success message (inserted 2, updated 3).
-    static long Id(string message)
+    internal static long Id(string message)
     {
         XElement m = XElement.Parse(message);
         Assert.True((string)m.Attribute("code") is "2" or "3", message);
         return (long)m.Attribute("id");
     }
 
-    static List<XElement> Rows(string xml) => XElement.Parse(xml).Elements().ToList();
-    static List<string> Values(IEnumerable<XElement> rows, string name) => rows.Select(r => (string)r.Attribute(name)).ToList();
+    internal static List<XElement> Rows(string xml) => XElement.Parse(xml).Elements().ToList();
+    internal static List<string> Values(IEnumerable<XElement> rows, string name) => rows.Select(r => (string)r.Attribute(name)).ToList();
 
-    static string Page(string page, string query)
+    internal static string Page(string page, string query)
     {
         HttpResponseMessage response = Web.Get(page + "?" + query);
         string body = response.Content.ReadAsStringAsync().Result;
@@ -334,20 +335,20 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
 
     // Transport ------------------------------------------------------------------------------------------------
 
-    const string NoDates = "&FromStartDate=1900-01-01&ToStartDate=1900-01-01&FromEndDate=1900-01-01&ToEndDate=1900-01-01";
+    internal const string NoDates = "&FromStartDate=1900-01-01&ToStartDate=1900-01-01&FromEndDate=1900-01-01&ToEndDate=1900-01-01";
 
-    long NewVehicle(string number, int capacity) =>
+    internal static long NewVehicle(string number, int capacity) =>
         Id(Sc("InsertUpdateVehicle", ("InsertUpdateXml", $"<VehicleIns CreatedBy='1' ModifyBy='1'><VehicleInfo VehicleID='0' VehicleNumber='{number}' VehicleType='Bus' " +
             $"VehicleName='Bus {number}' DisplayName='{number}' Description='' RegistrationDetail='Reg {number}' Vehiclecapacity='{capacity}' IsActive='true' SequenceNumber='1' " +
             "TagField1='' TagField2='' TagField3='' TagField4='' /></VehicleIns>")));
 
-    long NewSchedule(string name, int type, string departure) =>
+    internal static long NewSchedule(string name, int type, string departure) =>
         Id(Sc("InsertUpdateSchedule", ("InsertUpdateXml", $"<ScheduleIns CreatedBy='1' ModifyBy='1'><ScheduleInfo ScheduleID='0' ScheduleTypeID='{type}' ScheduleName='{name}' " +
             $"DisplayName='{name}' Remark='' StartDate='2025-06-01T00:00:00' EndDate='2026-04-30T00:00:00' Weekdays='Mon,Tue,Wed,Thu,Fri' DepartureTime='1900-01-01T{departure}:00' " +
             "ArrivalTime='1900-01-01T09:00:00' IsActive='true' SequenceNumber='1' TagField1='' TagField2='' TagField3='' TagField4='' /></ScheduleIns>")));
 
     // A route with its stops (entered with the route, by name); returns the route and its route-stop keys.
-    (long Route, List<long> Stops) NewRoute(string name, params string[] stops)
+    internal static (long Route, List<long> Stops) NewRoute(string name, params string[] stops)
     {
         long route = Id(Sc("InsertUpdateRoute", ("InsertUpdateXml", $"<RouteInfo RouteID='0' RouteName='{name}' DisplayName='{name}' Remark='' IsActive='true' SequenceNumber='1' " +
             "TagField1='Up' TagField2='' TagField3='' TagField4='' CreatedBy='1' ModifyBy='1'>" + string.Concat(stops.Select((s, i) =>
@@ -366,82 +367,10 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
         "StartDate='2025-06-01T00:00:00' EndDate='2026-04-30T00:00:00' Remark='' IsActive='true' SequenceNumber='1' TagField1='' TagField2='' TagField3='' TagField4='' " +
         "StopName='' StopDisplayName='' StudentID='0' RouteStopFeetemplateID='0' StudentStopScheduleVehicleID='0' />";
 
-    List<XElement> Runs(long route) =>
+    static List<XElement> Runs(long route) =>
         Rows(Sc("GetVehicleScheduleRouteDriver", Search(("VehicleScheduleRouteDriverID", 0), ("RouteID", route), ("VehicleID", 0), ("ScheduleID", 0), ("DriverID", 0),
             ("Remark", ""), ("IsActive", true), ("Showall", false), ("FromSequenceNumber", 0), ("ToSequenceNumber", 0), ("strFromStartDate", ""), ("strToStartDate", ""),
             ("strFromEndDate", ""), ("strToEndDate", ""), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0), ("ShowUniqueData", ""))));
-
-    [Fact]
-    public void Vehicles_AreListedChangedAndReported()
-    {
-        long van = NewVehicle($"F{c.Run}-VAN", 12);
-        NewVehicle($"F{c.Run}-BUS", 40);
-        Assert.Contains("code=\"3\"", Sc("InsertUpdateVehicle", ("InsertUpdateXml", $"<VehicleIns CreatedBy='1' ModifyBy='1'><VehicleInfo VehicleID='{van}' VehicleNumber='F{c.Run}-VAN' " +
-            "VehicleType='Van' VehicleName='Van' DisplayName='Van' Description='' RegistrationDetail='' Vehiclecapacity='14' IsActive='true' SequenceNumber='2' " +
-            "TagField1='' TagField2='' TagField3='' TagField4='' /></VehicleIns>")));
-
-        List<XElement> vehicles = Rows(Sc("GetVehicle", Search(("VehicleID", 0), ("VehicleNumber", "F" + c.Run), ("VehicleType", ""), ("VehicleName", ""), ("DisplayName", ""),
-            ("Description", ""), ("RegistrationDetail", ""), ("FromVehiclecapacity", 0), ("ToVehiclecapacity", 0), ("IsActive", true), ("Showall", false),
-            ("FromSequenceNumber", 0), ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0))));
-        Assert.Equal(new[] { $"F{c.Run}-BUS", $"F{c.Run}-VAN" }, Values(vehicles, "VehicleNumber"));
-        Assert.Equal(new[] { "40", "14" }, Values(vehicles, "Vehiclecapacity"));
-
-        string report = Page("DefaultRpt.aspx", $"reportname=VehicleRpt&VehicleNumber=F{c.Run}&IsActive=true&Showall=false");
-        Assert.Contains("tblVehicle (2 rows)", report);
-        Assert.Contains($"<td>Reg F{c.Run}-BUS</td>", report);
-    }
-
-    [Fact]
-    public void Schedules_AreListedAndReported()
-    {
-        Assert.Equal(new[] { "Pick-up", "Drop" }, Values(Rows(Sc("GetScheduleType", Search(("ScheduleTypeID", 0)))), "ScheduleType"));
-        NewSchedule("Morning shift" + c.Run, 1, "07:00");
-        NewSchedule("Evening shift" + c.Run, 2, "15:30");
-
-        List<XElement> schedules = Rows(Sc("GetSchedule", Search(("ScheduleID", 0), ("ScheduleTypeID", 0), ("ScheduleName", "shift" + c.Run), ("DisplayName", ""), ("Remark", ""),
-            ("strFromStartDate", ""), ("strToStartDate", ""), ("strFromEndDate", ""), ("strToEndDate", ""), ("Weekdays", ""), ("strFromDepartureTime", "1900-01-01T06:00:00"),
-            ("strToDepartureTime", ""), ("strFromArrivalTime", ""), ("strToArrivalTime", ""), ("IsActive", true), ("Showall", false), ("FromSequenceNumber", 0),
-            ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0))));
-        Assert.Equal(new[] { "Morning shift" + c.Run, "Evening shift" + c.Run }, Values(schedules, "ScheduleName"));
-
-        string report = Page("DefaultRpt.aspx", $"reportname=ScheduleRpt&ScheduleName=shift{c.Run}&IsActive=true&Showall=false" + NoDates +
-            "&FromDepartureTime=1900-01-01&ToDepartureTime=1900-01-01&FromArrivalTime=1900-01-01&ToArrivalTime=1900-01-01");
-        Assert.Contains("tblSchedule (2 rows)", report);
-        Assert.Contains("<td>Drop</td>", report);
-    }
-
-    [Fact]
-    public void Stops_AreListedAndReported()
-    {
-        Id(Sc("InsertUpdateStop", ("InsertUpdateXml", $"<StopIns CreatedBy='1' ModifyBy='1'>" +
-            $"<StopInfo StopID='0' StopNumber='' StopType='' StopName='Market stop{c.Run}' DisplayName='Market' Remark='' DistanceInKmFromCenter='4.5' TimeInHourFromCenter='0.25' IsActive='true' SequenceNumber='1' TagField1='' TagField2='' TagField3='' TagField4='' />" +
-            $"<StopInfo StopID='0' StopNumber='' StopType='' StopName='Temple stop{c.Run}' DisplayName='Temple' Remark='' DistanceInKmFromCenter='7.5' TimeInHourFromCenter='0.5' IsActive='true' SequenceNumber='2' TagField1='' TagField2='' TagField3='' TagField4='' /></StopIns>")));
-
-        List<XElement> stops = Rows(Sc("GetStop", Search(("StopID", 0), ("StopName", "stop" + c.Run), ("DisplayName", ""), ("Remark", ""), ("IsActive", true), ("Showall", false),
-            ("FromDistanceInKmFromCenter", 5), ("ToDistanceInKmFromCenter", 0), ("FromTimeInHourFromCenter", 0), ("ToTimeInHourFromCenter", 0), ("FromSequenceNumber", 0),
-            ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0))));
-        Assert.Equal(new[] { "Temple stop" + c.Run }, Values(stops, "StopName"));
-
-        string report = Page("DefaultRpt.aspx", $"reportname=StopRpt&StopName=stop{c.Run}&IsActive=true&Showall=false");
-        Assert.Contains("tblStop (2 rows)", report);
-        Assert.Contains("<td>Market stop" + c.Run + "</td>", report);
-    }
-
-    [Fact]
-    public void RoutesWithTheirStops_AreListedAndReported()
-    {
-        NewRoute("North line" + c.Run, "N1 " + c.Run, "N2 " + c.Run);
-        NewRoute("South line" + c.Run, "S1 " + c.Run);
-
-        List<XElement> routes = Rows(Sc("GetRoute", ("RouteID", 0), ("RouteName", "line" + c.Run), ("DisplayName", ""), ("Remark", ""), ("IsActive", true), ("Showall", false),
-            ("FromSequenceNumber", 0), ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0)));
-        Assert.Equal(new[] { "North line" + c.Run, "South line" + c.Run }, Values(routes, "RouteName"));
-        Assert.Equal(new[] { "2", "1" }, Values(routes, "StopCount"));
-
-        string report = Page("DefaultRpt.aspx", $"reportname=RouteRpt&RouteName=line{c.Run}&RouteDirection=Up&IsActive=true&Showall=false");
-        Assert.Contains("tblRoute (2 rows)", report);
-        Assert.Contains("<td>5.0000</td>", report);   // the North route reaches 5 km
-    }
 
     [Fact]
     public void RunsOfVehicles_AreListedWithRepeatsToldAndReported()
@@ -491,6 +420,27 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
         string report = Page("DefaultRpt.aspx", $"reportname=StudentStopScheduleVehicleRpt&Route={route}&IsActive=true&Showall=false" + NoDates);
         Assert.Contains("tblstudentStopScheduleVehicle (2 rows)", report);
         Assert.Contains("<td>AI-" + c.Run + "</td>", report);
+    }
+
+    // Fees of a bus term attached to two students; what is still to pay as on a date, by collection schedule.
+    [Fact]
+    public void TheOutstandingFeesBySchedule_AreReported()
+    {
+        long feetype = Id(Sc("InsertFeeType", ("FeeTypeInfoXml", $"<FeeTypeInfo Name='Bus fee {c.Run}' Optional='false' CostCenterCategory='' OH_CostCenter='' CreatedBy='1' />")));
+        long schedule = Id(Sc("InsertCollectionSchedule", ("CollectionScheduleInfoXml", $"<CollectionScheduleInfo SchoolyearID='{c.SchoolYear}' Name='Bus term {c.Run}' " +
+            "Schedulestartdate='2025-06-01' Scheduleenddate='2025-09-30' Collectionstartdate='2025-06-01' Collectionenddate='2025-06-30' CreatedBy='1' />")));
+        long template = Id(Sc("InsertFeeTemplate", ("FeeTemplateInfoXml", $"<FeeTemplateInfo Code='B{c.Run}' Name='Bus {c.Run}' SchoolyearID='{c.SchoolYear}' Optional='false' CreatedBy='1'>" +
+            $"<FeeTemplatedetailInfo Action='' FeetemplatedetailID='0' FeetypeID='{feetype}' CollectionscheduleID='{schedule}' StudenttypeID='0' Amount='1200' Newadmissionamount='0' " +
+            "Fineable='false' Fineamount='0' Finepercentage='0' Fineinterval='0' Feegenerate='false' Feegeneratedebitaccount='' Feegeneratecreditaccount='' Collectiondebitaccount='' " +
+            "Collectioncreditaccount='' CostCenterCategory='' OH_CostCenter='' /></FeeTemplateInfo>")));
+        Sc("InsertFeeTemplateStudent", ("FeeTemplateStudentInfoXml", $"<FeeTemplateIns FeetemplateID='{template}' Attachmentdate='2025-06-01T00:00:00' CreatedBy='1'>" +
+            $"<FeeTemplateStudentInfo FeetemplateID='{template}' AdmissionID='{c.Asha}' /><FeeTemplateStudentInfo FeetemplateID='{template}' AdmissionID='{c.Vikram}' /></FeeTemplateIns>"));
+
+        string report = Page("DefaultRpt.aspx", $"reportname=StudentOSList_schedulewise&SchoolyearID={c.SchoolYear}&SchoolyearboardID=0&BoardclassID={c.BoardClass}" +
+            $"&FeetypeID={feetype}&CollectionscheduleID=0&Asondate=2025-07-01&ShowOptionalRegular=true&ShowOptional=false");
+        Assert.Contains("tblStudentos (2 rows)", report);
+        Assert.Contains("<td>Bus term " + c.Run + "</td>", report);
+        Assert.Contains("<td>1200.0000</td>", report);
     }
 
     // Attendance -----------------------------------------------------------------------------------------------
@@ -619,5 +569,86 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
             .OrderBy(s => (long)s.Attribute("AdmissionID")).ToList();
         Assert.Equal(new[] { "2", "1" }, Values(rows, "WorkingDays"));
         Assert.Equal(new[] { "1", "1" }, Values(rows, "AbsentDays"));
+    }
+}
+
+/// <summary>
+/// The transport set-up that needs no students: vehicles, schedules, stops and routes (SchoolService), read back
+/// through their selects and their DefaultRpt reports.
+/// </summary>
+public class TransportSetupTests
+{
+    static readonly string Run = Guid.NewGuid().ToString("N").Substring(0, 6);
+
+    [Fact]
+    public void Vehicles_AreListedChangedAndReported()
+    {
+        long van = NewVehicle($"F{Run}-VAN", 12);
+        NewVehicle($"F{Run}-BUS", 40);
+        Assert.Contains("code=\"3\"", Sc("InsertUpdateVehicle", ("InsertUpdateXml", $"<VehicleIns CreatedBy='1' ModifyBy='1'><VehicleInfo VehicleID='{van}' VehicleNumber='F{Run}-VAN' " +
+            "VehicleType='Van' VehicleName='Van' DisplayName='Van' Description='' RegistrationDetail='' Vehiclecapacity='14' IsActive='true' SequenceNumber='2' " +
+            "TagField1='' TagField2='' TagField3='' TagField4='' /></VehicleIns>")));
+
+        List<XElement> vehicles = Rows(Sc("GetVehicle", Search(("VehicleID", 0), ("VehicleNumber", "F" + Run), ("VehicleType", ""), ("VehicleName", ""), ("DisplayName", ""),
+            ("Description", ""), ("RegistrationDetail", ""), ("FromVehiclecapacity", 0), ("ToVehiclecapacity", 0), ("IsActive", true), ("Showall", false),
+            ("FromSequenceNumber", 0), ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0))));
+        Assert.Equal(new[] { $"F{Run}-BUS", $"F{Run}-VAN" }, Values(vehicles, "VehicleNumber"));
+        Assert.Equal(new[] { "40", "14" }, Values(vehicles, "Vehiclecapacity"));
+
+        string report = Page("DefaultRpt.aspx", $"reportname=VehicleRpt&VehicleNumber=F{Run}&IsActive=true&Showall=false");
+        Assert.Contains("tblVehicle (2 rows)", report);
+        Assert.Contains($"<td>Reg F{Run}-BUS</td>", report);
+    }
+
+    [Fact]
+    public void Schedules_AreListedAndReported()
+    {
+        Assert.Equal(new[] { "Pick-up", "Drop" }, Values(Rows(Sc("GetScheduleType", Search(("ScheduleTypeID", 0)))), "ScheduleType"));
+        NewSchedule("Morning shift" + Run, 1, "07:00");
+        NewSchedule("Evening shift" + Run, 2, "15:30");
+
+        List<XElement> schedules = Rows(Sc("GetSchedule", Search(("ScheduleID", 0), ("ScheduleTypeID", 0), ("ScheduleName", "shift" + Run), ("DisplayName", ""), ("Remark", ""),
+            ("strFromStartDate", ""), ("strToStartDate", ""), ("strFromEndDate", ""), ("strToEndDate", ""), ("Weekdays", ""), ("strFromDepartureTime", "1900-01-01T06:00:00"),
+            ("strToDepartureTime", ""), ("strFromArrivalTime", ""), ("strToArrivalTime", ""), ("IsActive", true), ("Showall", false), ("FromSequenceNumber", 0),
+            ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0))));
+        Assert.Equal(new[] { "Morning shift" + Run, "Evening shift" + Run }, Values(schedules, "ScheduleName"));
+
+        string report = Page("DefaultRpt.aspx", $"reportname=ScheduleRpt&ScheduleName=shift{Run}&IsActive=true&Showall=false" + NoDates +
+            "&FromDepartureTime=1900-01-01&ToDepartureTime=1900-01-01&FromArrivalTime=1900-01-01&ToArrivalTime=1900-01-01");
+        Assert.Contains("tblSchedule (2 rows)", report);
+        Assert.Contains("<td>Drop</td>", report);
+    }
+
+    [Fact]
+    public void Stops_AreListedAndReported()
+    {
+        Id(Sc("InsertUpdateStop", ("InsertUpdateXml", $"<StopIns CreatedBy='1' ModifyBy='1'>" +
+            $"<StopInfo StopID='0' StopNumber='' StopType='' StopName='Market stop{Run}' DisplayName='Market' Remark='' DistanceInKmFromCenter='4.5' TimeInHourFromCenter='0.25' IsActive='true' SequenceNumber='1' TagField1='' TagField2='' TagField3='' TagField4='' />" +
+            $"<StopInfo StopID='0' StopNumber='' StopType='' StopName='Temple stop{Run}' DisplayName='Temple' Remark='' DistanceInKmFromCenter='7.5' TimeInHourFromCenter='0.5' IsActive='true' SequenceNumber='2' TagField1='' TagField2='' TagField3='' TagField4='' /></StopIns>")));
+
+        List<XElement> stops = Rows(Sc("GetStop", Search(("StopID", 0), ("StopName", "stop" + Run), ("DisplayName", ""), ("Remark", ""), ("IsActive", true), ("Showall", false),
+            ("FromDistanceInKmFromCenter", 5), ("ToDistanceInKmFromCenter", 0), ("FromTimeInHourFromCenter", 0), ("ToTimeInHourFromCenter", 0), ("FromSequenceNumber", 0),
+            ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0))));
+        Assert.Equal(new[] { "Temple stop" + Run }, Values(stops, "StopName"));
+
+        string report = Page("DefaultRpt.aspx", $"reportname=StopRpt&StopName=stop{Run}&IsActive=true&Showall=false");
+        Assert.Contains("tblStop (2 rows)", report);
+        Assert.Contains("<td>Market stop" + Run + "</td>", report);
+    }
+
+    [Fact]
+    public void RoutesWithTheirStops_AreListedAndReported()
+    {
+        NewRoute("North line" + Run, "N1 " + Run, "N2 " + Run);
+        NewRoute("South line" + Run, "S1 " + Run);
+
+        List<XElement> routes = Rows(Sc("GetRoute", ("RouteID", 0), ("RouteName", "line" + Run), ("DisplayName", ""), ("Remark", ""), ("IsActive", true), ("Showall", false),
+            ("FromSequenceNumber", 0), ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""), ("TagField4", ""), ("ModifyBy", 0)));
+        Assert.Equal(new[] { "North line" + Run, "South line" + Run }, Values(routes, "RouteName"));
+        Assert.Equal(new[] { "2", "1" }, Values(routes, "StopCount"));
+
+        string report = Page("DefaultRpt.aspx", $"reportname=RouteRpt&RouteName=line{Run}&RouteDirection=Up&IsActive=true&Showall=false");
+        Assert.Contains("tblRoute (2 rows)", report);
+        Assert.Contains("<td>5.0000</td>", report);   // the North route reaches 5 km
     }
 }
