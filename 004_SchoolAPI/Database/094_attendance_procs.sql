@@ -478,14 +478,15 @@ $$;
 -- In and out times ----------------------------------------------------------------------------------------
 
 -- Saves a student's in/out times of a day: AttendanceId above 0 changes that record, else one is entered.
--- Returns the record's key (read by the data layer as a short number).
+-- Returns 1 for the record saved (the data layer reads the value as a short number, which a key of these
+-- many punches would outgrow); no row when the record to change is not there.
 CREATE FUNCTION usp_sch_studentattendancetime_modify(attendanceid bigint, admissionid bigint,
     attendancetypeid tinyint, attendanceentityrecordid integer, cardtypeid tinyint, cardtag text,
     attendancedate timestamp, intime timestamp, outtime timestamp, shiftid integer, headid integer,
     intimeheadid integer, outtimeheadid integer, description text, isfreeze boolean, devicetype text,
     tagfield1 text, tagfield2 text, tagfield3 text, tagfield4 text, tagfield5 text, isactive boolean,
     sequenceno integer, createdby integer)
-RETURNS bigint LANGUAGE plpgsql AS $$
+RETURNS SETOF smallint LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
     id bigint;
@@ -500,7 +501,10 @@ BEGIN
             sequenceno = sequenceno, modifydate = now()
         WHERE x.attendanceid = attendanceid
         RETURNING x.attendanceid INTO id;
-        RETURN id;
+        IF id IS NOT NULL THEN
+            RETURN NEXT 1;
+        END IF;
+        RETURN;
     END IF;
     INSERT INTO studentattendancetime AS x (admissionid, attendancetypeid, attendanceentityrecordid, cardtypeid,
         cardtag, attendancedate, intime, outtime, shiftid, headid, intimeheadid, outtimeheadid, description, isfreeze,
@@ -509,7 +513,7 @@ BEGIN
         intime, outtime, shiftid, headid, intimeheadid, outtimeheadid, description, isfreeze, devicetype, tagfield1,
         tagfield2, tagfield3, tagfield4, tagfield5, isactive, sequenceno, createdby)
     RETURNING x.attendanceid INTO id;
-    RETURN id;
+    RETURN NEXT 1;
 END $$;
 
 -- The in/out times of a date (1900-01-01: every date): for a board class division (or division) each of its
