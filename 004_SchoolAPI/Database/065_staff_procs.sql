@@ -374,27 +374,6 @@ END $$;
 
 -- Timetable lookups -------------------------------------------------------------------------------------------------
 
--- GetStaffDates: the slots of dates staff members are away (FromDate/ToDate: the days; IsActive unless
--- ShowAllActive).
-CREATE FUNCTION usp_sch_tt_staffdate_select(staffdateid integer, admissionid integer, fromdate timestamp,
-    todate timestamp, slotid integer, isactive boolean, showallactive boolean)
-RETURNS text LANGUAGE plpgsql AS $$
-#variable_conflict use_variable
-BEGIN
-    RETURN sch_xml('StaffDates', 'StaffDate', (SELECT json_agg(t) FROM (
-        SELECT x.staffdateid AS "StaffDateID", x.admissionid AS "AdmissionID",
-               sch_prl_staffname(x.admissionid) AS "Staffname", x.slotid AS "SlotID", s.slotname AS "SlotName",
-               s.starttime AS "StartTime", s.endtime AS "EndTime", x.date AS "Date", x.isactive AS "IsActive"
-        FROM tt_staffdate x
-        JOIN tt_slot s ON s.slotid = x.slotid
-        WHERE (coalesce(staffdateid, 0) = 0 OR x.staffdateid = staffdateid)
-          AND (coalesce(admissionid, 0) = 0 OR x.admissionid = admissionid)
-          AND sch_prl_between(x.date, fromdate, todate)
-          AND (coalesce(slotid, 0) = 0 OR x.slotid = slotid)
-          AND (showallactive OR x.isactive = isactive)
-        ORDER BY x.date, s.sequence, 3) t));
-END $$;
-
 -- GetStaffWithTT: the staff (or one) with what the timetable (or any, TimeTableID 0) holds for them in a slot
 -- (or every slot) on a date, and whether they are taken then (Booked: a period, or away that slot).
 CREATE FUNCTION usp_sch_tt_stafffromtt_select(timetableid integer, staffadmissionid integer, slotid integer,
