@@ -207,10 +207,11 @@ CREATE TABLE admission (
     createdby               integer,
     createdate              timestamp NOT NULL DEFAULT now(),
     modifydate              timestamp,
-    UNIQUE (schoolyearid, applicationno),
-    UNIQUE (schoolyearid, enrollmentno)
+    UNIQUE (schoolyearid, applicationno)
 );
 CREATE INDEX admission_studentid ON admission (studentid);
+-- A student promoted or demoted within a year keeps the enrollment number on the new admission too.
+CREATE INDEX admission_enrollmentno ON admission (schoolyearid, enrollmentno);
 
 -- Each change of an admission's status, with its date.
 CREATE TABLE admissionstatuslog (

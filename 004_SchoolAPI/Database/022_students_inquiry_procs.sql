@@ -3,8 +3,9 @@
 
 -- The next running number of a kind (InquiryNo, ApplicationNo, EnrollmentNo) in a school year: from the
 -- masters' autonumber row of that kind (Prefix || LastID, LastID moved on) where the year has one, else one
--- more than the number of rows the caller counted (fallback).
-CREATE FUNCTION students_next_number(p_schoolyearid integer, p_kind text, p_fallback integer)
+-- more than the highest number given so far (inquiry and application numbers count within the school year,
+-- enrollment numbers stay with the student from year to year and count over all years).
+CREATE FUNCTION students_next_number(p_schoolyearid integer, p_kind text)
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE r record;
 BEGIN
@@ -14,7 +15,12 @@ BEGIN
     IF FOUND THEN
         RETURN r.prefix || r.lastid;
     END IF;
-    RETURN (p_fallback + 1)::text;
+    RETURN 1 + coalesce(CASE p_kind
+        WHEN 'InquiryNo' THEN (SELECT max(i.inquiryno::bigint) FROM inquiry i
+                               WHERE i.schoolyearid = p_schoolyearid AND i.inquiryno ~ '^[0-9]{1,18}$')
+        WHEN 'ApplicationNo' THEN (SELECT max(a.applicationno::bigint) FROM admission a
+                                   WHERE a.schoolyearid = p_schoolyearid AND a.applicationno ~ '^[0-9]{1,18}$')
+        ELSE (SELECT max(a.enrollmentno::bigint) FROM admission a WHERE a.enrollmentno ~ '^[0-9]{1,18}$') END, 0);
 END $$;
 
 -- Inquiries ----------------------------------------------------------------------------------------------
@@ -29,8 +35,7 @@ CREATE FUNCTION usp_sch_inquiry_insert(schoolyearid integer, referencenumber tex
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
-    inquiryno := students_next_number(schoolyearid, 'InquiryNo',
-        (SELECT count(*)::integer FROM inquiry i WHERE i.schoolyearid = schoolyearid));
+    inquiryno := students_next_number(schoolyearid, 'InquiryNo');
     INSERT INTO inquiry AS i (schoolyearid, inquiryno, referencenumber, firstname, lastname, fathername,
         mothername, dateofbirth, address, residenceno, mobileno, email, currentschool, currentboardid,
         currentclassid, schoolid, academicyearid, boardid, classid, inqforschid, inqforid, attendedday,

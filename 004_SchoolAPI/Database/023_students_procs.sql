@@ -67,8 +67,7 @@ BEGIN
         VALUES (p_admissionid, p_admissionstatusid, coalesce(students_date(p_statusdate), now()::date), p_createdby);
     END IF;
     IF p_admissionstatusid = 1 AND a.enrollmentno IS NULL THEN
-        UPDATE admission x SET enrollmentno = students_next_number(a.schoolyearid, 'EnrollmentNo',
-            (SELECT count(y.enrollmentno)::integer FROM admission y WHERE y.schoolyearid = a.schoolyearid))
+        UPDATE admission x SET enrollmentno = students_next_number(a.schoolyearid, 'EnrollmentNo')
         WHERE x.admissionid = p_admissionid;
     END IF;
 END $$;
@@ -108,8 +107,7 @@ BEGIN
         stafftag2, stafftag3, stafftag4, createdby)
     RETURNING s.studentid INTO studentid;
 
-    applicationno := students_next_number(schoolyearid, 'ApplicationNo',
-        (SELECT count(*)::integer FROM admission a WHERE a.schoolyearid = schoolyearid));
+    applicationno := students_next_number(schoolyearid, 'ApplicationNo');
     INSERT INTO admission AS a (studentid, schoolyearid, boardclassid, studenttypeid, applicationno,
         applicationdate, admissiondate, joiningdate, admissionstatusid, admissionstatusdate, isactive, iscanceled,
         newadmission, tag1, tag2, tag3, tag4, tag5, lastyearoutstandingamt, lastyearexcessamt, customtag,
@@ -166,8 +164,7 @@ BEGIN
     WHERE a.studentid = studentid AND a.schoolyearid = schoolyearid ORDER BY a.admissionid DESC LIMIT 1;
     IF admissionid IS NULL THEN
         INSERT INTO admission AS a (studentid, schoolyearid, boardclassid, applicationno, admissionstatusid, createdby)
-        VALUES (studentid, schoolyearid, bc, students_next_number(schoolyearid, 'ApplicationNo',
-                (SELECT count(*)::integer FROM admission x WHERE x.schoolyearid = schoolyearid)),
+        VALUES (studentid, schoolyearid, bc, students_next_number(schoolyearid, 'ApplicationNo'),
             admissionstatusid, createdby)
         RETURNING a.admissionid INTO admissionid;
     END IF;
