@@ -204,6 +204,14 @@ CREATE TABLE admission (
     lastyearexcessamt       varchar(100),
     customtag               varchar(100),
     customamount            varchar(100),
+    -- Year end (028_yearend_procs.sql): the board class of the next year the admission goes up to, whether
+    -- it was made by the year-end transfer, and the figures worked out for it at the end of its year.
+    promotedboardclassid    integer REFERENCES boardclass,
+    yetransfer              boolean NOT NULL DEFAULT false,
+    yeoutstanding           numeric(19,4),
+    yeexcess                numeric(19,4),
+    yeleft                  boolean NOT NULL DEFAULT false,
+    yelibrarypending        integer,
     createdby               integer,
     createdate              timestamp NOT NULL DEFAULT now(),
     modifydate              timestamp,
