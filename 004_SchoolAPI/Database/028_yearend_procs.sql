@@ -184,7 +184,8 @@ END $$;
 -- owes, by the rules of students_ye_balance.
 CREATE FUNCTION usp_sch_ye_setstudent_outstanding(schoolyearid integer, asondate timestamp,
     feereceivedtilldate timestamp, considerduedate boolean, considerdeenrolldate boolean, showonlyregular boolean,
-    showonlyoptional boolean, userid bigint)
+    showonlyoptional boolean, userid bigint, usertype text, search1 text, search2 text, search3 text,
+    search4 text, search5 text)
 RETURNS smallint LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE n bigint;
@@ -203,7 +204,8 @@ END $$;
 -- taken back; with ConsiderDeEnrollDate, by AsOnDate).
 CREATE FUNCTION usp_sch_ye_setstudenttag_previousyearleft(schoolyearid integer, asondate timestamp,
     feereceivedtilldate timestamp, considerduedate boolean, considerdeenrolldate boolean, showonlyregular boolean,
-    showonlyoptional boolean, userid bigint)
+    showonlyoptional boolean, userid bigint, usertype text, search1 text, search2 text, search3 text,
+    search4 text, search5 text)
 RETURNS smallint LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE n bigint;
