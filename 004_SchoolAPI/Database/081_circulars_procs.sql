@@ -25,7 +25,8 @@ CREATE FUNCTION ecm_ids(list text) RETURNS bigint[] LANGUAGE sql IMMUTABLE AS $$
     WHERE trim(x) ~ '^[0-9]+$'
 $$;
 
--- The next number of a circular or communication: Prefix/<school year code>/0001, running per school year.
+-- The next number of a circular or communication: Prefix-<school year code>-0001, running per school year (the
+-- number names the PDF file, so it carries no slash).
 CREATE FUNCTION ecm_next_no(prefix text, schoolyearid integer, tablename text) RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
@@ -36,7 +37,7 @@ DECLARE
 BEGIN
     SELECT a.academicyearcode INTO code FROM schoolyear y JOIN academicyear a ON a.academicyearid = y.academicyearid
     WHERE y.schoolyearid = schoolyearid;
-    prefix := prefix || '/' || coalesce(code || '/', '');
+    prefix := prefix || '-' || coalesce(code || '-', '');
     IF tablename = 'circular' THEN
         SELECT count(*) + 1 INTO n FROM circular c WHERE c.schoolyearid IS NOT DISTINCT FROM schoolyearid;
     ELSE
