@@ -28,7 +28,7 @@ BEGIN
                || ecm_xml_rows('AutoreportDetail', (SELECT json_agg(d) FROM (
                       SELECT t.autoreportdetailid AS "AutoReportdetailID", t.autoreportid AS "AutoReportID",
                              t.field AS "Field", t.defaultvalue AS "DefaultValue", t.defaultvalue1 AS "DefaultValue1",
-                             t.fieldrangeid AS "FieldRangeID", coalesce(t.fieldrange, f.name) AS "FieldRange",
+                             t.fieldrangeid AS "FieldRangeID", coalesce(nullif(t.fieldrange, ''), f.name) AS "FieldRange",
                              t.active AS "Active", t.lastvalue AS "LastValue"
                       FROM autoreportdetail t LEFT JOIN fieldrange f ON f.fieldrangeid = t.fieldrangeid
                       WHERE t.autoreportid = r.autoreportid ORDER BY t.autoreportdetailid) d))
