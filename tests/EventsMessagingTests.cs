@@ -10,7 +10,7 @@ namespace School.Tests;
 /// messaging: groups, recipients, mails, SMS, templates, the message board, auto-reports with their mail lists,
 /// image albums. Data goes in through the insert methods and is read back through the selects.
 /// </summary>
-public class EventsMessagingTests
+public class EventsMessagingTests : IClassFixture<EventsMessagingTests.Pupils>
 {
     // Names of this run, so that the tests keep to their own rows in a database others write to as well.
     static readonly string Run = Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -123,6 +123,80 @@ public class EventsMessagingTests
     {
         Assert.Contains("Notice", Values(Rows(Cir("GetCirculartemplate", ("CircularTemplateID", 0), ("Description", ""))), "Description"));
         Assert.Contains("Letter", Values(Rows(Cir("GetCommunicationtemplate", ("CommunicationTemplateID", 0), ("Description", ""))), "Description"));
+    }
+
+    // Two students of one class (the school structure through the masters' insert methods, the students through
+    // InsertStudent, whose message carries the StudentID and whose Output starts with the AdmissionID).
+    public class Pupils
+    {
+        public long BoardClass;
+        public long[] StudentIDs, AdmissionIDs;
+
+        public Pupils()
+        {
+            string code = Run.Substring(0, 4);
+            long school = Id(Sch("InsertSchool", ("SchoolInfoXml",
+                $"<SchoolInfo Schoolname='Circular School {Run}' Schoolcode='C{code}' Address='1 Road' EstablishDate='2001-06-01' Website='' CreatedBy='1' />")));
+            long year = Id(Sch("InsertAcademicYear", ("AcademicYearInfoXml",
+                $"<AcademicYearInfo AcademicYearCode='C{code}' FromDate='2024-06-01' ToDate='2025-05-31' FinancialYearFromDate='2024-04-01' FinancialYearToDate='2025-03-31' IsCurrent='false' CreatedBy='1' />")));
+            Id(Sch("InsertSchoolYear", ("InsertSchoolYearXML",
+                $"<SchoolInfo SchoolID='{school}' CreatedBy='1'><AcademicYearInfo AcademicYearID='{year}' IsActive='true' Mapped='false' /></SchoolInfo>")));
+            long schoolyear = (long)XElement.Parse(Sch("GetSchoolYear", new (string, object)[] { ("SchoolID", school), ("Mapped", true) }.Concat(NoSearch).ToArray()))
+                .Element("AcademicYear").Attribute("SchoolyearID");
+            long board = Id(Sch("InsertBoard", ("BoardInfoXml", $"<BoardInfo Boardname='Circular Board {Run}' CreatedBy='1' />")));
+            Id(Sch("InsertSchoolYearBoard", ("InsertSchoolYearBoardXML",
+                $"<AcademicYearInfo SchoolyearID='{schoolyear}' CreatedBy='1'><BoardInfo BoardID='{board}' Mapped='false' /></AcademicYearInfo>")));
+            long yearboard = (long)XElement.Parse(Sch("GetSchoolYearBoard", new (string, object)[] { ("SchoolyearID", schoolyear), ("Mapped", true) }.Concat(NoSearch).ToArray()))
+                .Element("Board").Attribute("SchoolyearboardID");
+            long cls = Id(Sch("InsertClass", ("ClassInfoXml", $"<ClassInfo Classname='Circular Six {Run}' CreatedBy='1' />")));
+            Id(Sch("InsertBoardClass", ("InsertBoardClassXML",
+                $"<BoardInfo SchoolyearboardID='{yearboard}' CreatedBy='1'><ClassInfo ClassID='{cls}' Mapped='false' /></BoardInfo>")));
+            BoardClass = (long)XElement.Parse(Sch("GetBoardClass", new (string, object)[] { ("SchoolyearboardID", yearboard), ("Mapped", true) }.Concat(NoSearch).ToArray()))
+                .Element("Class").Attribute("BoardclassID");
+
+            var students = new[] { "Asha", "Ravi" }.Select(name => XElement.Parse(Sch("InsertStudent", ("StudentInfoXml",
+                $"<StudentInfo SchoolyearID='{schoolyear}' Firstname='{name}' Lastname='C{Run}' Gender='F' Birthdate='2013-01-01T00:00:00' " +
+                $"BoardclassID='{BoardClass}' AdmissionstatusID='2' Applicationdate='2024-05-01T00:00:00' Admissiondate='2024-05-02T00:00:00' " +
+                "Joiningdate='2024-06-01T00:00:00' Admissionstatusdate='2024-05-02T00:00:00' NewAdmission='true' IsActive='true' CreatedBy='1' />")))).ToList();
+            StudentIDs = students.Select(m => (long)m.Attribute("id")).ToArray();
+            AdmissionIDs = students.Select(m => long.Parse(((string)m.Attribute("Output")).Split(',')[0])).ToArray();
+        }
+    }
+
+    readonly Pupils pupils;
+    public EventsMessagingTests(Pupils pupils) => this.pupils = pupils;
+
+    [Fact]
+    public void StudentsAcceptTheirCopiesOfTheCirculars()
+    {
+        Circular picnic = NewCircular("Picnic C" + Run);
+        Id(Cir("ApplyCircular", ("CircularInsXml", $"<CircularIns><CircularInfo CircularID=\"{picnic.Id}\" CircularlevelID=\"3\" CreatedBy=\"1\">" +
+            $"<CircularApplyInfo CircularApplyID=\"0\" ID=\"{pupils.BoardClass}\" Apply=\"true\" /></CircularInfo></CircularIns>")));
+        Id(Cir("InsertstudentCircular", ("CircularInsXml",
+            $"<CircularIns><CircularInfo CircularID=\"{picnic.Id}\" SentCircularID=\"0\" ID=\"{pupils.AdmissionIDs[0]}\" IsAccepted=\"true\" CreatedBy=\"1\" /></CircularIns>")));
+
+        string Accepted(long admission) => (string)Rows(Cir("GetCircularsApplied", new (string, object)[] { ("UserID", 0), ("SchoolID", 0),
+            ("SchoolyearID", 0), ("SchoolyearboardID", 0), ("BoardclassID", 0), ("AdmissionID", admission), ("strFromdate", ""), ("strTodate", ""),
+            ("IsAlert", false), ("ShowOnlyActive", false), ("CircularID", (int)picnic.Id), ("CircularFor", ""), ("ShowallCircularEvents", true),
+            ("ShowlastSentCircular", false), ("SentCircularSeqNo", 0), ("Tagfield3", false), ("ShowallUploaded", true) }.Concat(NoSearch).ToArray()))
+            .Single().Attribute("IsAccepted");
+        Assert.Equal(new[] { "1", "0" }, pupils.AdmissionIDs.Select(Accepted));
+        Assert.Equal("1", (string)Circulars("Picnic C" + Run).Single().Attribute("IsAccepted"));
+    }
+
+    [Fact]
+    public void StudentsKeepTheirMailAddresses()
+    {
+        long student = pupils.StudentIDs[1];
+        Id(Sch("InsertStudentMail", ("StudentMailInfoXml", $"<StudentInformationIns StudentID='{student}' CreatedBy='1'>" +
+            "<StudentMailInfo InformationtypeID='1' Email='ravi.home@school.example' Preferred='true' />" +
+            "<StudentMailInfo InformationtypeID='2' Email='ravi.office@school.example' Preferred='false' /></StudentInformationIns>")));
+        List<XElement> Mails() => Rows(Sch("GetStudentMail", new (string, object)[] { ("StudentID", student), ("InformationtypeID", 0), ("Email", ""),
+            ("Preferred", false), ("Showall", true) }.Concat(NoSearch).ToArray()));
+        Assert.Equal(new[] { "ravi.home@school.example", "ravi.office@school.example" }, Values(Mails(), "Email"));
+
+        Assert.Equal("4", (string)XElement.Parse(Sch("DeleteStudentMail", ("InformationtypeID", 2), ("StudentID", student))).Attribute("code"));
+        Assert.Equal(new[] { "ravi.home@school.example" }, Values(Mails(), "Email"));
     }
 
     // ----- Files and attachments -----
