@@ -280,10 +280,10 @@ LANGUAGE sql IMMUTABLE AS $$
 $$;
 
 -- SchoolDalc.79.cs:getReportMaillistData ("tblReportMaillist"): the mails due on Date (none given: today) of the
--- active mails, lists and reports, on the mail's own schedule or else its list's, not yet sent that day; with
--- ShowAll every active mail, MailSent telling which went out that day (a mail reported sent for its
--- AutoReportMailTime on that day). ReportingTypeID/ReportingType and UserID
--- (the user mailed to) narrow it. updateMailList hands the rows back with MailSent set.
+-- active mails, lists and reports, on the mail's own schedule or else its list's, not yet sent that day (reported
+-- sent for an AutoReportMailTime on that day); with ShowAll every active mail, MailSent telling which went out.
+-- ReportingTypeID/ReportingType and UserID (the user mailed to) narrow it. updateMailList hands the rows back
+-- with MailSent set.
 CREATE FUNCTION usp_sch_gettodaysautoreportmaillist_select(date timestamp, showall boolean, reportingtypeid integer,
     reportingtype text, userid bigint)
 RETURNS TABLE ("AutoReportMailID" bigint, "AutoReportUserID" bigint, "ReportMaillistTemplateID" integer,
