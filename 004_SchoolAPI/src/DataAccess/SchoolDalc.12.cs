@@ -288,7 +288,7 @@ namespace School.API.DataAccess
             string RetVal = "";
             using (SqlConnection objConn = SqlUtil.GetConnection(ConnectionString))
             {
-                using (SqlCommand objCmd = SqlUtil.GetSpCommand(objConn, "usp_sch_studentmail_delete",
+                using (SqlCommand objCmd = SqlUtil.GetSpCommand(objConn, "usp_sch_studentotherinformation_delete",
                 new SqlParameter[]{ 
                     SqlUtil.GetParameter("@InformationtypeID", SqlDbType.TinyInt, InformationtypeID),
  SqlUtil.GetParameter("@StudentID", SqlDbType.BigInt, StudentID),
