@@ -41,6 +41,23 @@ LEFT JOIN LATERAL (SELECT ad.boardclassdivisionid, bd.divisionid, v.divisionname
                    ORDER BY ad.isactive DESC, ad.fromdate DESC NULLS LAST, ad.admissiondivisionid DESC
                    LIMIT 1) dv ON true;
 
+-- The next number of a running number type of a school year (Prefix || next number) where one is set up,
+-- else one more than the highest number a table's column holds for the year.
+CREATE FUNCTION sch_feecoll_nextnumber(schoolyearid integer, numbertype text, tablename text, columnname text)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE result text;
+BEGIN
+    UPDATE autonumber AS n SET lastid = n.lastid + 1, modifydate = now()
+    WHERE n.schoolyearid = $1 AND n.autonumberttype = $2
+    RETURNING coalesce(n.prefix, '') || n.lastid INTO result;
+    IF result IS NULL THEN
+        EXECUTE format('SELECT (coalesce(max(nullif(regexp_replace(%I, ''[^0-9]'', '''', ''g''), '''')::bigint), 0) + 1)::text
+                        FROM %I WHERE schoolyearid = $1', columnname, tablename)
+        INTO result USING $1;
+    END IF;
+    RETURN result;
+END $$;
+
 -- A receipt counts as money received unless it is cancelled or its cheque bounced.
 CREATE FUNCTION sch_feecoll_live(r feereceipt) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
     SELECT NOT r.cancelledentry AND NOT r.checkbounce
@@ -128,13 +145,7 @@ BEGIN
     IF person IS NULL THEN
         SELECT a.studentid INTO person FROM admission a WHERE a.admissionid = admissionid;
     END IF;
-    UPDATE autonumber AS n SET lastid = n.lastid + 1, modifydate = now()
-    WHERE n.schoolyearid = schoolyearid AND n.autonumberttype = 'Feereceipt'
-    RETURNING coalesce(n.prefix, '') || n.lastid INTO receiptnumber;
-    IF receiptnumber IS NULL THEN
-        SELECT (coalesce(max(nullif(regexp_replace(r.receiptnumber, '[^0-9]', '', 'g'), '')::bigint), 0) + 1)::text
-        INTO receiptnumber FROM feereceipt r WHERE r.schoolyearid IS NOT DISTINCT FROM nullif(schoolyearid, 0);
-    END IF;
+    receiptnumber := sch_feecoll_nextnumber(schoolyearid, 'Feereceipt', 'feereceipt', 'receiptnumber');
     INSERT INTO feereceipt AS r (admissionid, studentid, schoolyearid, acsubdivisionid, accountid, receipttypeid,
         receiptnumber, receiptdate, amountreceived, feeamount, fineamount, instrumenttypeid, instrumentnumber,
         instrumentdate, instrumentclearancedate, bankname, remark, referencenumber, adjustedfeereceiptid,
