@@ -147,8 +147,9 @@ BEGIN
       AND (sch_fees_ids(instrumenttype) = '{}' OR r.instrumenttypeid = ANY (sch_fees_ids(instrumenttype)))
       AND (sch_fees_ids(receipttype) = '{}' OR r.receipttypeid = ANY (sch_fees_ids(receipttype)))
       AND (sch_fees_ids(feetype) = '{}' OR EXISTS (
-            SELECT 1 FROM feereceiptdetail rd JOIN studentfeeinfo f ON f.studentfeeinfoid = rd.studentfeeinfoid
-            WHERE rd.feereceiptid = r.feereceiptid AND f.feetypeid = ANY (sch_fees_ids(feetype))))
+            SELECT 1 FROM feereceiptdetail rd LEFT JOIN studentfeeinfo f ON f.studentfeeinfoid = rd.studentfeeinfoid
+            WHERE rd.feereceiptid = r.feereceiptid
+              AND coalesce(f.feetypeid, rd.feetypeid) = ANY (sch_fees_ids(feetype))))
       AND (coalesce(area, '') = '' OR EXISTS (SELECT 1 FROM studentaddress sa
             WHERE sa.studentid = s.studentid AND sa.area ILIKE '%' || area || '%'))
       AND (coalesce(address, '') = '' OR EXISTS (SELECT 1 FROM studentaddress sa
@@ -158,7 +159,7 @@ BEGIN
 END $$;
 
 -- The receipt report of DefaultRpt FeetypeWise_FeeReceipt ("FeeReceipt"): one row per fee a receipt paid
--- (the fees of the Feetype list where it names any; a receipt paying no fee line: one row), with the
+-- (the fees of the Feetype list where it names any; a receipt with no such line: one row), with the
 -- receipt, the student and their class, and what the line paid against what was due.
 CREATE FUNCTION usp_sch_feereceipt_feetypewise(feereceiptid integer, admissionid bigint, studentid bigint,
     schoolyearid integer, acsubdivisionid integer, accountid integer, enrollmentno text, applicationno text,
@@ -191,7 +192,7 @@ BEGIN
            b.boardname, c.classname, dv.divisionname, concat_ws(' ', b.boardname, c.classname, dv.divisionname),
            r.instrumenttypeid, it.instrumenttype, r.instrumentnumber, r.bankname, r.receipttypeid, rt.receipttype,
            r.remark, r.referencenumber, adj.receiptnumber, r.cancelledentry, r.postedtotally, r.checkbounce,
-           r.amountreceived, f.feetypeid, ft.name, f.collectionscheduleid, cs.name, rd.amounttopay, rd.finetopay,
+           r.amountreceived, ft.feetypeid, ft.name, cs.collectionscheduleid, cs.name, rd.amounttopay, rd.finetopay,
            rd.feeamount, rd.fineamount, coalesce(rd.feeamount + rd.fineamount, r.amountreceived), rd.remark,
            d.collectiondebitaccount, d.collectioncreditaccount
     FROM feereceipt r
@@ -209,11 +210,11 @@ BEGIN
     JOIN instrumenttype it ON it.instrumenttypeid = r.instrumenttypeid
     JOIN receipttype rt ON rt.receipttypeid = r.receipttypeid
     LEFT JOIN feereceipt adj ON adj.feereceiptid = r.adjustedfeereceiptid
-    LEFT JOIN (feereceiptdetail rd JOIN studentfeeinfo f ON f.studentfeeinfoid = rd.studentfeeinfoid)
+    LEFT JOIN (feereceiptdetail rd LEFT JOIN studentfeeinfo f ON f.studentfeeinfoid = rd.studentfeeinfoid)
            ON rd.feereceiptid = r.feereceiptid
-          AND (sch_fees_ids(feetype) = '{}' OR f.feetypeid = ANY (sch_fees_ids(feetype)))
-    LEFT JOIN feetype ft ON ft.feetypeid = f.feetypeid
-    LEFT JOIN collectionschedule cs ON cs.collectionscheduleid = f.collectionscheduleid
+          AND (sch_fees_ids(feetype) = '{}' OR coalesce(f.feetypeid, rd.feetypeid) = ANY (sch_fees_ids(feetype)))
+    LEFT JOIN feetype ft ON ft.feetypeid = coalesce(f.feetypeid, rd.feetypeid)
+    LEFT JOIN collectionschedule cs ON cs.collectionscheduleid = coalesce(f.collectionscheduleid, rd.collectionscheduleid)
     LEFT JOIN feetemplatedetail d ON d.feetemplatedetailid = f.feetemplatedetailid
     WHERE r.feereceiptid IN (SELECT sch_fees_receipts(feereceiptid, admissionid, studentid, schoolyearid,
               acsubdivisionid, accountid, enrollmentno, applicationno, firstname, lastname, fromreceiptnumber,
@@ -323,10 +324,10 @@ BEGIN
          LEFT JOIN LATERAL (SELECT sum(rd.feeamount) AS feeamount, sum(rd.fineamount) AS fineamount,
                                    string_agg(DISTINCT ft.name, '', '') AS feetypes
                             FROM feereceiptdetail rd
-                            JOIN studentfeeinfo f ON f.studentfeeinfoid = rd.studentfeeinfoid
-                            JOIN feetype ft ON ft.feetypeid = f.feetypeid
+                            LEFT JOIN studentfeeinfo f ON f.studentfeeinfoid = rd.studentfeeinfoid
+                            LEFT JOIN feetype ft ON ft.feetypeid = coalesce(f.feetypeid, rd.feetypeid)
                             WHERE rd.feereceiptid = fr.feereceiptid
-                              AND ($2 = ''{}'' OR f.feetypeid = ANY ($2))) fd ON true
+                              AND ($2 = ''{}'' OR coalesce(f.feetypeid, rd.feetypeid) = ANY ($2))) fd ON true
          WHERE fr.feereceiptid = ANY ($1)
          ORDER BY ' || orders
     USING ids, sch_fees_ids(feetype);
