@@ -228,4 +228,36 @@ public class FeesSetupTests
             ("DivisionID", 0), ("TypeID", 0), ("AdmissionID", 0), ("StudentID", 0), ("EnrollmentNo", ""), ("ApplicationNo", ""), ("Asondate", "2026-03-31"),
             ("ConsiderClearanceDate", true), ("ConsiderDeEnrollDate", true)));
     }
+
+    [Fact]
+    public void RouteStops_WithTheirFeeTemplates_AreListedUpdatedAndReported()
+    {
+        string tag = Tag();
+        int year = NewSchoolYear(tag).Year;
+        int template = NewTemplate(year, "B" + tag, true, Line(NewFeeType("Bus " + tag, true), NewSchedule(year, "Year", "2025-06-01", "2026-05-31"), 500));
+        string Stop(int id, string name, decimal km, string remark, int sequence) =>
+            $"<RouteStopFeetemplateInfo RouteStopFeetemplateID='{id}' StopName='{name} {tag}' StopDisplayName='{name}' FeeTemplateID='{template}' DistanceInKmFromCenter='{km}' TimeInHourFromCenter='0.25' Remark='{remark}' IsActive='true' SequenceNumber='{sequence}' TagField1='' TagField2='' TagField3='' TagField4='' />";
+        string Route(int id, string stops) =>
+            $"<RouteInfo RouteID='{id}' RouteName='Route {tag}' DisplayName='North' Remark='' IsActive='true' SequenceNumber='1' TagField1='' TagField2='' TagField3='' TagField4='' CreatedBy='1' ModifyBy='1'>{stops}</RouteInfo>";
+        Id(S("InsertUpdateRoute", ("InsertUpdateXml", Route(0, Stop(0, "Park", 3.5m, "", 1) + Stop(0, "Mall", 5, "", 2)))));
+
+        (string, object)[] Query(bool unique) => With(("RouteStopFeetemplateID", 0), ("RouteID", 0), ("StopID", 0), ("FeeTemplateID", template), ("Remark", ""),
+            ("IsActive", true), ("Showall", true), ("FromDistanceInKmFromCenter", 0), ("ToDistanceInKmFromCenter", 0), ("FromTimeInHourFromCenter", 0),
+            ("ToTimeInHourFromCenter", 0), ("FromSequenceNumber", 0), ("ToSequenceNumber", 0), ("TagField1", ""), ("TagField2", ""), ("TagField3", ""),
+            ("TagField4", ""), ("ModifyBy", 0), ("ShowUniqueFeeTemplate", unique));
+        List<XElement> stops = Rows(S("GetRouteStopFeetemplate", Query(false)));
+        Assert.Equal(new[] { "Park " + tag, "Mall " + tag }, stops.Select(r => (string)r.Attribute("StopName")));
+        Assert.Equal("B" + tag, (string)Rows(S("GetRouteStopFeetemplate", Query(true))).Single().Attribute("FeeTemplateCode"));
+
+        // The route saved again: the mall stop moved farther out.
+        int route = (int)stops[0].Attribute("RouteID");
+        Id(S("InsertUpdateRoute", ("InsertUpdateXml", Route(route, Stop((int)stops[1].Attribute("RouteStopFeetemplateID"), "Mall", 6, "moved", 2)))));
+        Assert.Equal("6.0000", (string)Rows(S("GetRouteStopFeetemplate", Query(false)))[1].Attribute("DistanceInKmFromCenter"));
+
+        string report = Report($"reportname=RouteStopFeetemplateRpt&SchoolyearID={year}&RouteStopFeetemplateID=0&ModifyBy=0&Route={route}&Stop=&strFeeTemplate=&Remark=" +
+            "&RouteIsActive=true&RouteShowall=true&FromDistanceInKmFromCenter=0&ToDistanceInKmFromCenter=0&FromTimeInHourFromCenter=0&ToTimeInHourFromCenter=0" +
+            "&StopIsActive=true&StopShowall=true&IsActive=true&Showall=true&FromSequenceNumber=0&ToSequenceNumber=0&RouteDirection=&TagField1=&TagField2=&TagField3=&TagField4=");
+        Assert.Contains("tblRouteStopFeeTemplate (2 rows)", report);
+        Assert.Contains("moved", report);
+    }
 }
