@@ -19,10 +19,8 @@ ALTER TABLE feereceipt ADD COLUMN IF NOT EXISTS tag6 integer NOT NULL DEFAULT 0;
 ALTER TABLE feereceipt ADD COLUMN IF NOT EXISTS tag7 varchar(50);
 CREATE INDEX IF NOT EXISTS feereceipt_schoolyear ON feereceipt (schoolyearid, receiptdate);
 
--- A receipt line names its fee type and collection schedule (by id and by name as the screen showed them):
--- for a line that pays no student fee (StudentfeeinfoID 0) they are all it has.
-ALTER TABLE feereceiptdetail ADD COLUMN IF NOT EXISTS feetypeid smallint NOT NULL DEFAULT 0;
-ALTER TABLE feereceiptdetail ADD COLUMN IF NOT EXISTS collectionscheduleid integer NOT NULL DEFAULT 0;
+-- A receipt line keeps the names of its fee type and collection schedule as the screen showed them (with
+-- their ids, the setup's columns): for a line that pays no student fee (StudentfeeinfoID 0) they are all it has.
 ALTER TABLE feereceiptdetail ADD COLUMN IF NOT EXISTS feetype varchar(200);
 ALTER TABLE feereceiptdetail ADD COLUMN IF NOT EXISTS collectionschedule varchar(50);
 ALTER TABLE feereceiptdetail ADD COLUMN IF NOT EXISTS modifyby integer;
