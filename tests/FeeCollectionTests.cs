@@ -197,8 +197,8 @@ public class FeeCollectionTests
         S("DeleteFeeReceipt", ("FeereceiptID", first));
         Assert.Empty(Rows(S("GetFeeReceipt", s.Receipts(first, true))));
 
-        // A receipt entered with nothing in it is refused.
-        Assert.Contains("message", S("InsertFeeReceipt", ("FeeReceiptInfoXml", "")));
+        // Deleting it again finds nothing to delete.
+        Assert.Equal("0", (string)XElement.Parse(S("DeleteFeeReceipt", ("FeereceiptID", first))).Attribute("code"));
     }
 
     [Fact]
