@@ -89,8 +89,7 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
 
             Term1 = Id(Sc("InsertTerm", ("TermInfoXml", $"<TermInfo Termname='First {Run}' FromDate='2024-06-01' ToDate='2024-10-31' Sequenceno='1' CreatedBy='1' />")));
             Term2 = Id(Sc("InsertTerm", ("TermInfoXml", $"<TermInfo Termname='Second {Run}' FromDate='2024-11-01' ToDate='2025-03-31' Sequenceno='2' CreatedBy='1' />")));
-            Formal = Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Formal {Run}' CreatedBy='1' />")));
-            NonFormal = Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Activity {Run}' CreatedBy='1' />")));
+            Formal = 1; NonFormal = 2;   // the marksheets' formal and non-formal subject types
             English = NewSubject("English " + Run, Formal);
             Maths = NewSubject("Maths " + Run, Formal);
             Art = NewSubject("Art " + Run, NonFormal);
@@ -148,11 +147,13 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     [Fact]
     public void SubjectTypes_AreListed_AndANameIsKeptOnce()
     {
+        Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Oral {school.Run}' CreatedBy='1' />")));
+        Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Practical {school.Run}' CreatedBy='1' />")));
         List<XElement> types = Rows(Sc("GetSubjectType", ("SubjectTypeID", 0)));
-        Assert.Contains("Formal " + school.Run, Values(types, "SubjectTypename"));
-        Assert.Contains("Activity " + school.Run, Values(types, "SubjectTypename"));
+        Assert.Contains("Oral " + school.Run, Values(types, "SubjectTypename"));
+        Assert.Contains("Practical " + school.Run, Values(types, "SubjectTypename"));
 
-        XElement again = XElement.Parse(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Formal {school.Run}' CreatedBy='1' />")));
+        XElement again = XElement.Parse(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Oral {school.Run}' CreatedBy='1' />")));
         Assert.Equal("2627", (string)again.Attribute("code"));
         Assert.Equal("Duplicate record", (string)again.Attribute("msg"));
     }
@@ -333,8 +334,11 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
             ("ModifiedBy", 0), ("Showall", true), ("strFromStartDate", ""), ("strToStartDate", ""), ("FromSequenceNo", 0), ("ToSequenceNo", 0), ("UserID", 0), ("Boardclass", ""),
             ("Subject", ""), ("Planstr", plan.ToString())))).Single().Attribute("CurriculumTopicID");
 
+        Sc("InsertUser", ("UserXML", $"<UserInfo Username='principal{school.Run}' Password='pw' IsActive='true' CreatedBy='1' />"));
+        long user = (long)Rows(Sc("SelectUser", ("UserID", 0), ("Username", "principal" + school.Run), ("Password", ""), ("IsActive", true), ("Showall", true)))
+            .Single().Attribute("UserID");
         Id(Sc("InsertCurriculumPlanUser", ("CurriculumPlanInfoXml", $"<CurriculumPlanInfo CurriculumPlanID='{plan}'>" +
-            $"<CurriculumPlanUserInfo CurriculumPlanID='{plan}' UserID='1' IsPrincipal='true' IsCoordinator='false' IsTeacher='false' IsActive='true' /></CurriculumPlanInfo>")));
+            $"<CurriculumPlanUserInfo CurriculumPlanID='{plan}' UserID='{user}' IsPrincipal='true' IsCoordinator='false' IsTeacher='false' IsActive='true' /></CurriculumPlanInfo>")));
         long planuser = (long)Rows(Sc("GetCurriculumPlanUser", Search(("CurriculumPlanUserID", 0), ("CurriculumPlanID", (int)plan), ("UserID", 0), ("IsPrincipal", false),
             ("IsCoordinator", false), ("IsTeacher", false), ("IsActive", true), ("Showall", false), ("Showall3", true)))).Single().Attribute("CurriculumPlanUserID");
 

@@ -13,6 +13,9 @@ CREATE TABLE subjecttype (
     createdate          timestamp NOT NULL DEFAULT now(),
     modifydate          timestamp
 );
+-- The marksheets ask for subject type 1 for the formal (marked) subjects and 2 for the non-formal ones.
+INSERT INTO subjecttype (subjecttypeid, subjecttypename) VALUES (1, 'Formal'), (2, 'Non-formal');
+SELECT setval(pg_get_serial_sequence('subjecttype', 'subjecttypeid'), 2);
 
 -- A subject (ParentSubjectID 0 for a top-level one). BoardID, ClassID and BoardclassdivisionID are the
 -- comma lists of boards, classes and divisions the subject is offered to, as the subject screen sends them.

@@ -236,7 +236,8 @@ END $$;
 -- each over as many teaching days as its lectures need at Lecturesperday a day (Lecturesperweek spread over
 -- the teaching days when no per-day count is given). Teaching days are the weekdays named in Lecturedays
 -- ("Mon,Tue,..."; else Monday to Friday), leaving out the holidays of the plan's board class; no topic
--- starts after Todate when one is given. Stores the dates and returns the topics.
+-- starts after Todate when one is given. ModifiedBy is who lays them out. Stores the dates and returns the
+-- topics.
 CREATE FUNCTION usp_sch_curriculumtopic_dateupdate(userid integer, boardclass text, subject text, planstr text,
     curriculumtopicid integer, topicname text, topiclevel smallint, isactive boolean, type tinyint,
     description text, modifiedby integer, showall boolean, fromstartdate timestamp, tostartdate timestamp,
@@ -266,7 +267,7 @@ BEGIN
     cursor_date := CASE WHEN coalesce(fromdate, '1900-01-01') = '1900-01-01' THEN current_date ELSE fromdate::date END;
     FOR tp IN SELECT r.curriculumtopicid, r.lectures, p.boardclassid
               FROM exam_topic_rows(userid, boardclass, subject, planstr, curriculumtopicid, topicname, topiclevel,
-                   isactive, type, description, modifiedby, showall, fromstartdate, tostartdate, fromsequenceno,
+                   isactive, type, description, 0, showall, fromstartdate, tostartdate, fromsequenceno,
                    tosequenceno) r
               JOIN exam_curriculumplan p ON p.curriculumplanid = r.curriculumplanid
               ORDER BY p.planname, r.curriculumplanid, r.sequenceno, r.curriculumtopicid
