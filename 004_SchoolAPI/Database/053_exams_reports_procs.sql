@@ -7,10 +7,11 @@
 
 -- Papers and marks (StudentPaper) ----------------------------------------------------------------------
 
--- Every paper of each student's subjects with the marks, the paper group and the group's recalculated marks.
--- Papers: which kinds of subject (formal = subject type 1, non-formal = type 2, extra = any other type).
+-- Every paper of each student's subjects with the marks, the paper group and the group's recalculated marks,
+-- in the terms listed (all when none). Papers: which kinds of subject (formal = subject type 1, non-formal =
+-- type 2, extra = any other type).
 CREATE FUNCTION exam_studentpaper_rows(p_boardclassid integer, p_boardclassdivisionid integer,
-    p_divisionid integer, p_admissionid bigint, p_subjecttypeid integer, p_termid integer,
+    p_divisionid integer, p_admissionid bigint, p_subjecttypeid integer, p_terms text,
     p_divisionsubjectid bigint, p_classpaperid bigint, p_fpapers boolean, p_nfpapers boolean,
     p_expapers boolean)
 RETURNS TABLE ("Board" varchar, "Class" varchar, "SubjectTypename" varchar, "Subjectname" varchar,
@@ -59,7 +60,7 @@ LANGUAGE sql STABLE AS $$
       AND (p_divisionid = 0 OR pm.divisionid = p_divisionid)
       AND (p_admissionid = 0 OR pm.admissionid = p_admissionid)
       AND (p_subjecttypeid = 0 OR pm.subjecttypeid = p_subjecttypeid)
-      AND (p_termid = 0 OR pm.termid = p_termid)
+      AND (exam_ids(p_terms) = '{}' OR pm.termid::text = ANY (exam_ids(p_terms)))
       AND (p_divisionsubjectid = 0 OR pm.divisionsubjectid = p_divisionsubjectid)
       AND (p_classpaperid = 0 OR pm.classpaperid = p_classpaperid)
       AND ((p_fpapers AND pm.subjecttypeid = 1) OR (p_nfpapers AND pm.subjecttypeid = 2)
@@ -77,12 +78,13 @@ RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 DECLARE c refcursor;
 BEGIN
     OPEN c FOR SELECT * FROM exam_studentpaper_rows(boardclassid, boardclassdivisionid, divisionid, admissionid,
-        subjecttypeid, termid, divisionsubjectid, 0, true, true, true);
+        subjecttypeid, nullif(termid, 0)::text, divisionsubjectid, 0, true, true, true);
     RETURN NEXT c;
 END $$;
 
 -- StudentPaperMarks (Marksheet page) and the CBSE marksheet: the papers of the kinds asked for (all kinds
--- with ShowAll). Filled into StudentPaper, or into tblFormalSubjectList_marks when the page asks for it.
+-- with ShowAll). Filled into StudentPaper, or into tblFormalSubjectList_marks when the page asks for it. The
+-- final marksheets pass the terms they show ("1,2") in Search4: those terms then stand for TermID.
 CREATE FUNCTION usp_sch_studentpapermarks_select(boardclassid integer, boardclassdivisionid integer,
     divisionid integer, admissionid bigint, subjecttypeid smallint, termid integer, divisionsubjectid bigint,
     classpaperid bigint, fpapers boolean, nfpapers boolean, expapers boolean, showall boolean, tagfield text,
@@ -94,7 +96,8 @@ BEGIN
     OPEN c FOR SELECT r.*, r."Student" AS "Name", r."Subjectname" AS "SubjectName", r."Board" AS "Boardname",
                       r."Class" AS "Classname", r."Division" AS "Divisionname"
         FROM exam_studentpaper_rows(boardclassid, boardclassdivisionid, divisionid, admissionid, subjecttypeid,
-             termid, divisionsubjectid, classpaperid, fpapers OR showall, nfpapers OR showall, expapers OR showall) r;
+             CASE WHEN search4 ~ '^ *[0-9]+( *, *[0-9]+)* *$' THEN search4 ELSE nullif(termid, 0)::text END,
+             divisionsubjectid, classpaperid, fpapers OR showall, nfpapers OR showall, expapers OR showall) r;
     RETURN NEXT c;
 END $$;
 
@@ -106,7 +109,7 @@ RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 DECLARE c refcursor;
 BEGIN
     OPEN c FOR SELECT * FROM exam_studentpaper_rows(boardclassid, boardclassdivisionid, divisionid, admissionid,
-        subjecttypeid, termid, 0, 0, true, true, true);
+        subjecttypeid, nullif(termid, 0)::text, 0, 0, true, true, true);
     RETURN NEXT c;
 END $$;
 
