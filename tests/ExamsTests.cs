@@ -395,4 +395,38 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
             "&SubjecttypeID=0&TermID=0&DivisionsubjectID=0&Usedfor=&BoardClass=&HIghBoardClass=&KidsBoardClass=&CenterID=&Centers=&CenterSequenceNo=&CenterCode=&UserID=1");
         Assert.Contains("CentersStudentPaper (6 rows)", verify);
     }
+
+    [Fact]
+    public void DisciplineSlips_PostedToAStudent_GoToThePortalFileAndTheParentSlipReport()
+    {
+        long role = Id(Sc("InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Parent {school.Run}' Active='true' /></RoleIns>")));
+        Sc("InsertUser", ("UserXML", $"<UserInfo Username='parent{school.Run}' Password='pw' IsActive='true' CreatedBy='1' />"));
+        long user = (long)Rows(Sc("SelectUser", ("UserID", 0), ("Username", "parent" + school.Run), ("Password", ""), ("IsActive", true), ("Showall", true)))
+            .Single().Attribute("UserID");
+        Id(Sc("InsertRoleUser", ("RoleUserXML", $"<RoleIns CreatedBy='1'><RoleInfo RoleID='{role}'><UserInfo UserID='{user}' Mapped='false' /></RoleInfo></RoleIns>")));
+        long roleuser = (long)Rows(Sc("SelectRoleUser", ("RoleuserID", 0), ("RoleID", role), ("UserID", 0), ("Active", true), ("Showallrole", true),
+            ("IsActive", true), ("Showalluser", true), ("Mapped", true))).Single().Attribute("RoleuserID");
+        Sc("InsertStudent", ("StudentInfoXml", $"<StudentInfo SchoolyearID='{school.SchoolYear}' Firstname='Ravi' Lastname='{school.Run}' Gender='M' UserID='{user}' " +
+            $"Birthdate='2014-01-01T00:00:00' BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdB}' DivisionID='{school.DivisionB}' " +
+            "AdmissionstatusID='2' Applicationdate='2024-05-01T00:00:00' Admissiondate='2024-05-02T00:00:00' Joiningdate='2024-06-01T00:00:00' " +
+            "Admissionstatusdate='2024-05-02T00:00:00' NewAdmission='true' IsActive='true' CreatedBy='1' />"));
+
+        string today = DateTime.Today.ToString("yyyy-MM-dd");
+        Sc("InsertMessageBroadcastuser", ("XMLRootClassXml", $"<XMLRootClass><MessageBroadcastuserInfo MessageBroadCastUserID='0' MessageBroadCastID='0' " +
+            $"Messagename='Late {school.Run}' Message='Came late three times' Displayname='Slip' FromUser='Principal' ToID='{roleuser}' ForAll='false' " +
+            $"Startdatetime='{today}T00:00:00' Enddatetime='{today}T23:00:00' IsActive='true' SequenceNo='1' Remark='' Tagfield='' Tagfield1='17' CreatedBy='1' " +
+            "Tagfield2='DisciplineSlips' Tagfield3='' Tagfield4='' Tagfield5='' Remove='false' /></XMLRootClass>"));
+
+        Assert.Contains($"Success=\"{school.BoardClass}\"", Sc("GetDisciplinslipXml", ("DisciplinslipXml", $"<XMLRootClass><StudentOSXmlInfo BoardclassID='{school.BoardClass}' " +
+            $"Date='{today}T00:00:00' Showall='false' IsActive='true' ShowAllMSG='true' IsUserActiveMSG='true' ShowAllUserMSG='false' GenerateFile='true' UploadFile='false' /></XMLRootClass>")));
+        XElement file = XElement.Load(Path.Combine(Web.RunDir, "files", $"disciplinslip{school.BoardClass}.xml"));
+        Assert.Equal("Ravi " + school.Run, (string)file.Elements("Disciplinslip").Single().Attribute("Student"));
+
+        string report = Page("DefaultRpt.aspx", $"reportname=Parent_Slip&MessageBroadCastUserID=0&MessageBroadCastID=&MessageBroadCast=&Messagename=&Message=&Displayname=" +
+            $"&IsActive=true&Showall=true&Remark=&UserMessagename=Late {school.Run}&UserMessage=&UserDisplayname=&FromUser=&ToID={roleuser}&ForAll=false&ShowAllForAll=true" +
+            "&Startdatetime=1900-01-01&Enddatetime=1900-01-01&UserRemark=&UserTagfield=&Tagfield1=17&IsActiveUserMessage=true&ShowallUserMessage=false&CurrentMSG=true" +
+            "&Tagfield2=DisciplineSlips&Tagfield3=&Tagfield4=&Tagfield5=&AttchedFromDate=1900-01-01&AttchedToDate=1900-01-01&Sentcount=0&UserID=1");
+        Assert.Contains("tbl_diciplinslip (1 rows)", report);
+        Assert.Contains("Came late three times", report);
+    }
 }
