@@ -200,7 +200,7 @@ BEGIN
     FROM roleuser ru
     JOIN role r ON r.roleid = ru.roleid
     JOIN users u ON u.userid = ru.userid
-    LEFT JOIN LATERAL sch_user_person(u.userid) p ON true
+    LEFT JOIN LATERAL sch_masters_user_person(u.userid) p ON true
     WHERE (coalesce(roleuserid, 0) = 0 OR ru.roleuserid = roleuserid)
       AND (coalesce(roleid, 0) = 0 OR r.roleid = roleid)
       AND (coalesce(userid, 0) = 0 OR u.userid = userid)
@@ -210,16 +210,6 @@ BEGIN
 END $$;
 
 -- Modules, actions and rights --------------------------------------------------------------------------
-
--- An element's opening tag with the object's members as attributes ('<ModuleInfo ModuleID="1" ...>'), and
--- rows as bare elements: sch_xml without its root.
-CREATE FUNCTION sch_xml_open(rowname text, obj json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT left(x, -7) || '>' FROM (SELECT substr(sch_xml('r', rowname, json_build_array(obj)), 4) AS x) s
-$$;
-
-CREATE FUNCTION sch_xml_rows(rowname text, rows json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT substr(x, 4, length(x) - 7) FROM (SELECT sch_xml('r', rowname, rows) AS x) s
-$$;
 
 -- The module tree under one parent as nested <ModuleInfo> elements. With a role (and role user) the actions
 -- carry that role's rights: ActionInfo Access = the role's, Useraccess = the role user's own where set.
