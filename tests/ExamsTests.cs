@@ -285,19 +285,24 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     }
 
     [Fact]
-    public void Marksheets_AreRecordedAndListedForThePortal()
+    public void Marksheets_AreGeneratedRecordedAndListedForThePortal()
     {
-        string student(long admission, string file) => $"<StudentOSXmlInfo CreatedBy='1' BoardclassID='{school.BoardClass}'><Student BoardclassID='{school.BoardClass}' " +
-            $"AdmissionID='{admission}' TermID='{school.Term1}' Description='Term 1' MarksheetURL='{file}' isAvailable='true' Tag1='' Tag2='' Tag3='' Tag4='' " +
-            "Tag5='false' Tag6='0' Tag7='0' Tag8='0' blupload='false' blgenerate='false' ReportFormat='' EnrollmentNo='' AppSub='' RPTFID='' Term='1' UseRptType='1' " +
+        // Asha's marksheet is made (FinalMarksheet3) and recorded; Vikram's file is only recorded.
+        string student(long admission, bool generate, string file) => $"<StudentOSXmlInfo CreatedBy='1' BoardclassID='{school.BoardClass}'><Student " +
+            $"BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdA}' SchoolyearboardID='{school.YearBoard}' DivisionID='{school.DivisionA}' " +
+            $"AdmissionID='{admission}' TermID='{school.Term1}' ReqSubjectID='0' ExaminationName='First term' ReportDate='2024-10-31T00:00:00' Description='Term 1' " +
+            $"MarksheetURL='{file}' isAvailable='true' Tag1='' Tag2='' Tag3='' Tag4='' Tag5='false' Tag6='0' Tag7='0' Tag8='0' blupload='false' " +
+            $"blgenerate='{(generate ? "true" : "false")}' ReportFormat='FinalMarksheet3' EnrollmentNo='M{school.Run}' AppSub='' RPTFID='T1' Term='1' UseRptType='1' " +
             "StudentID='0' Year='2024' OldIDs='' /></StudentOSXmlInfo>";
-        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[0], "asha.pdf")}</XMLRootClass>"));
-        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[1], "vikram.pdf")}</XMLRootClass>"));
+        Assert.Contains("Message='Created'", Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[0], true, "")}</XMLRootClass>")));
+        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[1], false, "vikram.pdf")}</XMLRootClass>"));
 
-        Assert.Equal("asha.pdf", Path.GetFileName((string)Rows(St("GetStudentMarksheet", ("AdmissionID", school.Students[0]), ("ExamID", 0))).Single().Attribute("MarksheetURL")));
+        string file = $"M{school.Run}_T1_1.pdf";
+        Assert.True(new FileInfo(Path.Combine(Web.RunDir, "files", "marksheet", file)).Length > 0);
+        Assert.Equal(file, Path.GetFileName((string)Rows(St("GetStudentMarksheet", ("AdmissionID", school.Students[0]), ("ExamID", 0))).Single().Attribute("MarksheetURL")));
         List<XElement> all = Rows(Sc("GetStudentMarksheetXml", ("StudentMarksheetXml", $"<XMLRootClass CreateXmlfile='false'><StudentOSXmlInfo BoardclassID='{school.BoardClass}' " +
             $"TermID='{school.Term1}' isAvailable='true' Showall='false' /></XMLRootClass>")));
-        Assert.Equal(new[] { "asha.pdf", "vikram.pdf" }, Values(all, "MarksheetURL"));
+        Assert.Equal(new[] { file, "vikram.pdf" }, Values(all, "MarksheetURL"));
     }
 
     [Fact]
@@ -419,7 +424,7 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
 
         Assert.Contains($"Success=\"{school.BoardClass}\"", Sc("GetDisciplinslipXml", ("DisciplinslipXml", $"<XMLRootClass><StudentOSXmlInfo BoardclassID='{school.BoardClass}' " +
             $"Date='{today}T00:00:00' Showall='false' IsActive='true' ShowAllMSG='true' IsUserActiveMSG='true' ShowAllUserMSG='false' GenerateFile='true' UploadFile='false' /></XMLRootClass>")));
-        XElement file = XElement.Load(Path.Combine(Web.RunDir, "files", $"disciplinslip{school.BoardClass}.xml"));
+        XElement file = XElement.Load(Path.Combine(Web.RunDir, "files", "disciplinslip", $"{school.BoardClass}.xml"));
         Assert.Equal("Ravi " + school.Run, (string)file.Elements("Disciplinslip").Single().Attribute("Student"));
 
         string report = Page("DefaultRpt.aspx", $"reportname=Parent_Slip&MessageBroadCastUserID=0&MessageBroadCastID=&MessageBroadCast=&Messagename=&Message=&Displayname=" +
