@@ -434,4 +434,20 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
         Assert.Contains("tbl_diciplinslip (1 rows)", report);
         Assert.Contains("Came late three times", report);
     }
+
+    [Fact]
+    public void Houses_CountTheStudentsOfAClassAndDivision()
+    {
+        long red = Id(Sc("InsertHouse", ("HouseInfoXml", $"<HouseInfo Housename='Red {school.Run}' CreatedBy='1' />")));
+        Id(Sc("InsertHouse", ("HouseInfoXml", $"<HouseInfo Housename='Blue {school.Run}' CreatedBy='1' />")));
+        Sc("InsertStudent", ("StudentInfoXml", $"<StudentInfo SchoolyearID='{school.SchoolYear}' Firstname='Kiran' Lastname='{school.Run}' Gender='M' HouseID='{red}' " +
+            $"Birthdate='2014-01-01T00:00:00' BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdB}' DivisionID='{school.DivisionB}' " +
+            "AdmissionstatusID='2' Applicationdate='2024-05-01T00:00:00' Admissiondate='2024-05-02T00:00:00' Joiningdate='2024-06-01T00:00:00' " +
+            "Admissionstatusdate='2024-05-02T00:00:00' NewAdmission='true' IsActive='true' CreatedBy='1' />"));
+
+        List<XElement> houses = Rows(Sc("SelectHouse_GradeDiv", ("BoardclassID", (int)school.BoardClass), ("DivisionID", (int)school.DivisionB)))
+            .Where(h => ((string)h.Attribute("Housename")).EndsWith(school.Run)).ToList();
+        Assert.Equal(new[] { "Blue " + school.Run, "Red " + school.Run }, Values(houses, "Housename"));
+        Assert.Equal(new[] { "0", "1" }, Values(houses, "Students"));
+    }
 }
