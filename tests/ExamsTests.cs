@@ -89,8 +89,7 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
 
             Term1 = Id(Sc("InsertTerm", ("TermInfoXml", $"<TermInfo Termname='First {Run}' FromDate='2024-06-01' ToDate='2024-10-31' Sequenceno='1' CreatedBy='1' />")));
             Term2 = Id(Sc("InsertTerm", ("TermInfoXml", $"<TermInfo Termname='Second {Run}' FromDate='2024-11-01' ToDate='2025-03-31' Sequenceno='2' CreatedBy='1' />")));
-            Formal = Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Formal {Run}' CreatedBy='1' />")));
-            NonFormal = Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Activity {Run}' CreatedBy='1' />")));
+            Formal = 1; NonFormal = 2;   // the marksheets' formal and non-formal subject types
             English = NewSubject("English " + Run, Formal);
             Maths = NewSubject("Maths " + Run, Formal);
             Art = NewSubject("Art " + Run, NonFormal);
@@ -148,11 +147,13 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     [Fact]
     public void SubjectTypes_AreListed_AndANameIsKeptOnce()
     {
+        Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Oral {school.Run}' CreatedBy='1' />")));
+        Id(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Practical {school.Run}' CreatedBy='1' />")));
         List<XElement> types = Rows(Sc("GetSubjectType", ("SubjectTypeID", 0)));
-        Assert.Contains("Formal " + school.Run, Values(types, "SubjectTypename"));
-        Assert.Contains("Activity " + school.Run, Values(types, "SubjectTypename"));
+        Assert.Contains("Oral " + school.Run, Values(types, "SubjectTypename"));
+        Assert.Contains("Practical " + school.Run, Values(types, "SubjectTypename"));
 
-        XElement again = XElement.Parse(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Formal {school.Run}' CreatedBy='1' />")));
+        XElement again = XElement.Parse(Sc("InsertSubjectType", ("SubjectTypeInfoXml", $"<SubjectTypeInfo SubjectTypename='Oral {school.Run}' CreatedBy='1' />")));
         Assert.Equal("2627", (string)again.Attribute("code"));
         Assert.Equal("Duplicate record", (string)again.Attribute("msg"));
     }
@@ -284,19 +285,24 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     }
 
     [Fact]
-    public void Marksheets_AreRecordedAndListedForThePortal()
+    public void Marksheets_AreGeneratedRecordedAndListedForThePortal()
     {
-        string student(long admission, string file) => $"<StudentOSXmlInfo CreatedBy='1' BoardclassID='{school.BoardClass}'><Student BoardclassID='{school.BoardClass}' " +
-            $"AdmissionID='{admission}' TermID='{school.Term1}' Description='Term 1' MarksheetURL='{file}' isAvailable='true' Tag1='' Tag2='' Tag3='' Tag4='' " +
-            "Tag5='false' Tag6='0' Tag7='0' Tag8='0' blupload='false' blgenerate='false' ReportFormat='' EnrollmentNo='' AppSub='' RPTFID='' Term='1' UseRptType='1' " +
+        // Asha's marksheet is made (FinalMarksheet3) and recorded; Vikram's file is only recorded.
+        string student(long admission, bool generate, string file) => $"<StudentOSXmlInfo CreatedBy='1' BoardclassID='{school.BoardClass}'><Student " +
+            $"BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdA}' SchoolyearboardID='{school.YearBoard}' DivisionID='{school.DivisionA}' " +
+            $"AdmissionID='{admission}' TermID='{school.Term1}' ReqSubjectID='0' ExaminationName='First term' ReportDate='2024-10-31T00:00:00' Description='Term 1' " +
+            $"MarksheetURL='{file}' isAvailable='true' Tag1='' Tag2='' Tag3='' Tag4='' Tag5='false' Tag6='0' Tag7='0' Tag8='0' blupload='false' " +
+            $"blgenerate='{(generate ? "true" : "false")}' ReportFormat='FinalMarksheet3' EnrollmentNo='M{school.Run}' AppSub='' RPTFID='T1' Term='1' UseRptType='1' " +
             "StudentID='0' Year='2024' OldIDs='' /></StudentOSXmlInfo>";
-        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[0], "asha.pdf")}</XMLRootClass>"));
-        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[1], "vikram.pdf")}</XMLRootClass>"));
+        Assert.Contains("Message='Created'", Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[0], true, "")}</XMLRootClass>")));
+        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[1], false, "vikram.pdf")}</XMLRootClass>"));
 
-        Assert.Equal("asha.pdf", Path.GetFileName((string)Rows(St("GetStudentMarksheet", ("AdmissionID", school.Students[0]), ("ExamID", 0))).Single().Attribute("MarksheetURL")));
+        string file = $"M{school.Run}_T1_1.pdf";
+        Assert.True(new FileInfo(Path.Combine(Web.RunDir, "files", "marksheet", file)).Length > 0);
+        Assert.Equal(file, Path.GetFileName((string)Rows(St("GetStudentMarksheet", ("AdmissionID", school.Students[0]), ("ExamID", 0))).Single().Attribute("MarksheetURL")));
         List<XElement> all = Rows(Sc("GetStudentMarksheetXml", ("StudentMarksheetXml", $"<XMLRootClass CreateXmlfile='false'><StudentOSXmlInfo BoardclassID='{school.BoardClass}' " +
             $"TermID='{school.Term1}' isAvailable='true' Showall='false' /></XMLRootClass>")));
-        Assert.Equal(new[] { "asha.pdf", "vikram.pdf" }, Values(all, "MarksheetURL"));
+        Assert.Equal(new[] { file, "vikram.pdf" }, Values(all, "MarksheetURL"));
     }
 
     [Fact]
@@ -333,8 +339,11 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
             ("ModifiedBy", 0), ("Showall", true), ("strFromStartDate", ""), ("strToStartDate", ""), ("FromSequenceNo", 0), ("ToSequenceNo", 0), ("UserID", 0), ("Boardclass", ""),
             ("Subject", ""), ("Planstr", plan.ToString())))).Single().Attribute("CurriculumTopicID");
 
+        Sc("InsertUser", ("UserXML", $"<UserInfo Username='principal{school.Run}' Password='pw' IsActive='true' CreatedBy='1' />"));
+        long user = (long)Rows(Sc("SelectUser", ("UserID", 0), ("Username", "principal" + school.Run), ("Password", ""), ("IsActive", true), ("Showall", true)))
+            .Single().Attribute("UserID");
         Id(Sc("InsertCurriculumPlanUser", ("CurriculumPlanInfoXml", $"<CurriculumPlanInfo CurriculumPlanID='{plan}'>" +
-            $"<CurriculumPlanUserInfo CurriculumPlanID='{plan}' UserID='1' IsPrincipal='true' IsCoordinator='false' IsTeacher='false' IsActive='true' /></CurriculumPlanInfo>")));
+            $"<CurriculumPlanUserInfo CurriculumPlanID='{plan}' UserID='{user}' IsPrincipal='true' IsCoordinator='false' IsTeacher='false' IsActive='true' /></CurriculumPlanInfo>")));
         long planuser = (long)Rows(Sc("GetCurriculumPlanUser", Search(("CurriculumPlanUserID", 0), ("CurriculumPlanID", (int)plan), ("UserID", 0), ("IsPrincipal", false),
             ("IsCoordinator", false), ("IsTeacher", false), ("IsActive", true), ("Showall", false), ("Showall3", true)))).Single().Attribute("CurriculumPlanUserID");
 
@@ -390,5 +399,55 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
         string verify = Page("DefaultRpt.aspx", $"reportname=ClassSubjectVerify2&SchoolyearboardID=0&BoardclassID={school.BoardClass}&BoardclassdivisionID={school.BcdA}" +
             "&SubjecttypeID=0&TermID=0&DivisionsubjectID=0&Usedfor=&BoardClass=&HIghBoardClass=&KidsBoardClass=&CenterID=&Centers=&CenterSequenceNo=&CenterCode=&UserID=1");
         Assert.Contains("CentersStudentPaper (6 rows)", verify);
+    }
+
+    [Fact]
+    public void DisciplineSlips_PostedToAStudent_GoToThePortalFileAndTheParentSlipReport()
+    {
+        long role = Id(Sc("InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Parent {school.Run}' Active='true' /></RoleIns>")));
+        Sc("InsertUser", ("UserXML", $"<UserInfo Username='parent{school.Run}' Password='pw' IsActive='true' CreatedBy='1' />"));
+        long user = (long)Rows(Sc("SelectUser", ("UserID", 0), ("Username", "parent" + school.Run), ("Password", ""), ("IsActive", true), ("Showall", true)))
+            .Single().Attribute("UserID");
+        Id(Sc("InsertRoleUser", ("RoleUserXML", $"<RoleIns CreatedBy='1'><RoleInfo RoleID='{role}'><UserInfo UserID='{user}' Mapped='false' /></RoleInfo></RoleIns>")));
+        long roleuser = (long)Rows(Sc("SelectRoleUser", ("RoleuserID", 0), ("RoleID", role), ("UserID", 0), ("Active", true), ("Showallrole", true),
+            ("IsActive", true), ("Showalluser", true), ("Mapped", true))).Single().Attribute("RoleuserID");
+        Sc("InsertStudent", ("StudentInfoXml", $"<StudentInfo SchoolyearID='{school.SchoolYear}' Firstname='Ravi' Lastname='{school.Run}' Gender='M' UserID='{user}' " +
+            $"Birthdate='2014-01-01T00:00:00' BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdB}' DivisionID='{school.DivisionB}' " +
+            "AdmissionstatusID='2' Applicationdate='2024-05-01T00:00:00' Admissiondate='2024-05-02T00:00:00' Joiningdate='2024-06-01T00:00:00' " +
+            "Admissionstatusdate='2024-05-02T00:00:00' NewAdmission='true' IsActive='true' CreatedBy='1' />"));
+
+        string today = DateTime.Today.ToString("yyyy-MM-dd");
+        Sc("InsertMessageBroadcastuser", ("XMLRootClassXml", $"<XMLRootClass><MessageBroadcastuserInfo MessageBroadCastUserID='0' MessageBroadCastID='0' " +
+            $"Messagename='Late {school.Run}' Message='Came late three times' Displayname='Slip' FromUser='Principal' ToID='{roleuser}' ForAll='false' " +
+            $"Startdatetime='{today}T00:00:00' Enddatetime='{today}T23:00:00' IsActive='true' SequenceNo='1' Remark='' Tagfield='' Tagfield1='17' CreatedBy='1' " +
+            "Tagfield2='DisciplineSlips' Tagfield3='' Tagfield4='' Tagfield5='' Remove='false' /></XMLRootClass>"));
+
+        Assert.Contains($"Success=\"{school.BoardClass}\"", Sc("GetDisciplinslipXml", ("DisciplinslipXml", $"<XMLRootClass><StudentOSXmlInfo BoardclassID='{school.BoardClass}' " +
+            $"Date='{today}T00:00:00' Showall='false' IsActive='true' ShowAllMSG='true' IsUserActiveMSG='true' ShowAllUserMSG='false' GenerateFile='true' UploadFile='false' /></XMLRootClass>")));
+        XElement file = XElement.Load(Path.Combine(Web.RunDir, "files", "disciplinslip", $"{school.BoardClass}.xml"));
+        Assert.Equal("Ravi " + school.Run, (string)file.Elements("Disciplinslip").Single().Attribute("Student"));
+
+        string report = Page("DefaultRpt.aspx", $"reportname=Parent_Slip&MessageBroadCastUserID=0&MessageBroadCastID=&MessageBroadCast=&Messagename=&Message=&Displayname=" +
+            $"&IsActive=true&Showall=true&Remark=&UserMessagename=Late {school.Run}&UserMessage=&UserDisplayname=&FromUser=&ToID={roleuser}&ForAll=false&ShowAllForAll=true" +
+            "&Startdatetime=1900-01-01&Enddatetime=1900-01-01&UserRemark=&UserTagfield=&Tagfield1=17&IsActiveUserMessage=true&ShowallUserMessage=false&CurrentMSG=true" +
+            "&Tagfield2=DisciplineSlips&Tagfield3=&Tagfield4=&Tagfield5=&AttchedFromDate=1900-01-01&AttchedToDate=1900-01-01&Sentcount=0&UserID=1");
+        Assert.Contains("tbl_diciplinslip (1 rows)", report);
+        Assert.Contains("Came late three times", report);
+    }
+
+    [Fact]
+    public void Houses_CountTheStudentsOfAClassAndDivision()
+    {
+        long red = Id(Sc("InsertHouse", ("HouseInfoXml", $"<HouseInfo Housename='Red {school.Run}' CreatedBy='1' />")));
+        Id(Sc("InsertHouse", ("HouseInfoXml", $"<HouseInfo Housename='Blue {school.Run}' CreatedBy='1' />")));
+        Sc("InsertStudent", ("StudentInfoXml", $"<StudentInfo SchoolyearID='{school.SchoolYear}' Firstname='Kiran' Lastname='{school.Run}' Gender='M' HouseID='{red}' " +
+            $"Birthdate='2014-01-01T00:00:00' BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdB}' DivisionID='{school.DivisionB}' " +
+            "AdmissionstatusID='2' Applicationdate='2024-05-01T00:00:00' Admissiondate='2024-05-02T00:00:00' Joiningdate='2024-06-01T00:00:00' " +
+            "Admissionstatusdate='2024-05-02T00:00:00' NewAdmission='true' IsActive='true' CreatedBy='1' />"));
+
+        List<XElement> houses = Rows(Sc("SelectHouse_GradeDiv", ("BoardclassID", (int)school.BoardClass), ("DivisionID", (int)school.DivisionB)))
+            .Where(h => ((string)h.Attribute("Housename")).EndsWith(school.Run)).ToList();
+        Assert.Equal(new[] { "Blue " + school.Run, "Red " + school.Run }, Values(houses, "Housename"));
+        Assert.Equal(new[] { "0", "1" }, Values(houses, "Students"));
     }
 }
