@@ -1,4 +1,5 @@
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using Xunit;
 
 namespace School.Tests;
@@ -37,6 +38,34 @@ public class WebServicesTests
     {
         string answer = Web.Call("SchoolService", "InsertAutonumber", ("AutonumberInfoXml", "<AutonumberInfo"));
         Assert.Contains("XML parsing error", answer);
+    }
+
+    /// <summary>
+    /// A procedure the database lacks reaches the data layer as SQL Server's error 2812, which it answers as message
+    /// XML: the lookup's function is taken away for the call and put back after.
+    /// </summary>
+    [Fact]
+    public void MissingProcedureAnswersMessageOfError2812()
+    {
+        Psql("ALTER FUNCTION usp_sch_auto_admissionstatus_select RENAME TO usp_sch_auto_admissionstatus_select_away");
+        try
+        {
+            string answer = Web.Call("SchoolService", "GetAdmissionstatusList", ("AdmissionstatusID", 0), ("Admissionstatus", ""),
+                ("UserType", ""), ("Search1", ""), ("Search2", ""), ("Search3", ""), ("Search4", ""), ("Search5", ""));
+            Assert.Equal("2812", (string)XElement.Parse(answer).Attribute("code"));
+        }
+        finally
+        {
+            Psql("ALTER FUNCTION usp_sch_auto_admissionstatus_select_away RENAME TO usp_sch_auto_admissionstatus_select");
+        }
+    }
+
+    static void Psql(string sql)
+    {
+        int port = new Uri(Web.BaseUrl).Port + 3;   // start.sh's PostgreSQL port
+        using var psql = System.Diagnostics.Process.Start("psql", $"-h 127.0.0.1 -p {port} -U postgres -d school -qc \"{sql}\"");
+        psql.WaitForExit();
+        Assert.Equal(0, psql.ExitCode);
     }
 
     static List<string> WebMethodsOf(string className)
