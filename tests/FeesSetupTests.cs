@@ -260,4 +260,49 @@ public class FeesSetupTests
         Assert.Contains("tblRouteStopFeeTemplate (2 rows)", report);
         Assert.Contains("moved", report);
     }
+
+    [Fact]
+    public void TemplatesOfStudents_GiveTheirFees_ToGenerate_AndAreDetachedOrDeleted()
+    {
+        string tag = Tag();
+        (int year, _, int[] classes) = NewSchoolYear(tag);
+        short tuition = NewFeeType("Tuition " + tag, false);
+        short bus = NewFeeType("Bus " + tag, true);
+        int term1 = NewSchedule(year, "Term 1", "2025-06-01", "2025-09-30");
+        int term2 = NewSchedule(year, "Term 2", "2025-10-01", "2026-01-31");
+        int primary = NewTemplate(year, "P" + tag, false, Line(tuition, term1, 1000) + Line(tuition, term2, 900));
+        int transport = NewTemplate(year, "T" + tag, true, Line(bus, term1, 400));
+        long Student(string name) =>
+            long.Parse(((string)XElement.Parse(S("InsertStudent", ("StudentInfoXml", $"<StudentInfo SchoolyearID='{year}' Firstname='{name}' Lastname='F{tag}' Gender='F' " +
+                $"Birthdate='2014-01-01T00:00:00' BoardclassID='{classes[0]}' BoardclassdivisionID='0' DivisionID='0' AdmissionstatusID='2' " +
+                "Applicationdate='2025-05-01T00:00:00' Admissiondate='2025-05-02T00:00:00' Joiningdate='2025-06-01T00:00:00' " +
+                "Admissionstatusdate='2025-05-02T00:00:00' NewAdmission='true' IsActive='true' CreatedBy='1' />"))).Attribute("Output")).Split(',')[0]);
+        long asha = Student("Asha"), ravi = Student("Ravi");
+
+        Id(S("InsertFeeTemplateStudent", ("FeeTemplateStudentInfoXml", $"<FeeTemplateIns Attachmentdate='2025-06-01T00:00:00' CreatedBy='1'>" +
+            $"<FeeTemplateStudentInfo FeetemplateID='{primary}' AdmissionID='{asha}' /><FeeTemplateStudentInfo FeetemplateID='{primary}' AdmissionID='{ravi}' /></FeeTemplateIns>")));
+        List<XElement> Attached() => Rows(S("GetFeeTemplateStudent", With(("FeetemplatestudentID", 0), ("FeetemplateID", primary), ("SchoolyearID", 0),
+            ("SchoolyearboardID", 0), ("BoardclassID", 0), ("BoardclassdivisionID", 0), ("AdmissionID", 0), ("DivisionID", 0))));
+        List<XElement> attached = Attached();
+        Assert.Equal(new[] { "Asha", "Ravi" }, attached.Select(a => (string)a.Attribute("Firstname")));
+        Assert.All(attached, a => Assert.Equal("1900.0000", (string)a.Attribute("Amounttopay")));
+        Assert.Equal("1", (string)Rows(S("GetStudentFeeTemplate", With(("AdmissionID", asha), ("FeetemplateID", 0), ("SchoolyearID", 0), ("SchoolyearboardID", 0),
+            ("BoardclassID", 0), ("BoardclassdivisionID", 0), ("DivisionID", 0)))).Single().Attribute("Attached"));
+
+        // The transport line attached to Ravi on its own; then the fees to post on generation.
+        int busLine = (int)Lines(transport).Single().Attribute("FeetemplatedetailID");
+        Id(S("Feecomponantstudent_Attach", ("FeeTemplateInsXml", $"<FeeTemplateIns><FeeTemplateStudentInfo FeetemplateID='{transport}' AdmissionID='{ravi}' " +
+            $"Attachmentdate='2025-07-01T00:00:00' Foroptional='true' CreatedBy='1' StudentTypeID='0' CollectionscheduleID='{term1}' FeeTypeID='{bus}' Amounttopay='400' " +
+            $"FeetemplatedetailID='{busLine}' SchoolyearID='{year}' StudentfeeinfoID='0' Amountreceived='0' Fineamount='0' Finereceived='0' Cancelledentry='false' /></FeeTemplateIns>")));
+        string generated = S("GetFeegenerateDataSet", With(("SchoolyearID", year), ("CreatedBy", 1)));
+        Assert.Equal(5, generated.Split("Fee income").Length - 1);
+        Assert.Contains("Bus " + tag, generated);
+
+        // Ravi leaves the template on 1 August: his second-term fee goes; Asha's attachment is deleted with its fees.
+        S("DetachFeeTemplateStudent", ("FeeTemplateStudentInfoXml", $"<FeeTemplateIns Detachmentdate='2025-08-01T00:00:00' CreatedBy='1'>" +
+            $"<FeeTemplateStudentInfo FeetemplatestudentID='{(int)attached[1].Attribute("FeetemplatestudentID")}' /></FeeTemplateIns>"));
+        S("DeleteFeeTemplateStudent", ("FeetemplatestudentID", (int)attached[0].Attribute("FeetemplatestudentID")));
+        XElement left = Attached().Single();
+        Assert.Equal(("Ravi", "1", "1000.0000"), ((string)left.Attribute("Firstname"), (string)left.Attribute("Detach"), (string)left.Attribute("Amounttopay")));
+    }
 }
