@@ -305,4 +305,48 @@ public class FeesSetupTests
         XElement left = Attached().Single();
         Assert.Equal(("Ravi", "1", "1000.0000"), ((string)left.Attribute("Firstname"), (string)left.Attribute("Detach"), (string)left.Attribute("Amounttopay")));
     }
+
+    [Fact]
+    public void Receipts_ByFeeType_TheirBankNamesAndAccounts()
+    {
+        string tag = Tag();
+        (int year, _, int[] classes) = NewSchoolYear(tag);
+        short tuition = NewFeeType("Tuition " + tag, false);
+        short lab = NewFeeType("Lab " + tag, false);
+        int term1 = NewSchedule(year, "Term 1", "2025-06-01", "2025-09-30");
+        long admission = long.Parse(((string)XElement.Parse(S("InsertStudent", ("StudentInfoXml", $"<StudentInfo SchoolyearID='{year}' Firstname='Meera' Lastname='F{tag}' Gender='F' " +
+            $"Birthdate='2014-01-01T00:00:00' BoardclassID='{classes[0]}' BoardclassdivisionID='0' DivisionID='0' AdmissionstatusID='2' Applicationdate='2025-05-01T00:00:00' " +
+            "Admissiondate='2025-05-02T00:00:00' Joiningdate='2025-06-01T00:00:00' Admissionstatusdate='2025-05-02T00:00:00' NewAdmission='true' IsActive='true' CreatedBy='1' />"))).Attribute("Output")).Split(',')[0]);
+        // Receipts of fees with no template behind them (the fees collection area's InsertFeeReceipt).
+        string Paid(short type, decimal amount) =>
+            $"<FeeReceiptdetailInfo StudentfeeinfoID='0' FeetypeID='{type}' CollectionscheduleID='{term1}' Feetype='' Collectionschedule='' Amounttopay='{amount}' Finetopay='0' Feeamount='{amount}' Fineamount='0' Remark='' Entrytype='' />";
+        int Receipt(decimal amount, int instrument, string number, string bank, string lines) =>
+            Id(S("InsertFeeReceipt", ("FeeReceiptInfoXml", $"<FeeReceiptInfo AdmissionID='{admission}' StudentID='0' SchoolyearID='{year}' ACsubdivisionID='0' AccountID='0' TypeID='1' " +
+                $"Receiptdate='2025-06-10T00:00:00' Amountreceived='{amount}' Feeamount='{amount}' Fineamount='0' InstrumenttypeID='{instrument}' Instrumentnumber='{number}' " +
+                $"Instrumentdate='2025-06-10T00:00:00' Instrumentclearancedate='1900-01-01T00:00:00' Bankname='{bank}' Remark='' Referencenumber='' AdjustedfeereceiptID='0' ReferenceID='0' " +
+                $"CreatedBy='1' PDCReceiptdetailID='0' Tag3='0' Tag4='0' Tag5='0' Tag6='0' Tag7='' Costclass='' FeereceiptdenominationID='0' ModifyBy='0'>{lines}</FeeReceiptInfo>")));
+        int cheque = Receipt(1200, 2, "700111", "Stat Bank " + tag, Paid(tuition, 1000) + Paid(lab, 200));
+        Receipt(900, 2, "700112", "HDFC " + tag, Paid(tuition, 900));
+
+        // A misspelt bank name put right on the receipts.
+        Assert.Equal("Stat Bank " + tag, (string)Rows(S("GetBankname", ("Bankname", "Stat Bank " + tag), ("Showall", false))).Single().Attribute("Bankname"));
+        S("UpdateBankname", ("Banknamexml", $"<BankIns CreatedBy='1'><BankInfo Bankname='Stat Bank {tag}' BanknameReplace='State Bank {tag}' /></BankIns>"));
+        Assert.Equal(new[] { "HDFC " + tag, "State Bank " + tag }, Rows(S("GetBankname", ("Bankname", tag), ("Showall", false))).Select(b => (string)b.Attribute("Bankname")));
+
+        Id(S("UpdateFeeReceiptAccount", ("FeeRefundInfoXml", $"<XMLRootClass><FeeReceiptInfo FeereceiptID='{cheque}' ACsubdivisionID='0' AccountID='0' Receiptdate='2025-06-10T00:00:00' " +
+            $"InstrumenttypeID='2' Instrumentnumber='700111' Instrumentdate='2025-06-10T00:00:00' Bankname='State Bank {tag}' Remark='Checked' Referencenumber='REF{tag}' CreatedBy='1' /></XMLRootClass>")));
+
+        string filters = $"FeereceiptID=0&AdmissionID={admission}&StudentID=0&SchoolyearID={year}&EnrollmentNo=&ApplicationNo=&Firstname=&Lastname=&FromReceiptNumber=0&ToReceiptNumber=0" +
+            "&FromReceiptdate=1900-01-01&ToReceiptdate=1900-01-01&Instrumentnumber=&FromInstrumentdate=1900-01-01&ToInstrumentdate=1900-01-01&FromInstrumentclearancedate=1900-01-01" +
+            "&ToInstrumentclearancedate=1900-01-01&Bankname=&Remark=&Referencenumber=&Adjustedfeereceiptnumber=&ClearedReceipts=true&ShoallClearedReceipts=true&ChequeBounced=false" +
+            "&ShoallChequeBounced=true&Postedtotally=false&Shoallpostedtotally=true&Cancelledentry=false&Shoallcancelledentry=false&FromEntryDate=1900-01-01&ToEntryDate=1900-01-01" +
+            "&UserID=1&Boardclass=&strDivision=&Admissionstatus=&Instrumenttype=&Receipttype=&Area=&Address=&FromModifyDate=1900-01-01&ToModifyDate=1900-01-01";
+        string byType = Report($"reportname=FeetypeWise_FeeReceipt&{filters}&Feettype={tuition}");
+        Assert.Contains("FeeReceipt (2 rows)", byType);
+        Assert.Contains("REF" + tag, byType);
+        string itemwise = Report($"reportname=FeeitemwiseincomeRpt&{filters}&Feettype={lab}&Columns=&ColumnName=fr.[Receiptnumber],fr.[Amountreceived],fr.[Bankname]" +
+            "&DisplayColumnName=Receiptnumber,Amountreceived,Bankname&OrderByColumnName=fr.[Receiptnumber]&SortByColumnName=");
+        Assert.Contains("CustomDB (1 rows)", itemwise);
+        Assert.Contains("State Bank " + tag, itemwise);
+    }
 }
