@@ -376,7 +376,7 @@ BEGIN
 END $$;
 
 -- The route-stop fee template report of DefaultRpt (tblRouteStopFeeTemplate). Route, Stop and FeeTemplate
--- are lists of ids (or a part of the name); the route, the stop and the row each filter on being active
+-- are lists of ids (or else a part of the name); the route, the stop and the row each filter on being active
 -- unless their Showall; a From or To bound of 0 is open. FeeTemplatwiseStudentCount counts the students the
 -- template is attached to, FeeTemplateAmount is its live lines' total, RouteDistanceInKM the route's
 -- farthest stop. The students, vehicles and directions of the route are the transport area's (left empty;
@@ -413,10 +413,13 @@ BEGIN
     JOIN stop s ON s.stopid = r.stopid
     LEFT JOIN feetemplate f ON f.feetemplateid = r.feetemplateid
     WHERE (routestopfeetemplateid = 0 OR r.routestopfeetemplateid = routestopfeetemplateid)
-      AND (coalesce(route, '') = '' OR r.routeid = ANY (sch_fees_ids(route)) OR ro.routename ILIKE '%' || route || '%')
-      AND (coalesce(stop, '') = '' OR r.stopid = ANY (sch_fees_ids(stop)) OR s.stopname ILIKE '%' || stop || '%')
-      AND (coalesce(feetemplate, '') = '' OR r.feetemplateid = ANY (sch_fees_ids(feetemplate))
-           OR f.name ILIKE '%' || feetemplate || '%')
+      AND (coalesce(route, '') = '' OR CASE WHEN sch_fees_ids(route) <> '{}' THEN r.routeid = ANY (sch_fees_ids(route))
+                                            ELSE ro.routename ILIKE '%' || route || '%' END)
+      AND (coalesce(stop, '') = '' OR CASE WHEN sch_fees_ids(stop) <> '{}' THEN r.stopid = ANY (sch_fees_ids(stop))
+                                           ELSE s.stopname ILIKE '%' || stop || '%' END)
+      AND (coalesce(feetemplate, '') = '' OR CASE WHEN sch_fees_ids(feetemplate) <> '{}'
+                                                  THEN r.feetemplateid = ANY (sch_fees_ids(feetemplate))
+                                                  ELSE f.name ILIKE '%' || feetemplate || '%' END)
       AND (coalesce(remark, '') = '' OR r.remark ILIKE '%' || remark || '%')
       AND (routeshowall OR ro.isactive = routeisactive)
       AND (stopshowall OR s.isactive = stopisactive)
