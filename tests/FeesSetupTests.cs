@@ -5,9 +5,11 @@ using Xunit;
 namespace School.Tests;
 
 /// <summary>
-/// Fees setup (SchoolService): receipt and refund lookups, fee types, collection schedules, fee templates with their
-/// lines, the classes and students they are attached to, the fee lists, yearly interest rates; entered through the
-/// insert methods and read back through the selects and DefaultRpt.
+/// Fees setup (SchoolService and DefaultRpt): receipt and refund lookups, fee types, collection schedules, fee templates
+/// with their lines, the classes and students they are attached to with the fees that gives, the fee lists, yearly
+/// interest rates, route stops with their fee templates, and the fee-type-wise receipt reports with the receipts' bank
+/// names and accounts; entered through the insert methods (receipts and routes through the fees collection and
+/// transport areas' inserts) and read back through the selects and DefaultRpt.
 /// </summary>
 public class FeesSetupTests
 {
