@@ -632,7 +632,7 @@ public class TimeTableService : System.Web.Services.WebService
         if (strEndDate == "") strEndDate = "1900-01-01";
         DateTime StartDate = Convert.ToDateTime(strStartDate);
         DateTime EndDate = Convert.ToDateTime(strEndDate);
-        string xmlData = TTService.GetTimeTable(TimeTableIDtmp, TimeTable, StartDate, EndDate, IsActive, ShowAllActive);
+        string xmlData = TTService.GetTimeTableTmp(TimeTableIDtmp, TimeTable, StartDate, EndDate, IsActive, ShowAllActive);
         if (xmlData != null)
             return xmlData;
         else
