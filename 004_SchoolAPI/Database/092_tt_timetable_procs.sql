@@ -36,7 +36,7 @@ RETURNS SETOF integer LANGUAGE sql AS $$
     WHERE m.timetableid = $1 RETURNING 1;
 $$;
 
--- Drafts (GetTimeTableTmp reads the timetables, not the drafts: no job reads the drafts' list).
+-- Drafts (their list: usp_sch_tt_timetable_tmp_select, in 095).
 CREATE FUNCTION usp_sch_tt_timetable_tmp_insert(timetable text, fromdate timestamp, todate timestamp,
     isactive boolean)
 RETURNS integer LANGUAGE sql AS $$
