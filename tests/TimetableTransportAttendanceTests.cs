@@ -302,6 +302,22 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
         Assert.All(details, d => Assert.Equal(draft.ToString(), (string)d.Attribute("TimeTableID")));
     }
 
+    [Fact]
+    public void DraftTimetables_AreListedAndChanged()
+    {
+        long second = Id(Tt("InsertTimeTableTmp", ("InfoXml", "<TT_TimeTableIns>" +
+            $"<TT_TimeTableInfo TimeTable='Plan {c.Run} A' FromDate='2025-08-04T00:00:00' ToDate='2025-08-08T00:00:00' IsActive='true' />" +
+            $"<TT_TimeTableInfo TimeTable='Plan {c.Run} B' FromDate='2025-08-11T00:00:00' ToDate='2025-08-15T00:00:00' IsActive='true' /></TT_TimeTableIns>")));
+        Assert.Contains("code=\"3\"", Tt("UpdateTimeTableTmp", ("XML", $"<TT_TimeTableInfo TimeTableID='{second}' TimeTable='Plan {c.Run} B' " +
+            "FromDate='2025-08-11T00:00:00' ToDate='2025-08-22T00:00:00' IsActive='false' />")));
+
+        List<XElement> drafts = Rows(Tt("GetTimeTableTmp", ("TimeTableIDtmp", 0), ("TimeTable", "Plan " + c.Run), ("strStartDate", ""), ("strEndDate", ""),
+            ("IsActive", true), ("ShowAllActive", true)));
+        Assert.Equal(new[] { $"Plan {c.Run} A", $"Plan {c.Run} B" }, Values(drafts, "TimeTable"));
+        Assert.Equal(new[] { "2025-08-08T00:00:00", "2025-08-22T00:00:00" }, Values(drafts, "ToDate"));
+        Assert.Equal(new[] { "1", "0" }, Values(drafts, "IsActive"));
+    }
+
     // Mon 7 and Tue 8 July 2025: English (once a day) first, Maths (once a week) next; Tuesday's second period stays
     // unfilled, and is filled by hand afterwards.
     [Fact]
@@ -331,6 +347,49 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
             "&PeriodID=0&BoardclassID=0&DivisionID=0&FromDate=2025-07-07&ToDate=2025-07-08&IsActive=true&ShowAllActive=false&ReportType=");
         Assert.Contains("tbl_timetable (4 rows)", report);
         Assert.Contains("<td>Tara T" + c.Run + "</td>", report);
+    }
+
+    // Staff of the timetable ------------------------------------------------------------------------------------
+
+    // The teacher takes divisions of the class (SchoolService's staff mapping).
+    void MapTeacher(params long[] divisions) =>
+        Id(Sc("InsertStaffdivision", ("AdmissionDivisionHouseInfoXml", "<XMLRootClass CreatedBy='1'>" + string.Concat(divisions.Select(d =>
+            $"<AdmissionDivisionHouseInfo StaffBGDID='0' AdmissionID='{c.Teacher}' BoardclassID='{c.BoardClass}' DivisionID='{d}' Fromdate='2025-06-01T00:00:00' " +
+            "Todate='1900-01-01T00:00:00' IsActive='true' CreatedBy='1' CreateDate='2025-06-01T00:00:00' RecordInsert='true' RecordUpdate='false' />")) + "</XMLRootClass>")));
+
+    [Fact]
+    public void StaffOfAClassDivision_AreListed()
+    {
+        MapTeacher(c.DivisionA, c.DivisionB);
+        Assert.Equal(new[] { "Tara T" + c.Run }, Values(Rows(Tt("GetBGD_staff", ("BoardclassID", c.BoardClass), ("DivisionID", c.DivisionB))), "Staffname"));
+        Assert.Equal(new[] { "TA" + c.Run, "TB" + c.Run }, Values(Rows(Tt("GetBGD_staff", ("BoardclassID", c.BoardClass), ("DivisionID", 0))), "Divisionname"));
+    }
+
+    // The teacher teaches English and Maths in A: English as lectures and tutorials, Maths as lectures; tutorials
+    // are then stopped.
+    [Fact]
+    public void ActivityTypesOfStaffSubjects_AreEnteredChangedAndListed()
+    {
+        MapTeacher(c.DivisionA);
+        Id(Sc("InsertstaffSubjects", ("StaffSubjectsXML", $"<DivisionSubjectIns BoardclassdivisionID='{c.BcdA}' CreatedBy='1'>" + string.Concat(new[] { c.DsEnglish, c.DsMaths }.Select(ds =>
+            $"<DivisionSubjectInfo DivisionsubjectID='{ds}' SequenceNo='1'><StudentSubjectInfo StaffSubjectID='0' StaffBGDID='0' AdmissionID='{c.Teacher}' IsCurrent='true' " +
+            "AppliedDate='2025-06-01T00:00:00' /></DivisionSubjectInfo>")) + "</DivisionSubjectIns>")));
+        long StaffSubject(long ds) => (long)Rows(Tt("GetSubject_staff", ("DivisionsubjectID", ds), ("strDate", ""), ("SlotID", 0), ("DivisionID", 0), ("ActivityTypeID", 0)))
+            .Single().Attribute("StaffSubjectID");
+        long english = StaffSubject(c.DsEnglish), maths = StaffSubject(c.DsMaths);
+        long tutorial = Id(Tt("InsertActivityTypes", ("InfoXml", $"<TT_ActivityTypeIns><TT_ActivityTypeInfo ActivityType='Tutorial {c.Run}' IsActive='true' /></TT_ActivityTypeIns>")));
+
+        string Pair(long id, long staffSubject, long type, bool active) =>
+            $"<TT_StaffSubjectActivityTypeInfo StaffSubjectActivityTypeID='{id}' StaffSubjectID='{staffSubject}' ActivityTypeID='{type}' IsActive='{active.ToString().ToLower()}' />";
+        long englishTutorial = Id(Tt("InsertStaff_Sub_ActivityType", ("InfoXml",
+            $"<TT_StaffSubjectActivityTypeIns>{Pair(0, english, c.Lecture, true)}{Pair(0, maths, c.Lecture, true)}{Pair(0, english, tutorial, true)}</TT_StaffSubjectActivityTypeIns>")));
+        Assert.Contains("code=\"3\"", Tt("InsertStaff_Sub_ActivityType", ("InfoXml",
+            $"<TT_StaffSubjectActivityTypeIns>{Pair(englishTutorial, english, tutorial, false)}</TT_StaffSubjectActivityTypeIns>")));
+
+        List<XElement> pairs = Rows(Tt("GetStaff_Sub_ActivityType", ("StaffSubjectID", 0), ("ActivityTypeID", 0), ("DivisionsubjectID", 0), ("AdmissionID", c.Teacher),
+            ("BoardclassID", c.BoardClass), ("DivisionID", c.DivisionA)));
+        Assert.Equal(new[] { $"English T{c.Run}/Lecture {c.Run}/1", $"English T{c.Run}/Tutorial {c.Run}/0", $"Maths T{c.Run}/Lecture {c.Run}/1" },
+            pairs.Select(p => $"{p.Attribute("Subjectname").Value}/{p.Attribute("ActivityType").Value}/{p.Attribute("IsActive").Value}"));
     }
 
     // Transport ------------------------------------------------------------------------------------------------
