@@ -404,7 +404,7 @@ BEGIN
 END $$;
 
 -- GetSubject_staff: the staff who teach the division subject (or the subjects of the division, taught as the
--- activity type when one is given), and whether each is free in the slot on the date (not in another period
+-- activity type when one is given: tt_staffsubjectactivitytype, 095), and whether each is free in the slot on the date (not in another period
 -- of a timetable then, not away).
 CREATE FUNCTION usp_sch_tt_subject_staff_select(divisionsubjectid integer, date timestamp, slotid integer,
     divisionid integer, activitytypeid integer)
@@ -429,7 +429,7 @@ BEGIN
           AND (coalesce(divisionsubjectid, 0) = 0 OR x.divisionsubjectid = divisionsubjectid)
           AND (coalesce(divisionid, 0) = 0 OR bcd.divisionid = divisionid)
           AND (coalesce(activitytypeid, 0) = 0 OR EXISTS (
-                SELECT 1 FROM tt_activity a WHERE a.divisionsubjectid = ds.divisionsubjectid
-                AND a.activitytypeid = activitytypeid))
+                SELECT 1 FROM tt_staffsubjectactivitytype l WHERE l.staffsubjectid = x.staffsubjectid
+                AND l.isactive AND l.activitytypeid = activitytypeid))
         ORDER BY "Booked", 3) t));
 END $$;
