@@ -17,15 +17,19 @@ $$;
 
 -- Divisions ----------------------------------------------------------------------------------------------
 
--- InsertAdmissionDivision: puts the admission into the division with its roll number; an active row already
--- there is saved over, another active division of the admission is closed. Returns the AdmissiondivisionID.
--- (The data layer does not pass the DivisionID it is given.)
+-- InsertAdmissionDivision: puts the admission into the division (BoardclassdivisionID, else DivisionID of the
+-- admission's board class) with its roll number; an active row already there is saved over, another active
+-- division of the admission is closed. Returns the AdmissiondivisionID.
+-- The data layer names its DivisionID parameter "@DivisionID  " (two trailing spaces; SQL Server matches names
+-- without them): either spelling is taken.
 CREATE FUNCTION usp_sch_admissiondivision_insert(admissionid bigint, boardclassdivisionid integer, fromdate timestamp,
-    todate timestamp, rollnumber tinyint, isactive boolean, createdby integer, partoftransaction boolean)
+    todate timestamp, rollnumber tinyint, isactive boolean, createdby integer, partoftransaction boolean,
+    divisionid integer DEFAULT 0, "divisionid  " integer DEFAULT 0)
 RETURNS integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
-    bcd integer := boardclassdivisionid;
+    bcd integer := students_boardclassdivision((SELECT a.boardclassid FROM admission a WHERE a.admissionid = admissionid),
+                                                boardclassdivisionid, coalesce(nullif(divisionid, 0), "divisionid  "));
     id integer;
 BEGIN
     SELECT ad.admissiondivisionid INTO id FROM admissiondivision ad
@@ -105,8 +109,7 @@ DECLARE id integer;
 BEGIN
     IF coalesce(boardclassdivisionid, 0) > 0 OR coalesce(divisionid, 0) > 0 THEN
         PERFORM usp_sch_admissiondivision_insert(admissionid => admissionid,
-            boardclassdivisionid => students_boardclassdivision((SELECT a.boardclassid FROM admission a
-                WHERE a.admissionid = admissionid), boardclassdivisionid, divisionid), fromdate => fromdate,
+            boardclassdivisionid => boardclassdivisionid, divisionid => divisionid, fromdate => fromdate,
             todate => todate, rollnumber => rollnumber, isactive => isactive, createdby => createdby,
             partoftransaction => true);
     END IF;

@@ -227,7 +227,8 @@ END $$;
 -- FutureDecisionBasedOnInquiry ("tblFutureInquiryBoardGrade"): for each board and class of the Boardclass
 -- filter (students_boardclass_in), in the active school years, the inquiries for it (ForYear: inquiries for that
 -- academic year; inquiry dates), the applications, admissions, joinings and de-enrolments in the date ranges,
--- its present strength and, with ShowForNextYear, the strength coming up from the class before it. Showall
+-- its present strength and, with ShowForNextYear, the strength coming up from the class before it (board
+-- class sequence, then class). Showall
 -- also lists the classes with nothing to count.
 CREATE FUNCTION usp_sch_boardclass_futuredecisiononinquiry_rpt(fromapplicationdate timestamp,
     toapplicationdate timestamp, fromadmissiondate timestamp, toadmissiondate timestamp, fromjoiningdate timestamp,
@@ -280,8 +281,10 @@ BEGIN
                 SELECT count(*) FROM adm p
                 JOIN cls q ON q.boardclassid = p.boardclassid
                 WHERE q.schoolyearboardid = ANY (array_agg(k.schoolyearboardid))
-                  AND q.sequenceno = (SELECT max(q2.sequenceno) FROM cls q2
-                                      WHERE q2.schoolyearboardid = q.schoolyearboardid AND q2.sequenceno < min(k.sequenceno))
+                  AND (q.sequenceno, q.classid) = (SELECT q2.sequenceno, q2.classid FROM cls q2
+                                      WHERE q2.schoolyearboardid = q.schoolyearboardid
+                                        AND (q2.sequenceno, q2.classid) < (min(k.sequenceno), k.classid)
+                                      ORDER BY q2.sequenceno DESC, q2.classid DESC LIMIT 1)
                   AND p.isactive AND (p.deenrollid IS NULL OR p.enrolled))::integer END AS nextyear
         FROM cls k
         LEFT JOIN adm a ON a.boardclassid = k.boardclassid

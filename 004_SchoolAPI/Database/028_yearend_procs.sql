@@ -38,8 +38,8 @@ $$;
 
 -- Student data transfer ----------------------------------------------------------------------------------
 
--- The board class each continuing admission goes up to: the class after its own (board class sequence) of
--- the same board in the next school year; none after the last class.
+-- The board class each continuing admission goes up to: the class after its own (board class sequence, then
+-- class) of the same board in the next school year; none after the last class.
 CREATE FUNCTION usp_sch_ye_setadmission_promotedboardclass()
 RETURNS smallint LANGUAGE plpgsql AS $$
 DECLARE n bigint;
@@ -48,9 +48,10 @@ BEGIN
         SELECT nbc.boardclassid FROM boardclass bc
         JOIN schoolyearboard sb ON sb.schoolyearboardid = bc.schoolyearboardid
         JOIN schoolyearboard nsb ON nsb.schoolyearid = c.nextyearid AND nsb.boardid = sb.boardid
-        JOIN boardclass nbc ON nbc.schoolyearboardid = nsb.schoolyearboardid AND nbc.sequenceno > bc.sequenceno
+        JOIN boardclass nbc ON nbc.schoolyearboardid = nsb.schoolyearboardid
+                           AND (nbc.sequenceno, nbc.classid) > (bc.sequenceno, bc.classid)
         WHERE bc.boardclassid = a.boardclassid
-        ORDER BY nbc.sequenceno, nbc.boardclassid LIMIT 1), modifydate = now()
+        ORDER BY nbc.sequenceno, nbc.classid LIMIT 1), modifydate = now()
     FROM students_ye_continuing() c
     WHERE a.admissionid = c.admissionid;
     GET DIAGNOSTICS n = ROW_COUNT;
@@ -102,7 +103,7 @@ BEGIN
 END $$;
 
 -- YE_Student_Transfer_VK2VH (kids school to high school): a continuing admission that finished its school's
--- last class goes to the first class (board class sequence) of the same board in another school's newest year.
+-- last class goes to the first class (board class sequence, then class) of the same board in another school's newest year.
 CREATE FUNCTION usp_sch_ye_student_transfer_vk2vh(kidsdatabase text)
 RETURNS smallint LANGUAGE plpgsql AS $$
 DECLARE
@@ -121,9 +122,9 @@ BEGIN
             JOIN schoolyear ny ON ny.schoolyearid = p.nextyearid AND ny.schoolid <> y.schoolid
             JOIN schoolyearboard nsb ON nsb.schoolyearid = ny.schoolyearid AND nsb.boardid = sb.boardid
             JOIN boardclass nbc ON nbc.schoolyearboardid = nsb.schoolyearboardid
-            ORDER BY nbc.sequenceno, nbc.boardclassid LIMIT 1) t
+            ORDER BY nbc.sequenceno, nbc.classid LIMIT 1) t
         WHERE NOT EXISTS (SELECT 1 FROM boardclass later WHERE later.schoolyearboardid = bc.schoolyearboardid
-                          AND later.sequenceno > bc.sequenceno)
+                          AND (later.sequenceno, later.classid) > (bc.sequenceno, bc.classid))
           AND NOT EXISTS (SELECT 1 FROM admission x WHERE x.studentid = c.studentid AND x.schoolyearid = t.schoolyearid)
     LOOP
         UPDATE admission a SET promotedboardclassid = r.boardclassid WHERE a.admissionid = r.admissionid;
@@ -247,8 +248,8 @@ END $$;
 CREATE FUNCTION students_ye_pass_on(p_admissionid bigint, p_previous admission)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
-    UPDATE admission a SET lastyearoutstandingamt = coalesce(p_previous.yeoutstanding, 0)::text,
-        lastyearexcessamt = coalesce(p_previous.yeexcess, 0)::text,
+    UPDATE admission a SET lastyearoutstandingamt = trim_scale(coalesce(p_previous.yeoutstanding, 0))::text,
+        lastyearexcessamt = trim_scale(coalesce(p_previous.yeexcess, 0))::text,
         customtag = nullif(concat_ws(',', CASE WHEN p_previous.yeleft THEN 'Previous year left' END,
                                           CASE WHEN p_previous.yelibrarypending > 0 THEN 'Library pending' END), ''),
         modifydate = now()
