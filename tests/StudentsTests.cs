@@ -451,6 +451,27 @@ public class StudentsTests : IClassFixture<StudentsTests.School>
         Assert.Contains("Leaving town " + school.Run, certificate);
     }
 
+    // A term fee attached to two students of class Two; what each still has to pay as on a date.
+    [Fact]
+    public void OutstandingList_ShowsWhatIsStillToPay()
+    {
+        var (_, asha) = school.NewStudent("Os1" + school.Run, school.SchoolYear, school.Two, 0);
+        var (_, bina) = school.NewStudent("Os2" + school.Run, school.SchoolYear, school.Two, 0);
+        long feetype = Id(Sc("InsertFeeType", ("FeeTypeInfoXml", $"<FeeTypeInfo Name='Term fee {school.Run}' Optional='false' CostCenterCategory='' OH_CostCenter='' CreatedBy='1' />")));
+        long schedule = Id(Sc("InsertCollectionSchedule", ("CollectionScheduleInfoXml", $"<CollectionScheduleInfo SchoolyearID='{school.SchoolYear}' Name='Term {school.Run}' " +
+            "Schedulestartdate='2024-06-01' Scheduleenddate='2024-09-30' Collectionstartdate='2024-06-01' Collectionenddate='2024-06-30' CreatedBy='1' />")));
+        long template = Id(Sc("InsertFeeTemplate", ("FeeTemplateInfoXml", $"<FeeTemplateInfo Code='O{school.Run}' Name='Term {school.Run}' SchoolyearID='{school.SchoolYear}' " +
+            $"Optional='false' CreatedBy='1'><FeeTemplatedetailInfo Action='' FeetemplatedetailID='0' FeetypeID='{feetype}' CollectionscheduleID='{schedule}' StudenttypeID='0' " +
+            "Amount='900' Newadmissionamount='0' Fineable='false' Fineamount='0' Finepercentage='0' Fineinterval='0' Feegenerate='false' Feegeneratedebitaccount='' " +
+            "Feegeneratecreditaccount='' Collectiondebitaccount='' Collectioncreditaccount='' CostCenterCategory='' OH_CostCenter='' /></FeeTemplateInfo>")));
+        Sc("InsertFeeTemplateStudent", ("FeeTemplateStudentInfoXml", $"<FeeTemplateIns FeetemplateID='{template}' Attachmentdate='2024-06-01T00:00:00' CreatedBy='1'>" +
+            $"<FeeTemplateStudentInfo FeetemplateID='{template}' AdmissionID='{asha}' /><FeeTemplateStudentInfo FeetemplateID='{template}' AdmissionID='{bina}' /></FeeTemplateIns>"));
+
+        string report = Report($"reportname=StudentOSList&SchoolyearID={school.SchoolYear}&SchoolyearboardID=0&BoardclassID={school.Two}&Asondate=2024-07-01");
+        Assert.Contains("tblStudentos (2 rows)", report);
+        Assert.Contains("<td>900.0000</td>", report);
+    }
+
     [Fact]
     public void YearEnd_CarriesTheStudentsIntoTheNextYear()
     {
