@@ -120,12 +120,13 @@ namespace SqlServerStandIn
             string function = procedure.Substring(procedure.LastIndexOf('.') + 1).Trim('[', ']').ToLowerInvariant();
 
             // The function's argument names and modes (i in, o out, b inout, t table column), and what it returns.
+            // The name is looked up as a PostgreSQL name, which keeps its first 63 characters (as the call does).
             string[] names = null, modes = null;
             bool cursors = false, isVoid = false, found = false;
             using (var cmd = new NpgsqlCommand(
                 "SELECT coalesce(p.proargnames, '{}'), coalesce(p.proargmodes::text[], '{}'), " +
                 "p.prorettype = 'refcursor'::regtype, p.prorettype = 'void'::regtype " +
-                "FROM pg_proc p WHERE p.proname = $1 AND pg_function_is_visible(p.oid) LIMIT 1", pg, clientTransaction))
+                "FROM pg_proc p WHERE p.proname = $1::name AND pg_function_is_visible(p.oid) LIMIT 1", pg, clientTransaction))
             {
                 cmd.Parameters.Add(new NpgsqlParameter { Value = function });
                 using (NpgsqlDataReader rd = cmd.ExecuteReader())
