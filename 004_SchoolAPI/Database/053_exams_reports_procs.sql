@@ -9,7 +9,7 @@
 
 -- Every paper of each student's subjects with the marks, the paper group and the group's recalculated marks,
 -- in the terms listed (all when none). Papers: which kinds of subject (formal = subject type 1, non-formal =
--- type 2, extra = any other type).
+-- type 2, extra = any other type). Grouptag2 is the paper group's Tagfield2 (FinalMarksheet4 splits on it).
 CREATE FUNCTION exam_studentpaper_rows(p_boardclassid integer, p_boardclassdivisionid integer,
     p_divisionid integer, p_admissionid bigint, p_subjecttypeid integer, p_terms text,
     p_divisionsubjectid bigint, p_classpaperid bigint, p_fpapers boolean, p_nfpapers boolean,
@@ -27,7 +27,7 @@ RETURNS TABLE ("Board" varchar, "Class" varchar, "SubjectTypename" varchar, "Sub
     "SGMOutof" numeric, "ENRID" bigint, "MarksandGrade" text, "GroupTagfield1" varchar, "Remarks" text,
     "SubjectRemarks" text, "BoardclassID" integer, "BoardclassdivisionID" integer, "DivisionsubjectID" bigint,
     "ClasspaperID" bigint, "ClasspaperGroupID" integer, "Rollno" smallint, "SchoolID" integer,
-    "SchoolName" varchar, "SchoolCodeCenter" varchar, "ParentSubjectID" integer)
+    "SchoolName" varchar, "SchoolCodeCenter" varchar, "ParentSubjectID" integer, "Grouptag2" text)
 LANGUAGE sql STABLE AS $$
     SELECT pm.board, pm.class, pm.subjecttypename, pm.subjectname,
            CASE WHEN pm.isoptional THEN 'Yes' ELSE 'No' END, CASE WHEN pm.allowaccesment THEN 'Yes' ELSE 'No' END,
@@ -48,7 +48,8 @@ LANGUAGE sql STABLE AS $$
                    CASE WHEN pm.totalmraks > 0 THEN round(100 * pm.marksobtained / pm.totalmraks, 2) END) || ')', ''),
            pm.grouptagfield1, gr.remark, sr.remark, pm.boardclassid, pm.boardclassdivisionid, pm.divisionsubjectid,
            pm.classpaperid, pm.classpapergroupid, pm.rollno, pm.schoolid, pm.schoolname, pm.schoolcode,
-           pm.parentsubjectid::integer
+           pm.parentsubjectid::integer,
+           (SELECT g.tagfield2 FROM classpapergroup g WHERE g.classpapergroupid = pm.classpapergroupid)
     FROM exam_paper_marks pm
     LEFT JOIN subjectgroupmarks sgm ON sgm.admissionid = pm.admissionid AND sgm.divisionsubjectid = pm.divisionsubjectid
          AND sgm.termid = pm.termid AND sgm.classpapergroupid = pm.classpapergroupid
@@ -356,7 +357,8 @@ END $$;
 -- Students (tblStudentList_marks) ----------------------------------------------------------------------
 
 -- The marksheets' student block: the student, school and class, the term's general remark, house and exam
--- attendance.
+-- attendance. ReportDate is ISO text: the CAS marksheets fill these rows into tblFormalSubjectList_marks, whose
+-- ReportDate is a DateTime column, and any culture reads that form.
 CREATE FUNCTION usp_sch_studentslist_marks_rpt_select(boardclassid integer, boardclassdivisionid integer,
     divisionid integer, admissionid bigint, termid integer, usertype text, search1 text, search2 text,
     search3 text, search4 text, search5 text)
@@ -377,7 +379,7 @@ BEGIN
                AS "Attendayspercent",
            trim_scale(a.authorisedleave)::text AS "AuthorisedLeave",
            trim_scale(a.unauthorisedleave)::text AS "UnAuthorisedLeave", trim_scale(a.late)::text AS "Late",
-           to_char(now(), 'DD/MM/YYYY') AS "ReportDate"
+           to_char(now(), 'YYYY-MM-DD') AS "ReportDate"
     FROM exam_student e
     LEFT JOIN term tm ON tm.termid = termid
     LEFT JOIN studentremark r ON r.admissionid = e.admissionid AND r.termid = termid AND r.divisionsubjectid = 0
