@@ -1,4 +1,7 @@
+using System.IO.Compression;
 using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
 
@@ -303,6 +306,35 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
         List<XElement> all = Rows(Sc("GetStudentMarksheetXml", ("StudentMarksheetXml", $"<XMLRootClass CreateXmlfile='false'><StudentOSXmlInfo BoardclassID='{school.BoardClass}' " +
             $"TermID='{school.Term1}' isAvailable='true' Showall='false' /></XMLRootClass>")));
         Assert.Equal(new[] { file, "vikram.pdf" }, Values(all, "MarksheetURL"));
+    }
+
+    [Fact]
+    public void FinalMarksheet4_IsUploadedByFtpWithThePapersOfItsFirstGroup()
+    {
+        // Papers of a group tagged 13 (Tagfield2) make the first marks block of FinalMarksheet4.
+        long group = Id(Sc("InsertClasspapergroup", ("ClasspapergroupInfoXml", $"<ClasspapergroupInfo Description='Finals {school.Run}' GrouptypeID='1' " +
+            "Average='false' Outof='0' Weightage='0' Bestof='0' Remark='' Tagfield1='' Tagfield2='13' CreatedBy='1' />")));
+        Marks(Paper("Final oral " + school.Run, school.DsEnglish, school.Term2, 20, group), (school.Students[1], 17));
+        Marks(Paper("Final written " + school.Run, school.DsEnglish, school.Term2, 80, group), (school.Students[1], 64));
+        string answer = Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass><StudentOSXmlInfo CreatedBy='1' BoardclassID='{school.BoardClass}'><Student " +
+            $"BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdA}' SchoolyearboardID='{school.YearBoard}' DivisionID='{school.DivisionA}' " +
+            $"AdmissionID='{school.Students[1]}' TermID='{school.Term2}' Term='{school.Term2}' SubjecttypeID='1' DivisionSubjectID='0' ReqSubjectID='0' " +
+            "ClasspaperID='0' FPapers='true' NFPapers='false' EXPapers='false' ShowAll='false' Tagfield='' ExaminationName='Finals' txtauth1='' txtauth2='' " +
+            "txtauth3='' ReportDate='2025-03-31T00:00:00' Description='Finals' MarksheetURL='' isAvailable='false' Tag1='' Tag2='' Tag3='' Tag4='' Tag5='false' " +
+            $"Tag6='0' Tag7='0' Tag8='0' blupload='true' blgenerate='true' ReportFormat='FinalMarksheet4' EnrollmentNo='F{school.Run}' AppSub='' RPTFID='T2' " +
+            "UseRptType='1' StudentID='0' Year='2025' OldIDs='' /></StudentOSXmlInfo></XMLRootClass>"));
+        Assert.Contains("Message='Created,Uploaded'", answer);
+
+        // The uploaded PDF's text: its content streams inflated (past the 2-byte zlib header), the strings drawn.
+        byte[] pdf = File.ReadAllBytes(Path.Combine(Web.RunDir, "ftp", "Marksheet", $"F{school.Run}_T2_{school.Term2}.pdf"));
+        string text = string.Concat(Regex.Matches(Encoding.Latin1.GetString(pdf), @">>\s*stream\r?\n").Select(m =>
+        {
+            try { return new StreamReader(new DeflateStream(new MemoryStream(pdf, m.Index + m.Length + 2, pdf.Length - m.Index - m.Length - 2), CompressionMode.Decompress), Encoding.Latin1).ReadToEnd(); }
+            catch (InvalidDataException) { return ""; }
+        }).SelectMany(content => Regex.Matches(content, @"\((.*?)\) Tj").Select(t => t.Groups[1].Value)));
+        Assert.Contains("Subreport: FormalsubjectmarksAStudentPaper \\(2 rows\\)", text);
+        Assert.Contains($"Final written {school.Run}", text);
+        Assert.Contains("64 / 80", text);
     }
 
     [Fact]
