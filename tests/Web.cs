@@ -13,7 +13,8 @@ public static class Web
 {
     public static readonly string BaseUrl = Environment.GetEnvironmentVariable("SCHOOL_URL") ?? "http://127.0.0.1:18080/";
     public static readonly string RunDir = Environment.GetEnvironmentVariable("RUN_DIR") ?? "";
-    static readonly HttpClient Client = new HttpClient { BaseAddress = new Uri(BaseUrl), Timeout = TimeSpan.FromMinutes(5) };
+    // No cookies: every call is a user of its own, so no ASP.NET session is shared between tests run in parallel.
+    static readonly HttpClient Client = new HttpClient(new HttpClientHandler { UseCookies = false }) { BaseAddress = new Uri(BaseUrl), Timeout = TimeSpan.FromMinutes(5) };
 
     static readonly Dictionary<string, string> Namespaces = new();
 

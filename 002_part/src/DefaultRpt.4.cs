@@ -197,7 +197,7 @@ public partial class DefaultRpt : System.Web.UI.Page
             }
         }
 
-        objRpt.SetDataSource(ScService.InquiryFollowupRpt(InquiryFollowupID, InquiryID, InquiryForId, InquiryForSchoolId, BoardID, ClassID, FollowedById, FollowupdateTime, FollowupBy, Remark, SequenceNo, FollowupBy, SourceOfInformation, ModeOfContact, Followupwith,
+        objRpt.SetDataSource(ScService.InquiryFollowupRpt(InquiryFollowupID, InquiryID, InquiryForId, InquiryForSchoolId, BoardID, ClassID, FollowedById, FollowupdateTime, FollowedBy, Remark, SequenceNo, FollowupBy, SourceOfInformation, ModeOfContact, Followupwith,
             FromFollowupNextTime, ToFollowupNextTime, FollowupNext, ShowALLFollowupNext, ImpTag, Tag2, Tag3, Tag4, Search1, Search2, Search3, Search4, Search5).Tables["Inq Followup"]);
     }
 

@@ -20,16 +20,14 @@ $$;
 -- InsertAdmissionDivision: puts the admission into the division (BoardclassdivisionID, else DivisionID of the
 -- admission's board class) with its roll number; an active row already there is saved over, another active
 -- division of the admission is closed. Returns the AdmissiondivisionID.
--- The data layer names its DivisionID parameter "@DivisionID  " (two trailing spaces; SQL Server matches names
--- without them): either spelling is taken.
 CREATE FUNCTION usp_sch_admissiondivision_insert(admissionid bigint, boardclassdivisionid integer, fromdate timestamp,
     todate timestamp, rollnumber tinyint, isactive boolean, createdby integer, partoftransaction boolean,
-    divisionid integer DEFAULT 0, "divisionid  " integer DEFAULT 0)
+    divisionid integer)
 RETURNS integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
     bcd integer := students_boardclassdivision((SELECT a.boardclassid FROM admission a WHERE a.admissionid = admissionid),
-                                                boardclassdivisionid, coalesce(nullif(divisionid, 0), "divisionid  "));
+                                                boardclassdivisionid, divisionid);
     id integer;
 BEGIN
     SELECT ad.admissiondivisionid INTO id FROM admissiondivision ad
@@ -203,7 +201,7 @@ BEGIN
         VALUES (r.admissionid, houses[n % cardinality(houses) + 1], now()::date, true);
         n := n + 1;
     END LOOP;
-    RETURN students_message(3, 'Record updated successfully', n);
+    RETURN students_message(3, 'Record successfully updated', n);
 END $$;
 
 -- AdmissionDivision_Attachment_multi: within one board class, the admissions in each source division
@@ -237,7 +235,7 @@ BEGIN
             n := n + 1;
         END LOOP;
     END LOOP;
-    RETURN students_message(3, 'Record updated successfully', n);
+    RETURN students_message(3, 'Record successfully updated', n);
 END $$;
 
 -- Admission_SetActive: marks the admission active or not; returns its id.

@@ -106,7 +106,7 @@ namespace SqlServerStandIn
             while (!r.AtEnd && r.Peek() != 0xFF && r.Peek() != 0x80 && r.Peek() != 0xFE)
             {
                 var p = new Parameter { Name = r.BVarChar() };
-                p.Argument = p.Name.TrimStart('@').ToLowerInvariant();
+                p.Argument = p.Name.TrimStart('@').TrimEnd(' ').ToLowerInvariant();   // SQL Server ignores trailing blanks in names
                 p.Output = (r.Byte() & 0x01) != 0;
                 p.Type = TdsType.Read(r);
                 p.Value = p.Type.ReadValue(r);

@@ -147,9 +147,9 @@ namespace School.API.Framework
                 case (int)enMessag.UnExpectedError: return "Unexpected error";
                 case (int)enMessag.NullReturned: return "No value returned";
                 case (int)enMessag.RecordNotFound: return "Record not found";
-                case (int)enMessag.InsertSuccessful: return "Record inserted successfully";
-                case (int)enMessag.UpdateSuccessful: return "Record updated successfully";
-                case (int)enMessag.DeleteSuccessful: return "Record deleted successfully";
+                case (int)enMessag.InsertSuccessful: return "Record successfully inserted";
+                case (int)enMessag.UpdateSuccessful: return "Record successfully updated";
+                case (int)enMessag.DeleteSuccessful: return "Record successfully deleted";
                 case 515: return "A required value is missing";
                 case 547: return "The record is referenced by other records";
                 case 1205: return "The record is in use, try again";
