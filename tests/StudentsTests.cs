@@ -260,6 +260,9 @@ public class StudentsTests : IClassFixture<StudentsTests.School>
             "<StudentOtherInformationInfo InformationtypeID='1' OtherInformation='Asthma' /><StudentOtherInformationInfo InformationtypeID='2' OtherInformation='Chess' />"))));
         Assert.Equal(new[] { "Asthma", "Chess" }, Values(Rows(Sc("GetStudentOtherInformation", Search(("StudentID", student), ("InformationtypeID", 0),
             ("OtherInformation", "")))), "OtherInformation"));
+        Sc("DeleteStudentOtherInformation", ("InformationtypeID", 1), ("StudentID", student));
+        Assert.Equal(new[] { "Chess" }, Values(Rows(Sc("GetStudentOtherInformation", Search(("StudentID", student), ("InformationtypeID", 0),
+            ("OtherInformation", "")))), "OtherInformation"));
     }
 
     [Fact]

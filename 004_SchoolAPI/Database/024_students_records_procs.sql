@@ -125,6 +125,17 @@ BEGIN
         ORDER BY o.studentid, o.informationtypeid) t));
 END $$;
 
+-- DeleteStudentOtherInformation: the student's other information of that type; returns the number deleted.
+CREATE FUNCTION usp_sch_studentotherinformation_delete(informationtypeid tinyint, studentid bigint)
+RETURNS integer LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE n integer;
+BEGIN
+    DELETE FROM studentotherinformation o WHERE o.studentid = studentid AND o.informationtypeid = informationtypeid;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
 -- Documents ----------------------------------------------------------------------------------------------
 
 CREATE FUNCTION usp_sch_studentdocument_insert(documentid tinyint, studentid bigint, submitted boolean,
