@@ -192,7 +192,8 @@ public class StudentsTests : IClassFixture<StudentsTests.School>
         string first = "Iq" + school.Run;
         long asha = Id(Sc("InsertInquiry", ("InquiryInfoXml", InquiryXml(school.SchoolYear, first + "a", 0,
             "<InquirySourceInfo InquirysourceID='2' Fordelete='false' />" +
-            "<InquirySiblingInfo StudentsiblingID='0' Siblingname='Ravi' Gender='M' SiblingboardID='0' SiblingclassID='0' Remarks='elder' CreatedBy='1' />"))));
+            "<InquirySiblingInfo StudentsiblingID='0' Siblingname='Ravi' Gender='M' SiblingboardID='0' SiblingclassID='0' Remarks='elder' CreatedBy='1' />" +
+            "<ContactModeInfo MOdeofContactDetailID='0' ContactModeId='2' IsActive='true' CreatedBy='1' />"))));
         long bina = Id(Sc("InsertInquiry", ("InquiryInfoXml", InquiryXml(school.SchoolYear, first + "b", 0, "<InquirySourceInfo InquirysourceID='1' Fordelete='false' />"))));
         Id(Sc("UpdateInquiry", ("InquiryInfoXml", InquiryXml(school.SchoolYear, first + "b", bina,
             "<InquirySourceInfo InquirysourceID='1' Fordelete='true' /><InquirySourceInfo InquirysourceID='3' Fordelete='false' />"))));
@@ -202,6 +203,7 @@ public class StudentsTests : IClassFixture<StudentsTests.School>
         Assert.Equal(2, Values(inquiries, "InquiryNo").Distinct().Count());
         Assert.Equal(new[] { "Hoarding" }, Values(Rows(Sc("GetInquirySourcemap", ("InquiryID", bina))), "Sourcename"));
         Assert.Equal(new[] { "Ravi" }, Values(Rows(Sc("GetSiblingDetails", ("InquiryID", asha))), "Siblingname"));
+        Assert.Equal(new[] { "2" }, Values(Rows(Sc("GetContactModeDetails", ("InquiryID", asha))), "ContactModeId"));
     }
 
     [Fact]

@@ -232,3 +232,18 @@ BEGIN
     RETURNING m.modeofcontactdetailid INTO id;
     RETURN id;
 END $$;
+
+-- GetContactModeDetails: the inquiry's contact modes, as the ContactModeInfo rows that
+-- InsertUpdateInquiryContactModeInfo keeps.
+CREATE FUNCTION usp_sch_inquirycontactmodedetails_select(inquiryid bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+BEGIN
+    RETURN sch_xml('InquiryContactModeDetails', 'ContactModeInfo', (SELECT json_agg(t) FROM (
+        SELECT m.modeofcontactdetailid AS "MOdeofContactDetailID", m.modeofcontactid AS "ContactModeId",
+               m.isactive AS "IsActive", m.createdby AS "CreatedBy", m.tag1 AS "Tag1", m.tag2 AS "Tag2",
+               m.tag3 AS "Tag3", m.tag4 AS "Tag4", m.tag5 AS "Tag5"
+        FROM inquirymodeofcontact m
+        WHERE m.inquiryid = inquiryid
+        ORDER BY m.modeofcontactid) t));
+END $$;
