@@ -108,4 +108,4 @@ echo "School web application: http://127.0.0.1:$WEB_PORT/ (SchoolService.asmx, D
 if [ "${1:-}" = "--background" ]; then exit 0; fi
 trap 'stop; exit 0' INT TERM
 echo "Ctrl-C stops it."
-while true; do sleep 3600; done
+while true; do sleep 3600 & wait $!; done
