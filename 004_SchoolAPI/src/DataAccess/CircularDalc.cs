@@ -29,7 +29,7 @@ namespace School.API.DataAccess
             string Tagfield1, string Tagfield2, bool Tagfield3, string Tagfield4, string Tagfield5, string Tagfield6, bool ShowallUploaded,
             string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            return Select("usp_sch_circular_select",
+            return SelectXml(cmdTimeout, "usp_sch_circular_select",
                 SqlUtil.GetParameter("@CircularID", SqlDbType.BigInt, CircularID),
                 SqlUtil.GetParameter("@Circularname", SqlDbType.VarChar, 150, Circularname),
                 SqlUtil.GetParameter("@CircularNo", SqlDbType.VarChar, 50, CircularNo),
@@ -137,14 +137,14 @@ namespace School.API.DataAccess
         /// </summary>
         internal string GetCircularLastUpload(bool ShowLast, bool ShowAll)
         {
-            return Select("usp_sch_circular_lastupload_select",
+            return SelectXml(cmdTimeout, "usp_sch_circular_lastupload_select",
                 SqlUtil.GetParameter("@ShowLast", SqlDbType.Bit, ShowLast),
                 SqlUtil.GetParameter("@ShowAll", SqlDbType.Bit, ShowAll));
         }
 
         internal string GetCirculartemplate(int CircularTemplateID, string Description)
         {
-            return Select("usp_sch_circulartemplate_select",
+            return SelectXml(cmdTimeout, "usp_sch_circulartemplate_select",
                 SqlUtil.GetParameter("@CircularTemplateID", SqlDbType.Int, CircularTemplateID),
                 SqlUtil.GetParameter("@Description", SqlDbType.VarChar, 500, Description));
         }
@@ -180,7 +180,7 @@ namespace School.API.DataAccess
 
         internal string GetApplyCircular(long CircularApplyID, long CircularID, int CircularlevelID, long ID, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            return Select("usp_sch_circularapply_select",
+            return SelectXml(cmdTimeout, "usp_sch_circularapply_select",
                 SqlUtil.GetParameter("@CircularApplyID", SqlDbType.BigInt, CircularApplyID),
                 SqlUtil.GetParameter("@CircularID", SqlDbType.BigInt, CircularID),
                 SqlUtil.GetParameter("@CircularlevelID", SqlDbType.Int, CircularlevelID),
@@ -200,7 +200,7 @@ namespace School.API.DataAccess
         internal string GetCircularsApplied(long UserID, int SchoolID, int SchoolyearID, int SchoolyearboardID, int BoardclassID, long AdmissionID, DateTime Fromdate, DateTime Todate, bool IsAlert, bool ShowOnlyActive,
             int CircularID, string CircularFor, bool ShowallCircularEvents, bool ShowlastSentCircular, int SentCircularSeqNo, bool Tagfield3, bool ShowallUploaded, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            return Select("usp_sch_circularapplied_select",
+            return SelectXml(cmdTimeout, "usp_sch_circularapplied_select",
                 SqlUtil.GetParameter("@UserID", SqlDbType.BigInt, UserID),
                 SqlUtil.GetParameter("@SchoolID", SqlDbType.Int, SchoolID),
                 SqlUtil.GetParameter("@SchoolyearID", SqlDbType.Int, SchoolyearID),
@@ -247,7 +247,7 @@ namespace School.API.DataAccess
             bool IsActive, bool ShowallActive, bool ShowContent, bool ShowContentImage, bool ShowallContent, bool ShowallContentImage,
             string Tagfield, string Tagfield1, string Tagfield2, string Tagfield3)
         {
-            return Select("usp_sch_communication_select",
+            return SelectXml(cmdTimeout, "usp_sch_communication_select",
                 SqlUtil.GetParameter("@CommunicationID", SqlDbType.BigInt, CommunicationID),
                 SqlUtil.GetParameter("@CommunicationName", SqlDbType.VarChar, 150, CommunicationName),
                 SqlUtil.GetParameter("@CommunicationNo", SqlDbType.VarChar, 50, CommunicationNo),
@@ -323,14 +323,14 @@ namespace School.API.DataAccess
 
         internal string GetCommunicationtemplate(int CommunicationTemplateID, string Description)
         {
-            return Select("usp_sch_communicationtemplate_select",
+            return SelectXml(cmdTimeout, "usp_sch_communicationtemplate_select",
                 SqlUtil.GetParameter("@CommunicationTemplateID", SqlDbType.Int, CommunicationTemplateID),
                 SqlUtil.GetParameter("@Description", SqlDbType.VarChar, 500, Description));
         }
 
         internal string GetCommunicationAttachment(int CommunicationID, int AttachmentID)
         {
-            return Select("usp_sch_communicationattachment_select",
+            return SelectXml(cmdTimeout, "usp_sch_communicationattachment_select",
                 SqlUtil.GetParameter("@CommunicationID", SqlDbType.Int, CommunicationID),
                 SqlUtil.GetParameter("@AttachmentID", SqlDbType.Int, AttachmentID));
         }
@@ -370,7 +370,7 @@ namespace School.API.DataAccess
 
         internal string GetApplyCommunication(long CommApplyID, long CommunicationID, int CommunicationlevelID, long ID, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            return Select("usp_sch_communicationapply_select",
+            return SelectXml(cmdTimeout, "usp_sch_communicationapply_select",
                 SqlUtil.GetParameter("@CommApplyID", SqlDbType.BigInt, CommApplyID),
                 SqlUtil.GetParameter("@CommunicationID", SqlDbType.BigInt, CommunicationID),
                 SqlUtil.GetParameter("@CommunicationlevelID", SqlDbType.Int, CommunicationlevelID),
@@ -386,7 +386,7 @@ namespace School.API.DataAccess
         internal string GetCommunicationsApplied(long UserID, DateTime Fromdate, DateTime Todate, int CommunicationID, bool IsActive, bool ShowallActive,
             string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            return Select("usp_sch_communicationapplied_select",
+            return SelectXml(cmdTimeout, "usp_sch_communicationapplied_select",
                 SqlUtil.GetParameter("@UserID", SqlDbType.BigInt, UserID),
                 SqlUtil.GetParameter("@Fromdate", SqlDbType.DateTime, Fromdate),
                 SqlUtil.GetParameter("@Todate", SqlDbType.DateTime, Todate),
@@ -436,46 +436,6 @@ namespace School.API.DataAccess
         #endregion
 
         #region Helpers
-
-        /// <summary>
-        /// Runs a select procedure and returns its scalar as text: RecordNotFound when no row comes
-        /// back, the SQL error's message for a SqlException, UnExpectedError for anything else.
-        /// </summary>
-        private string Select(string procedure, params SqlParameter[] parameters)
-        {
-            string result = "";
-            using (SqlConnection con = SqlUtil.GetConnection(ConnectionString))
-            {
-                using (SqlCommand cmd = SqlUtil.GetSpCommand(con, procedure, parameters))
-                {
-                    try
-                    {
-                        con.Open();
-                        cmd.CommandTimeout = cmdTimeout;
-                        object objResult = cmd.ExecuteScalar();
-                        if (objResult != null)
-                            result = Convert.ToString(objResult);
-                        else
-                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.RecordNotFound);
-                    }
-                    catch (SqlException exp)
-                    {
-                        Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, GetType().Name, procedure, exp.Message);
-                        result = SqlUtil.GetMessageXML(exp.Number);
-                    }
-                    catch (Exception exp)
-                    {
-                        Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, GetType().Name, procedure, exp.Message);
-                        result = SqlUtil.GetMessageXML(SqlUtil.enMessag.UnExpectedError);
-                    }
-                    finally
-                    {
-                        SqlUtil.CloseConnection(con);
-                    }
-                }
-            }
-            return result;
-        }
 
         /// <summary>
         /// Runs an insert, update or delete procedure whose scalar is the id of the row it touched.

@@ -24,7 +24,7 @@ namespace School.API.DataAccess
             bool Generate, bool isActive, string Tagfield1, string Tagfield2, string Tagfield3,
             string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            return GetXml("usp_sch_account_select_new",
+            return SelectXml(cmdTimeout, "usp_sch_account_select_new",
                 SqlUtil.GetParameter("@AccountID", SqlDbType.Int, AccountID),
                 SqlUtil.GetParameter("@Account", SqlDbType.VarChar, 100, Account),
                 SqlUtil.GetParameter("@Debit", SqlDbType.Bit, Debit),
@@ -48,7 +48,7 @@ namespace School.API.DataAccess
         #region GetAccountsTag
         internal string GetAccountsTag(string tag, string search1, string search2, string search3, string search4, string search5)
         {
-            return GetXml("usp_sch_accountstag_select",
+            return SelectXml(cmdTimeout, "usp_sch_accountstag_select",
                 SqlUtil.GetParameter("@tag", SqlDbType.VarChar, 100, tag),
                 SqlUtil.GetParameter("@Search1", SqlDbType.VarChar, 500, search1),
                 SqlUtil.GetParameter("@Search2", SqlDbType.VarChar, 500, search2),
@@ -65,7 +65,7 @@ namespace School.API.DataAccess
         internal string My_DataBase_Bckp(string DbNames, string FolderPath, bool IncludeDateTime, bool IncludePassword,
             string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            return GetXml("usp_sch_My_DataBase_Bckp",
+            return SelectXml(cmdTimeout, "usp_sch_My_DataBase_Bckp",
                 SqlUtil.GetParameter("@DbNames", SqlDbType.VarChar, 1000, DbNames),
                 SqlUtil.GetParameter("@FolderPath", SqlDbType.VarChar, 150, FolderPath),
                 SqlUtil.GetParameter("@IncludeDateTime", SqlDbType.Bit, IncludeDateTime),
@@ -85,7 +85,7 @@ namespace School.API.DataAccess
         internal string DataBase_Restore(string DbName, string BckpFileWithFullPath, string LogicalFileName, string PhysicalFileWithFullPath,
             bool WithPassword, string Tagfield, string Tagfield11, string Tagfield2, string Tagfield3, string Tagfield4, string Tagfield5)
         {
-            return GetXml("usp_sch_DataBase_Restore",
+            return SelectXml(cmdTimeout, "usp_sch_DataBase_Restore",
                 SqlUtil.GetParameter("@DbName", SqlDbType.VarChar, 100, DbName),
                 SqlUtil.GetParameter("@BckpFileWithFullPath", SqlDbType.VarChar, 150, BckpFileWithFullPath),
                 SqlUtil.GetParameter("@LogicalFileName", SqlDbType.VarChar, 100, LogicalFileName),
@@ -107,7 +107,7 @@ namespace School.API.DataAccess
         internal string ERP_Beehive_Employee_Sync(string BeehiveDivision, string UserType, string Search1, string Search2,
             string Search3, string Search4, string Search5, out short Status)
         {
-            string strResult = GetXml("usp_sch_ERP_Beehive_Employee_Sync",
+            string strResult = SelectXml(cmdTimeout, "usp_sch_ERP_Beehive_Employee_Sync",
                 SqlUtil.GetParameter("@BeehiveDivision", SqlDbType.VarChar, 100, BeehiveDivision),
                 SqlUtil.GetParameter("@UserType", SqlDbType.VarChar, 500, UserType),
                 SqlUtil.GetParameter("@Search1", SqlDbType.VarChar, 500, Search1),
@@ -196,42 +196,5 @@ namespace School.API.DataAccess
             return ds;
         }
         #endregion GetDisciplineslips_rpt
-
-        /// <summary>
-        /// Runs a procedure that answers one XML (or message) scalar: no row gives RecordNotFound,
-        /// an error its message XML.
-        /// </summary>
-        private string GetXml(string storedProcedure, params SqlParameter[] parameters)
-        {
-            string strReturn;
-            using (SqlConnection cn = SqlUtil.GetConnection(ConnectionString))
-            using (SqlCommand cmd = SqlUtil.GetSpCommand(cn, storedProcedure, parameters))
-            {
-                try
-                {
-                    cn.Open();
-                    cmd.CommandTimeout = cmdTimeout;
-                    object objReturn = cmd.ExecuteScalar();
-                    strReturn = objReturn != null ? Convert.ToString(objReturn) : SqlUtil.GetMessageXML(SqlUtil.enMessag.RecordNotFound);
-                }
-                catch (SqlException ex)
-                {
-                    Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now,
-                        MethodBase.GetCurrentMethod().DeclaringType.Name, storedProcedure, ex.Message);
-                    strReturn = SqlUtil.GetMessageXML(ex.Number);
-                }
-                catch (Exception ex)
-                {
-                    Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now,
-                        MethodBase.GetCurrentMethod().DeclaringType.Name, storedProcedure, ex.Message);
-                    strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.UnExpectedError);
-                }
-                finally
-                {
-                    SqlUtil.CloseConnection(cn);
-                }
-            }
-            return strReturn;
-        }
     }
 }
