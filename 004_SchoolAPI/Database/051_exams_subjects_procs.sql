@@ -13,16 +13,6 @@ CREATE FUNCTION exam_ids(list text) RETURNS text[] LANGUAGE sql IMMUTABLE AS $$
     FROM unnest(string_to_array(coalesce(list, ''), ',')) x
 $$;
 
--- A row's columns as XML attributes (' Col="value"...'), written as sch_xml writes them.
-CREATE FUNCTION exam_xml_attrs(r json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT coalesce(string_agg(' ' || c.key || '="' || CASE json_typeof(c.value)
-               WHEN 'boolean' THEN CASE WHEN c.value::text = 'true' THEN '1' ELSE '0' END
-               ELSE replace(replace(replace(replace(replace(c.value #>> '{}',
-                    '&', '&amp;'), '<', '&lt;'), '>', '&gt;'), '"', '&quot;'), '''', '&apos;') END
-           || '"', ''), '')
-    FROM json_each(r) c WHERE json_typeof(c.value) <> 'null'
-$$;
-
 -- Nested elements of the subject rows in "nodes" (a json array of objects with SubjectID, ParentSubjectID
 -- and SequenceNo) under the subject "parent": each subject holds its child subjects.
 CREATE FUNCTION exam_subject_tree(rowname text, nodes json, parent integer) RETURNS text
@@ -37,7 +27,7 @@ BEGIN
              ORDER BY coalesce((e ->> 'SequenceNo')::integer, 0), e ->> 'Subjectname'
     LOOP
         inner_xml := exam_subject_tree(rowname, nodes, (n ->> 'SubjectID')::integer);
-        result := result || '<' || rowname || exam_xml_attrs(n)
+        result := result || '<' || rowname || sch_xml_attrs(n)
             || CASE WHEN inner_xml = '' THEN ' />' ELSE '>' || inner_xml || '</' || rowname || '>' END;
     END LOOP;
     RETURN result;
@@ -476,7 +466,7 @@ BEGIN
             FROM exam_divisionsubject_rows(st.boardclassdivisionid, st.admissionid, subjecttypeid) r
             WHERE (divisionsubjectid = 0 OR r."DivisionsubjectID" = divisionsubjectid)
               AND (showall OR coalesce(r."StudentMapped", false) = mapped)) t;
-        result := result || '<Student' || exam_xml_attrs(json_build_object('AdmissionID', st.admissionid,
+        result := result || '<Student' || sch_xml_attrs(json_build_object('AdmissionID', st.admissionid,
                 'StudentID', st.studentid, 'Student', st.student, 'EnrollmentNo', st.enrollmentno,
                 'Rollno', st.rollno, 'BoardclassdivisionID', st.boardclassdivisionid, 'DivisionID', st.divisionid))
             || '>' || substring(sch_xml('x', 'Subject', subjects) FROM 4 FOR length(sch_xml('x', 'Subject', subjects)) - 7)

@@ -8,23 +8,6 @@
 
 -- Helpers ----------------------------------------------------------------------------------------------------
 
--- A text filter: no filter when empty, else a part of the value.
-CREATE FUNCTION sch_prl_has(value text, filter text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-    SELECT coalesce(filter, '') = '' OR coalesce(value, '') ILIKE '%' || filter || '%'
-$$;
-
--- A date that means "no date" (the web methods send 1900-01-01 for an empty one).
-CREATE FUNCTION sch_prl_nodate(value timestamp) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-    SELECT value IS NULL OR value <= '1900-01-01'
-$$;
-
--- A date range filter: each end applies unless it is "no date".
-CREATE FUNCTION sch_prl_between(value timestamp, fromdate timestamp, todate timestamp)
-RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-    SELECT (sch_prl_nodate(fromdate) OR value::date >= fromdate::date)
-       AND (sch_prl_nodate(todate) OR value::date <= todate::date)
-$$;
-
 -- A staff member of the roles given (a comma list of role ids or role names; empty: any role).
 CREATE FUNCTION sch_prl_in_roles(staffid bigint, roles text) RETURNS boolean LANGUAGE sql STABLE AS $$
     SELECT coalesce(trim(roles), '') = '' OR EXISTS (
@@ -197,7 +180,7 @@ BEGIN
     JOIN prl_head h ON h.headid = u.headid
     WHERE u.staffid = staffid AND u.isactive AND u.leavetemplateid = 0
       AND coalesce(u.attachdate, u.applyedfrom, '1900-01-01')::date <= asondate::date
-      AND (sch_prl_nodate(u.detachdate) OR u.detachdate::date >= asondate::date);
+      AND (sch_nodate(u.detachdate) OR u.detachdate::date >= asondate::date);
     IF ids IS NULL THEN
         RETURN;
     END IF;
@@ -246,13 +229,13 @@ BEGIN
                (SELECT count(*) FROM prl_head h WHERE h.headcategoryid = c.headcategoryid) AS "Heads"
         FROM prl_headcategory c
         WHERE (coalesce(headcategoryid, 0) = 0 OR c.headcategoryid = headcategoryid)
-          AND sch_prl_has(c.headcategory, headcategory)
+          AND sch_match(c.headcategory, headcategory)
           AND (showallactive OR c.isactive = isactive)
-          AND sch_prl_has(c.description, description)
-          AND sch_prl_has(c.tagfield1, tagfield1) AND sch_prl_has(c.tagfield2, tagfield2)
-          AND sch_prl_has(c.tagfield3, tagfield3) AND sch_prl_has(c.tagfield4, tagfield4)
-          AND sch_prl_has(c.tagfield5, tagfield5) AND sch_prl_has(c.tagfield6, tagfield6)
-          AND sch_prl_has(c.tagfield7, tagfield7)
+          AND sch_match(c.description, description)
+          AND sch_match(c.tagfield1, tagfield1) AND sch_match(c.tagfield2, tagfield2)
+          AND sch_match(c.tagfield3, tagfield3) AND sch_match(c.tagfield4, tagfield4)
+          AND sch_match(c.tagfield5, tagfield5) AND sch_match(c.tagfield6, tagfield6)
+          AND sch_match(c.tagfield7, tagfield7)
           AND (coalesce(fromsequenceno, 0) = 0 OR c.sequenceno >= fromsequenceno)
           AND (coalesce(tosequenceno, 0) = 0 OR c.sequenceno <= tosequenceno)
         ORDER BY c.sequenceno, c.headcategory) t));
@@ -300,16 +283,16 @@ BEGIN
     FROM prl_head h
     JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
     WHERE (coalesce(headid, 0) = 0 OR h.headid = headid)
-      AND sch_prl_has(h.headname, headname)
+      AND sch_match(h.headname, headname)
       AND (coalesce(headcategoryid, 0) = 0 OR h.headcategoryid = headcategoryid)
-      AND sch_prl_has(c.headcategory, headcategory)
+      AND sch_match(c.headcategory, headcategory)
       AND (showallfix OR h.fix = fix)
       AND (showallactive OR h.isactive = isactive)
-      AND sch_prl_has(h.place, place) AND sch_prl_has(h.description, description)
-      AND sch_prl_has(h.tagfield1, tagfield1) AND sch_prl_has(h.tagfield2, tagfield2)
-      AND sch_prl_has(h.tagfield3, tagfield3) AND sch_prl_has(h.tagfield4, tagfield4)
-      AND sch_prl_has(h.tagfield5, tagfield5) AND sch_prl_has(h.tagfield6, tagfield6)
-      AND sch_prl_has(h.tagfield7, tagfield7)
+      AND sch_match(h.place, place) AND sch_match(h.description, description)
+      AND sch_match(h.tagfield1, tagfield1) AND sch_match(h.tagfield2, tagfield2)
+      AND sch_match(h.tagfield3, tagfield3) AND sch_match(h.tagfield4, tagfield4)
+      AND sch_match(h.tagfield5, tagfield5) AND sch_match(h.tagfield6, tagfield6)
+      AND sch_match(h.tagfield7, tagfield7)
       AND (coalesce(fromsequenceno, 0) = 0 OR h.sequenceno >= fromsequenceno)
       AND (coalesce(tosequenceno, 0) = 0 OR h.sequenceno <= tosequenceno)
     ORDER BY c.sequenceno, c.headcategory, h.sequenceno, h.headname;
@@ -365,7 +348,7 @@ BEGIN
                h.headname AS "Headname", h.fix AS "Fix", h.isactive AS "IsActive"
         FROM prl_headcategory c
         JOIN prl_head h ON h.headcategoryid = c.headcategoryid
-        WHERE sch_prl_has(c.headcategory, "group")
+        WHERE sch_match(c.headcategory, "group")
         ORDER BY c.sequenceno, c.headcategory, h.sequenceno, h.headname) t));
 END $$;
 
@@ -399,14 +382,14 @@ BEGIN
                 WHERE u.prltemplateid = p.prltemplateid AND u.isactive) AS "Staff"
         FROM prl_template p
         WHERE (coalesce(prltemplateid, 0) = 0 OR p.prltemplateid = prltemplateid)
-          AND sch_prl_has(p.templatename, templatename)
+          AND sch_match(p.templatename, templatename)
           AND (showallfix OR p.fix = fix)
           AND (showallactive OR p.isactive = isactive)
-          AND sch_prl_has(p.description, description)
-          AND sch_prl_has(p.tagfield1, tagfield1) AND sch_prl_has(p.tagfield2, tagfield2)
-          AND sch_prl_has(p.tagfield3, tagfield3) AND sch_prl_has(p.tagfield4, tagfield4)
-          AND sch_prl_has(p.tagfield5, tagfield5) AND sch_prl_has(p.tagfield6, tagfield6)
-          AND sch_prl_has(p.tagfield7, tagfield7) AND sch_prl_has(p.tagfield8, tagfield8)
+          AND sch_match(p.description, description)
+          AND sch_match(p.tagfield1, tagfield1) AND sch_match(p.tagfield2, tagfield2)
+          AND sch_match(p.tagfield3, tagfield3) AND sch_match(p.tagfield4, tagfield4)
+          AND sch_match(p.tagfield5, tagfield5) AND sch_match(p.tagfield6, tagfield6)
+          AND sch_match(p.tagfield7, tagfield7) AND sch_match(p.tagfield8, tagfield8)
           AND (coalesce(fromsequenceno, 0) = 0 OR p.sequenceno >= fromsequenceno)
           AND (coalesce(tosequenceno, 0) = 0 OR p.sequenceno <= tosequenceno)
         ORDER BY p.sequenceno, p.templatename) t));
@@ -501,16 +484,16 @@ BEGIN
         JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
         WHERE (coalesce(prltemplatedetailid, 0) = 0 OR d.prltemplatedetailid = prltemplatedetailid)
           AND (coalesce(prltemplateid, 0) = 0 OR d.prltemplateid = prltemplateid)
-          AND sch_prl_has(p.templatename, templatename)
+          AND sch_match(p.templatename, templatename)
           AND (coalesce(headid, 0) = 0 OR d.headid = headid)
-          AND sch_prl_has(h.headname, headname) AND sch_prl_has(c.headcategory, category)
+          AND sch_match(h.headname, headname) AND sch_match(c.headcategory, category)
           AND (showallfix OR p.fix = fix) AND (showallactive OR p.isactive = isactive)
           AND (detailshowallfix OR d.fix = detailfix) AND (detailshowallactive OR d.isactive = detailisactive)
-          AND sch_prl_has(d.description, description)
-          AND sch_prl_has(d.tagfield1, tagfield1) AND sch_prl_has(d.tagfield2, tagfield2)
-          AND sch_prl_has(d.tagfield3, tagfield3) AND sch_prl_has(d.tagfield4, tagfield4)
-          AND sch_prl_has(d.tagfield5, tagfield5) AND sch_prl_has(d.tagfield6, tagfield6)
-          AND sch_prl_has(d.tagfield7, tagfield7) AND sch_prl_has(p.tagfield8, tagfield8)
+          AND sch_match(d.description, description)
+          AND sch_match(d.tagfield1, tagfield1) AND sch_match(d.tagfield2, tagfield2)
+          AND sch_match(d.tagfield3, tagfield3) AND sch_match(d.tagfield4, tagfield4)
+          AND sch_match(d.tagfield5, tagfield5) AND sch_match(d.tagfield6, tagfield6)
+          AND sch_match(d.tagfield7, tagfield7) AND sch_match(p.tagfield8, tagfield8)
           AND (coalesce(fromsequenceno, 0) = 0 OR d.sequenceno >= fromsequenceno)
           AND (coalesce(tosequenceno, 0) = 0 OR d.sequenceno <= tosequenceno)
         ORDER BY p.templatename, d.sequenceno, h.headname) t));
@@ -535,14 +518,14 @@ BEGIN
                (SELECT count(*) FROM prl_leavetemplatedetail d WHERE d.leavetemplateid = l.leavetemplateid) AS "Heads"
         FROM prl_leavetemplate l
         WHERE (coalesce(leavetemplateid, 0) = 0 OR l.leavetemplateid = leavetemplateid)
-          AND sch_prl_has(l.templatename, templatename)
+          AND sch_match(l.templatename, templatename)
           AND (showallfix OR l.fix = fix)
           AND (showallactive OR l.isactive = isactive)
-          AND sch_prl_has(l.description, description)
-          AND sch_prl_has(l.tagfield1, tagfield1) AND sch_prl_has(l.tagfield2, tagfield2)
-          AND sch_prl_has(l.tagfield3, tagfield3) AND sch_prl_has(l.tagfield4, tagfield4)
-          AND sch_prl_has(l.tagfield5, tagfield5) AND sch_prl_has(l.tagfield6, tagfield6)
-          AND sch_prl_has(l.tagfield7, tagfield7) AND sch_prl_has(l.tagfield8, tagfield8)
+          AND sch_match(l.description, description)
+          AND sch_match(l.tagfield1, tagfield1) AND sch_match(l.tagfield2, tagfield2)
+          AND sch_match(l.tagfield3, tagfield3) AND sch_match(l.tagfield4, tagfield4)
+          AND sch_match(l.tagfield5, tagfield5) AND sch_match(l.tagfield6, tagfield6)
+          AND sch_match(l.tagfield7, tagfield7) AND sch_match(l.tagfield8, tagfield8)
           AND (coalesce(fromsequenceno, 0) = 0 OR l.sequenceno >= fromsequenceno)
           AND (coalesce(tosequenceno, 0) = 0 OR l.sequenceno <= tosequenceno)
         ORDER BY l.sequenceno, l.templatename) t));
@@ -624,16 +607,16 @@ BEGIN
         JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
         WHERE (coalesce(leavetemplatedetailid, 0) = 0 OR d.leavetemplatedetailid = leavetemplatedetailid)
           AND (coalesce(leavetemplateid, 0) = 0 OR d.leavetemplateid = leavetemplateid)
-          AND sch_prl_has(l.templatename, templatename)
+          AND sch_match(l.templatename, templatename)
           AND (coalesce(headid, 0) = 0 OR d.headid = headid)
-          AND sch_prl_has(h.headname, headname) AND sch_prl_has(c.headcategory, category)
+          AND sch_match(h.headname, headname) AND sch_match(c.headcategory, category)
           AND (showallfix OR l.fix = fix) AND (showallactive OR l.isactive = isactive)
           AND (detailshowallfix OR d.fix = detailfix) AND (detailshowallactive OR d.isactive = detailisactive)
-          AND sch_prl_has(d.description, description)
-          AND sch_prl_has(d.tagfield1, tagfield1) AND sch_prl_has(d.tagfield2, tagfield2)
-          AND sch_prl_has(d.tagfield3, tagfield3) AND sch_prl_has(d.tagfield4, tagfield4)
-          AND sch_prl_has(d.tagfield5, tagfield5) AND sch_prl_has(d.tagfield6, tagfield6)
-          AND sch_prl_has(d.tagfield7, tagfield7) AND sch_prl_has(l.tagfield8, tagfield8)
+          AND sch_match(d.description, description)
+          AND sch_match(d.tagfield1, tagfield1) AND sch_match(d.tagfield2, tagfield2)
+          AND sch_match(d.tagfield3, tagfield3) AND sch_match(d.tagfield4, tagfield4)
+          AND sch_match(d.tagfield5, tagfield5) AND sch_match(d.tagfield6, tagfield6)
+          AND sch_match(d.tagfield7, tagfield7) AND sch_match(l.tagfield8, tagfield8)
           AND (coalesce(fromsequenceno, 0) = 0 OR d.sequenceno >= fromsequenceno)
           AND (coalesce(tosequenceno, 0) = 0 OR d.sequenceno <= tosequenceno)
         ORDER BY l.templatename, d.sequenceno, h.headname) t));
@@ -661,7 +644,7 @@ BEGIN
         SET detachdate = coalesce(attachdate, applyedfrom, localtimestamp)::date - 1, modifyby = createdby, modifydate = localtimestamp
         WHERE u.staffid = staffid AND u.headid = headid AND u.isactive
           AND u.prltemplateid = coalesce(prltemplateid, 0) AND u.leavetemplateid = coalesce(leavetemplateid, 0)
-          AND sch_prl_nodate(u.detachdate)
+          AND sch_nodate(u.detachdate)
           AND coalesce(u.attachdate, u.applyedfrom, '1900-01-01') < coalesce(attachdate, applyedfrom, localtimestamp);
         RETURN QUERY INSERT INTO prl_usertemplatedetail AS u (staffid, prltemplatedetailid, prltemplateid,
             leavetemplatedetailid, leavetemplateid, headid, count, allowedamount, amount, amountnew, formulafield,
@@ -750,26 +733,26 @@ BEGIN
           AND (coalesce(prltemplateid, 0) = 0 OR x.prltemplateid = prltemplateid)
           AND (coalesce(leavetemplatedetailid, 0) = 0 OR x.leavetemplatedetailid = leavetemplatedetailid)
           AND (coalesce(leavetemplateid, 0) = 0 OR x.leavetemplateid = leavetemplateid)
-          AND sch_prl_has(x.templatename, templatename)
+          AND sch_match(x.templatename, templatename)
           AND (coalesce(headid, 0) = 0 OR x.headid = headid)
-          AND sch_prl_has(x.headname, headname) AND sch_prl_has(x.category, category)
+          AND sch_match(x.headname, headname) AND sch_match(x.category, category)
           AND (showallfix OR x.templatefix = fix) AND (showallactive OR x.templateisactive = isactive)
           AND (detailshowallfix OR (x.u).fix = detailfix) AND (detailshowallactive OR (x.u).isactive = detailisactive)
           AND (coalesce(count, 0) = 0 OR (x.u).count = count)
-          AND sch_prl_has((x.u).description, detaildescription)
-          AND sch_prl_between((x.u).attachdate, fromattachdate, toattachdate)
-          AND (sch_prl_nodate(fromdetachdate) AND sch_prl_nodate(todetachdate)
-               OR sch_prl_between((x.u).detachdate, fromdetachdate, todetachdate))
-          AND (sch_prl_nodate(applyedfrom) OR (x.u).applyedfrom::date >= applyedfrom::date)
-          AND (sch_prl_nodate(applyedto) OR (x.u).applyedto::date <= applyedto::date)
-          AND (applied = notapplied OR (applied AND NOT sch_prl_nodate((x.u).applyedfrom))
-               OR (notapplied AND sch_prl_nodate((x.u).applyedfrom)))
+          AND sch_match((x.u).description, detaildescription)
+          AND sch_indates((x.u).attachdate, fromattachdate, toattachdate)
+          AND (sch_nodate(fromdetachdate) AND sch_nodate(todetachdate)
+               OR sch_indates((x.u).detachdate, fromdetachdate, todetachdate))
+          AND (sch_nodate(applyedfrom) OR (x.u).applyedfrom::date >= applyedfrom::date)
+          AND (sch_nodate(applyedto) OR (x.u).applyedto::date <= applyedto::date)
+          AND (applied = notapplied OR (applied AND NOT sch_nodate((x.u).applyedfrom))
+               OR (notapplied AND sch_nodate((x.u).applyedfrom)))
           AND (showleavetemplate = showsaltemplate OR (showleavetemplate AND x.leavetemplateid <> 0)
                OR (showsaltemplate AND x.prltemplateid <> 0))
-          AND sch_prl_has((x.u).tagfield1, tagfield1) AND sch_prl_has((x.u).tagfield2, tagfield2)
-          AND sch_prl_has((x.u).tagfield3, tagfield3) AND sch_prl_has((x.u).tagfield4, tagfield4)
-          AND sch_prl_has((x.u).tagfield5, tagfield5) AND sch_prl_has((x.u).tagfield6, tagfield6)
-          AND sch_prl_has((x.u).tagfield7, tagfield7) AND sch_prl_has((x.u).tagfield8, tagfield8)
+          AND sch_match((x.u).tagfield1, tagfield1) AND sch_match((x.u).tagfield2, tagfield2)
+          AND sch_match((x.u).tagfield3, tagfield3) AND sch_match((x.u).tagfield4, tagfield4)
+          AND sch_match((x.u).tagfield5, tagfield5) AND sch_match((x.u).tagfield6, tagfield6)
+          AND sch_match((x.u).tagfield7, tagfield7) AND sch_match((x.u).tagfield8, tagfield8)
           AND (coalesce(fromsequenceno, 0) = 0 OR (x.u).sequenceno >= fromsequenceno)
           AND (coalesce(tosequenceno, 0) = 0 OR (x.u).sequenceno <= tosequenceno)
           AND sch_prl_user_sees(userid, x.staffid)
@@ -791,7 +774,7 @@ BEGIN
                (x.u).applyedto AS "ApplyedTo", (x.u).description AS "Description"
         FROM sch_prl_usertemplate_lines() x
         WHERE (coalesce(staffid, 0) = 0 OR x.staffid = staffid)
-          AND (x.u).isactive AND sch_prl_nodate((x.u).detachdate)
+          AND (x.u).isactive AND sch_nodate((x.u).detachdate)
           AND CASE lower(coalesce(templatetype, ''))
                 WHEN 'salary' THEN x.prltemplateid <> 0
                 WHEN 'leave' THEN x.leavetemplateid <> 0
@@ -815,7 +798,7 @@ BEGIN
         JOIN prl_templatedetail d ON d.prltemplatedetailid = u.prltemplatedetailid
              OR (u.prltemplatedetailid = 0 AND d.prltemplateid = u.prltemplateid AND d.headid = u.headid)
         JOIN prl_head h ON h.headid = u.headid
-        WHERE u.isactive AND sch_prl_nodate(u.detachdate)
+        WHERE u.isactive AND sch_nodate(u.detachdate)
           AND (coalesce(d.costcenter, '') <> '' OR coalesce(d.costcategory, '') <> '')
         GROUP BY u.staffid, d.costcenter, d.costcategory
         ORDER BY 2, d.costcenter, d.costcategory) t));

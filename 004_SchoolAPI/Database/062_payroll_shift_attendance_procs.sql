@@ -57,16 +57,16 @@ BEGIN
     RETURN QUERY
     SELECT s.* FROM prl_shift s
     WHERE (coalesce(shiftid, 0) = 0 OR s.shiftid = shiftid)
-      AND sch_prl_has(s.shift, shift) AND sch_prl_has(s.displayname, displayname)
-      AND sch_prl_has(s.description, description)
+      AND sch_match(s.shift, shift) AND sch_match(s.displayname, displayname)
+      AND sch_match(s.description, description)
       AND (showallisactive OR s.isactive = isactive)
-      AND sch_prl_has(s.tag, tag) AND sch_prl_has(s.tag1, tag1) AND sch_prl_has(s.tag2, tag2)
-      AND sch_prl_has(s.tag3, tag3) AND sch_prl_has(s.tag4, tag4)
+      AND sch_match(s.tag, tag) AND sch_match(s.tag1, tag1) AND sch_match(s.tag2, tag2)
+      AND sch_match(s.tag3, tag3) AND sch_match(s.tag4, tag4)
       AND (coalesce(createdby, 0) = 0 OR s.createdby = createdby)
       AND (coalesce(modifyby, 0) = 0 OR s.modifyby = modifyby)
-      AND sch_prl_between(s.createdate, fromcreatedate, tocreatedate)
-      AND (sch_prl_nodate(frommodifydate) AND sch_prl_nodate(tomodifydate)
-           OR sch_prl_between(s.modifydate, frommodifydate, tomodifydate))
+      AND sch_indates(s.createdate, fromcreatedate, tocreatedate)
+      AND (sch_nodate(frommodifydate) AND sch_nodate(tomodifydate)
+           OR sch_indates(s.modifydate, frommodifydate, tomodifydate))
     ORDER BY s.shift;
 END $$;
 
@@ -118,17 +118,17 @@ BEGIN
           AND (coalesce(dayid, 0) = 0 OR d.dayid = dayid)
           AND (coalesce(shiftid, 0) = 0 OR d.shiftid = shiftid)
           AND (showallisactive OR d.isactive = isactive)
-          AND sch_prl_has(d.tag, tag) AND sch_prl_has(d.tag1, tag1) AND sch_prl_has(d.tag2, tag2)
-          AND sch_prl_has(d.tag3, tag3) AND sch_prl_has(d.tag4, tag4)
+          AND sch_match(d.tag, tag) AND sch_match(d.tag1, tag1) AND sch_match(d.tag2, tag2)
+          AND sch_match(d.tag3, tag3) AND sch_match(d.tag4, tag4)
           AND (coalesce(createdby, 0) = 0 OR d.createdby = createdby)
           AND (coalesce(modifyby, 0) = 0 OR d.modifyby = modifyby)
-          AND (sch_prl_nodate(fromstarttime) OR d.starttime::time >= fromstarttime::time)
-          AND (sch_prl_nodate(tostarttime) OR d.starttime::time <= tostarttime::time)
-          AND (sch_prl_nodate(fromendtime) OR d.endtime::time >= fromendtime::time)
-          AND (sch_prl_nodate(toendtime) OR d.endtime::time <= toendtime::time)
-          AND sch_prl_between(d.createdate, fromcreatedate, tocreatedate)
-          AND (sch_prl_nodate(frommodifydate) AND sch_prl_nodate(tomodifydate)
-               OR sch_prl_between(d.modifydate, frommodifydate, tomodifydate))
+          AND (sch_nodate(fromstarttime) OR d.starttime::time >= fromstarttime::time)
+          AND (sch_nodate(tostarttime) OR d.starttime::time <= tostarttime::time)
+          AND (sch_nodate(fromendtime) OR d.endtime::time >= fromendtime::time)
+          AND (sch_nodate(toendtime) OR d.endtime::time <= toendtime::time)
+          AND sch_indates(d.createdate, fromcreatedate, tocreatedate)
+          AND (sch_nodate(frommodifydate) AND sch_nodate(tomodifydate)
+               OR sch_indates(d.modifydate, frommodifydate, tomodifydate))
         ORDER BY s.shift, d.dayid) t));
 END $$;
 
@@ -150,7 +150,7 @@ BEGIN
            d.starttime, d.endtime, round((extract(epoch FROM d.endtime::time - d.starttime::time) / 3600)::numeric, 2),
            d.isactive,
            (SELECT count(DISTINCT m.admissionid) FROM prl_staffshift m
-            WHERE m.shiftid = s.shiftid AND m.isactive AND sch_prl_nodate(m.detachdate))
+            WHERE m.shiftid = s.shiftid AND m.isactive AND sch_nodate(m.detachdate))
     FROM sch_prl_shifts(shiftid, shift, displayname, description, isactive, showallisactive, tag, tag1, tag2,
         tag3, tag4, createdby, modifyby, fromcreatedate, tocreatedate, frommodifydate, tomodifydate) s
     LEFT JOIN prl_shiftdetail d ON d.shiftid = s.shiftid
@@ -188,7 +188,7 @@ RETURNS SETOF integer LANGUAGE plpgsql AS $$
 BEGIN
     IF unmap THEN
         RETURN QUERY UPDATE prl_staffshift AS m
-            SET detachdate = CASE WHEN sch_prl_nodate(detachdate) THEN localtimestamp::date ELSE detachdate END,
+            SET detachdate = CASE WHEN sch_nodate(detachdate) THEN localtimestamp::date ELSE detachdate END,
                 isactive = false, modifyby = modifyby, modifydate = localtimestamp
         WHERE (coalesce(staffshiftid, 0) <> 0 AND m.staffshiftid = staffshiftid)
            OR (coalesce(staffshiftid, 0) = 0 AND m.admissionid = admissionid AND m.shiftid = shiftid AND m.isactive)
@@ -197,18 +197,18 @@ BEGIN
         UPDATE prl_staffshift AS m
         SET detachdate = coalesce(attachfromdate, localtimestamp)::date - 1, isactive = false, modifyby = createdby,
             modifydate = localtimestamp
-        WHERE m.admissionid = admissionid AND m.isactive AND sch_prl_nodate(m.detachdate);
+        WHERE m.admissionid = admissionid AND m.isactive AND sch_nodate(m.detachdate);
         RETURN QUERY INSERT INTO prl_staffshift AS m (admissionid, shiftid, isactive, attachfromdate, attachtodate,
             detachdate, tagfield1, tagfield2, tagfield3, tagfield4, tagfield5, tagfield6, tagfield7, tagfield8,
             createdby)
         VALUES (admissionid, shiftid, isactive, attachfromdate, attachtodate,
-            CASE WHEN sch_prl_nodate(detachdate) THEN NULL ELSE detachdate END, tagfield1, tagfield2, tagfield3,
+            CASE WHEN sch_nodate(detachdate) THEN NULL ELSE detachdate END, tagfield1, tagfield2, tagfield3,
             tagfield4, tagfield5, tagfield6, tagfield7, tagfield8, createdby)
         RETURNING m.staffshiftid;
     ELSE
         RETURN QUERY UPDATE prl_staffshift AS m SET admissionid = admissionid, shiftid = shiftid,
             isactive = isactive, attachfromdate = attachfromdate, attachtodate = attachtodate,
-            detachdate = CASE WHEN sch_prl_nodate(detachdate) THEN NULL ELSE detachdate END, tagfield1 = tagfield1,
+            detachdate = CASE WHEN sch_nodate(detachdate) THEN NULL ELSE detachdate END, tagfield1 = tagfield1,
             tagfield2 = tagfield2, tagfield3 = tagfield3, tagfield4 = tagfield4, tagfield5 = tagfield5,
             tagfield6 = tagfield6, tagfield7 = tagfield7, tagfield8 = tagfield8, modifyby = modifyby,
             modifydate = localtimestamp
@@ -246,13 +246,13 @@ BEGIN
               AND sch_prl_in_roles(m.admissionid, role)
               AND (coalesce(shiftid, 0) = 0 OR m.shiftid = shiftid)
               AND (showallactive OR m.isactive = isactive)
-              AND sch_prl_between(m.attachfromdate, attachfromdate, attachtodate)
-              AND (sch_prl_nodate(detachfromdate) AND sch_prl_nodate(detachtodate)
-                   OR sch_prl_between(m.detachdate, detachfromdate, detachtodate))
-              AND sch_prl_has(m.tagfield1, tagfield1) AND sch_prl_has(m.tagfield2, tagfield2)
-              AND sch_prl_has(m.tagfield3, tagfield3) AND sch_prl_has(m.tagfield4, tagfield4)
-              AND sch_prl_has(m.tagfield5, tagfield5) AND sch_prl_has(m.tagfield6, tagfield6)
-              AND sch_prl_has(m.tagfield7, tagfield7) AND sch_prl_has(m.tagfield8, tagfield8)
+              AND sch_indates(m.attachfromdate, attachfromdate, attachtodate)
+              AND (sch_nodate(detachfromdate) AND sch_nodate(detachtodate)
+                   OR sch_indates(m.detachdate, detachfromdate, detachtodate))
+              AND sch_match(m.tagfield1, tagfield1) AND sch_match(m.tagfield2, tagfield2)
+              AND sch_match(m.tagfield3, tagfield3) AND sch_match(m.tagfield4, tagfield4)
+              AND sch_match(m.tagfield5, tagfield5) AND sch_match(m.tagfield6, tagfield6)
+              AND sch_match(m.tagfield7, tagfield7) AND sch_match(m.tagfield8, tagfield8)
               AND (coalesce(createdby, 0) = 0 OR m.createdby = createdby)
               AND (coalesce(modifyby, 0) = 0 OR m.modifyby = modifyby)
               AND (applied = notapplied OR (applied AND coalesce(m.attachfromdate, localtimestamp) <= localtimestamp)
@@ -266,7 +266,7 @@ BEGIN
               AND (coalesce(admissionid, 0) = 0 OR p.staffid = admissionid)
               AND sch_prl_in_roles(p.staffid, role)
               AND NOT EXISTS (SELECT 1 FROM prl_staffshift m
-                              WHERE m.admissionid = p.staffid AND m.isactive AND sch_prl_nodate(m.detachdate))
+                              WHERE m.admissionid = p.staffid AND m.isactive AND sch_nodate(m.detachdate))
               AND sch_prl_user_sees(userid, p.staffid)) x
         ORDER BY x."Staffname", x."AdmissionID", x."AttachFromdate") t));
 END $$;
@@ -278,7 +278,7 @@ CREATE FUNCTION usp_sch_prl_getnextdaysshifttime_select(boardclassid integer, ro
 RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
-    fromday date := CASE WHEN sch_prl_nodate(curdate) THEN localtimestamp::date ELSE curdate::date END;
+    fromday date := CASE WHEN sch_nodate(curdate) THEN localtimestamp::date ELSE curdate::date END;
 BEGIN
     RETURN sch_xml('List', 'Shifttime', (SELECT json_agg(t) FROM (
         SELECT m.admissionid AS "StaffID", sch_prl_staffname(m.admissionid) AS "Staffname", s.shiftid AS "ShiftID",
@@ -295,7 +295,7 @@ BEGIN
         JOIN prl_shiftdetail d ON d.shiftid = m.shiftid AND d.isactive AND d.dayid = extract(dow FROM n.day)::int + 1
         WHERE m.isactive
           AND coalesce(m.attachfromdate, '1900-01-01')::date <= n.day
-          AND (sch_prl_nodate(m.detachdate) OR m.detachdate::date >= n.day)
+          AND (sch_nodate(m.detachdate) OR m.detachdate::date >= n.day)
           AND (coalesce(staffid, 0) = 0 OR m.admissionid = staffid)
           AND (coalesce(roleid, 0) = 0 OR EXISTS (SELECT 1 FROM staffrole r
                                                   WHERE r.admissionid = m.admissionid AND r.roleid = roleid))
@@ -375,22 +375,22 @@ BEGIN
         WHERE (coalesce(attendanceid, 0) = 0 OR a.attendanceid = attendanceid)
           AND sch_prl_in_roles(a.staffid, role)
           AND (coalesce(staffid, 0) = 0 OR a.staffid = staffid)
-          AND sch_prl_has(s.firstname, fname) AND sch_prl_has(s.lastname, lname) AND sch_prl_has(s.fathername, mname)
+          AND sch_match(s.firstname, fname) AND sch_match(s.lastname, lname) AND sch_match(s.fathername, mname)
           AND (coalesce(headid, 0) = 0 OR a.headid = headid)
-          AND sch_prl_has(coalesce(h.headname, a.headname), headname) AND sch_prl_has(c.headcategory, category)
-          AND (sch_prl_nodate(attendancedate) OR a.attendancedate::date = attendancedate::date)
-          AND sch_prl_between(a.attendancedate, fromattendate, toattendate)
-          AND sch_prl_has(a.description, description)
-          AND (sch_prl_nodate(fromintime) OR a.intime::time >= fromintime::time)
-          AND (sch_prl_nodate(tointime) OR a.intime::time <= tointime::time)
-          AND (sch_prl_nodate(fromouttime) OR a.outtime::time >= fromouttime::time)
-          AND (sch_prl_nodate(toouttime) OR a.outtime::time <= toouttime::time)
+          AND sch_match(coalesce(h.headname, a.headname), headname) AND sch_match(c.headcategory, category)
+          AND (sch_nodate(attendancedate) OR a.attendancedate::date = attendancedate::date)
+          AND sch_indates(a.attendancedate, fromattendate, toattendate)
+          AND sch_match(a.description, description)
+          AND (sch_nodate(fromintime) OR a.intime::time >= fromintime::time)
+          AND (sch_nodate(tointime) OR a.intime::time <= tointime::time)
+          AND (sch_nodate(fromouttime) OR a.outtime::time >= fromouttime::time)
+          AND (sch_nodate(toouttime) OR a.outtime::time <= toouttime::time)
           AND (coalesce(year, 0) = 0 OR extract(year FROM a.attendancedate) = year)
           AND (coalesce(month, 0) = 0 OR extract(month FROM a.attendancedate) = month)
-          AND sch_prl_has(a.tagfield1, tagfield1) AND sch_prl_has(a.tagfield2, tagfield2)
-          AND sch_prl_has(a.tagfield3, tagfield3) AND sch_prl_has(a.tagfield4, tagfield4)
-          AND sch_prl_has(a.tagfield5, tagfield5) AND sch_prl_has(a.tagfield6, tagfield6)
-          AND sch_prl_has(a.tagfield7, tagfield7) AND sch_prl_has(a.tagfield8, tagfield8)
+          AND sch_match(a.tagfield1, tagfield1) AND sch_match(a.tagfield2, tagfield2)
+          AND sch_match(a.tagfield3, tagfield3) AND sch_match(a.tagfield4, tagfield4)
+          AND sch_match(a.tagfield5, tagfield5) AND sch_match(a.tagfield6, tagfield6)
+          AND sch_match(a.tagfield7, tagfield7) AND sch_match(a.tagfield8, tagfield8)
           AND (showallactive OR a.isactive = isactive)
           AND (coalesce(fromsequenceno, 0) = 0 OR a.sequenceno >= fromsequenceno)
           AND (coalesce(tosequenceno, 0) = 0 OR a.sequenceno <= tosequenceno)

@@ -86,8 +86,8 @@ RETURNS TABLE (userpayslipid bigint, staffid bigint, salaryperioddate timestamp,
 LANGUAGE plpgsql STABLE AS $$
 #variable_conflict use_variable
 DECLARE
-    firstmonth timestamp := sch_prl_month(CASE WHEN sch_prl_nodate(monthstartdate) THEN localtimestamp ELSE monthstartdate END);
-    lastmonth timestamp := sch_prl_month(CASE WHEN sch_prl_nodate(monthenddate)
+    firstmonth timestamp := sch_prl_month(CASE WHEN sch_nodate(monthstartdate) THEN localtimestamp ELSE monthstartdate END);
+    lastmonth timestamp := sch_prl_month(CASE WHEN sch_nodate(monthenddate)
                                               THEN coalesce(nullif(monthstartdate, '1900-01-01'), localtimestamp)
                                               ELSE monthenddate END);
 BEGIN
@@ -172,7 +172,7 @@ BEGIN
       AND (generated = notgenerated OR l.generated = generated)
       AND (showpaidsalary = shownonpaidsalary OR l.paid = showpaidsalary)
       AND (showallactive OR l.isactive = isactive)
-      AND sch_prl_has(l.description, description)
+      AND sch_match(l.description, description)
       AND (coalesce(trim(head), '') = '' OR EXISTS (
             SELECT 1 FROM unnest(string_to_array(head, ',')) x(v)
             WHERE trim(x.v) = l.headid::text OR lower(trim(x.v)) = lower(l.headname)))
@@ -246,23 +246,23 @@ BEGIN
     LEFT JOIN prl_staff st ON st.staffid = x.staffid
     WHERE (coalesce(staffid, 0) = 0 OR x.staffid = staffid)
       AND (coalesce(trim(staff), '') = '' OR x.staffid::text = ANY (SELECT trim(v) FROM unnest(string_to_array(staff, ',')) v))
-      AND (sch_prl_nodate(salaryperioddate) OR x.salaryperioddate = sch_prl_month(salaryperioddate))
-      AND sch_prl_has(x.payslipno, payslipno)
-      AND sch_prl_between(x.payslipdate, frompayslipdate, topayslipdate)
-      AND sch_prl_has(x.instrumentnumber, instrumentnumber)
-      AND (sch_prl_nodate(frominstrumentdate) AND sch_prl_nodate(toinstrumentdate)
-           OR sch_prl_between(x.instrumentdate, frominstrumentdate, toinstrumentdate))
-      AND (sch_prl_nodate(frominstrumentclearancedate) AND sch_prl_nodate(toinstrumentclearancedate)
-           OR sch_prl_between(x.instrumentclearancedate, frominstrumentclearancedate, toinstrumentclearancedate))
-      AND sch_prl_has(x.bankname, bankname) AND sch_prl_has(x.remark, remark)
-      AND sch_prl_has(x.referencenumber, referencenumber)
+      AND (sch_nodate(salaryperioddate) OR x.salaryperioddate = sch_prl_month(salaryperioddate))
+      AND sch_match(x.payslipno, payslipno)
+      AND sch_indates(x.payslipdate, frompayslipdate, topayslipdate)
+      AND sch_match(x.instrumentnumber, instrumentnumber)
+      AND (sch_nodate(frominstrumentdate) AND sch_nodate(toinstrumentdate)
+           OR sch_indates(x.instrumentdate, frominstrumentdate, toinstrumentdate))
+      AND (sch_nodate(frominstrumentclearancedate) AND sch_nodate(toinstrumentclearancedate)
+           OR sch_indates(x.instrumentclearancedate, frominstrumentclearancedate, toinstrumentclearancedate))
+      AND sch_match(x.bankname, bankname) AND sch_match(x.remark, remark)
+      AND sch_match(x.referencenumber, referencenumber)
       AND (coalesce(fromprintcount, 0) = 0 OR x.printcount >= fromprintcount)
       AND (coalesce(toprintcount, 0) = 0 OR x.printcount <= toprintcount)
       AND (showallpostedtotally OR x.postedtotally = postedtotally)
       AND (showallcancelledentry OR x.iscanceled = cancelledentry)
-      AND sch_prl_has(s.firstname, firstname) AND sch_prl_has(s.lastname, lastname)
-      AND sch_prl_has(s.fathername, fathername) AND sch_prl_has(s.mothername, mothername)
-      AND sch_prl_has(a.enrollmentno, employeenumber)
+      AND sch_match(s.firstname, firstname) AND sch_match(s.lastname, lastname)
+      AND sch_match(s.fathername, fathername) AND sch_match(s.mothername, mothername)
+      AND sch_match(a.enrollmentno, employeenumber)
       AND (showchequebouncercpt = shownonchequebouncercpt OR (x.checkbounce > 0) = showchequebouncercpt)
       AND sch_prl_in_roles(x.staffid, role)
       AND (coalesce(trim(instrumenttype), '') = ''
@@ -295,9 +295,9 @@ BEGIN
             LEFT JOIN admission a ON a.admissionid = l.staffid
             LEFT JOIN student s ON s.studentid = a.studentid
             WHERE l.generated AND l.isactive AND NOT l.paid
-              AND sch_prl_has(s.firstname, firstname) AND sch_prl_has(s.lastname, lastname)
-              AND sch_prl_has(s.fathername, fathername) AND sch_prl_has(s.mothername, mothername)
-              AND sch_prl_has(a.enrollmentno, employeenumber)
+              AND sch_match(s.firstname, firstname) AND sch_match(s.lastname, lastname)
+              AND sch_match(s.fathername, fathername) AND sch_match(s.mothername, mothername)
+              AND sch_match(a.enrollmentno, employeenumber)
             GROUP BY l.staffid, s.firstname, s.lastname, a.enrollmentno, l.salaryperioddate
             ORDER BY 3, l.staffid) t));
     END IF;
@@ -398,7 +398,7 @@ RETURNS TABLE ("StaffID" bigint, "Staffname" text, "EmployeeNumber" varchar, "Ro
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
-    asondate timestamp := CASE WHEN sch_prl_nodate(salaryperioddate) THEN localtimestamp ELSE salaryperioddate END;
+    asondate timestamp := CASE WHEN sch_nodate(salaryperioddate) THEN localtimestamp ELSE salaryperioddate END;
 BEGIN
     RETURN QUERY
     SELECT * FROM (
@@ -418,16 +418,16 @@ BEGIN
           AND (coalesce(categoryid, 0) = 0 OR x.headcategoryid = categoryid)
           AND (showallfix OR (x.u).fix = fix)
           AND (showallactive OR (x.u).isactive = isactive)
-          AND sch_prl_has((x.u).description, description)
-          AND sch_prl_between((x.u).attachdate, fromattachdate, toattachdate)
-          AND (sch_prl_nodate(fromdetachdate) AND sch_prl_nodate(todetachdate)
-               OR sch_prl_between((x.u).detachdate, fromdetachdate, todetachdate))
-          AND (sch_prl_nodate(applyedfrom) OR (x.u).applyedfrom::date >= applyedfrom::date)
-          AND (sch_prl_nodate(applyedto) OR (x.u).applyedto::date <= applyedto::date)
-          AND sch_prl_has((x.u).tagfield1, tagfield1) AND sch_prl_has((x.u).tagfield2, tagfield2)
-          AND sch_prl_has((x.u).tagfield3, tagfield3) AND sch_prl_has((x.u).tagfield4, tagfield4)
-          AND sch_prl_has((x.u).tagfield5, tagfield5) AND sch_prl_has((x.u).tagfield6, tagfield6)
-          AND sch_prl_has((x.u).tagfield7, tagfield7) AND sch_prl_has((x.u).tagfield8, tagfield8)
+          AND sch_match((x.u).description, description)
+          AND sch_indates((x.u).attachdate, fromattachdate, toattachdate)
+          AND (sch_nodate(fromdetachdate) AND sch_nodate(todetachdate)
+               OR sch_indates((x.u).detachdate, fromdetachdate, todetachdate))
+          AND (sch_nodate(applyedfrom) OR (x.u).applyedfrom::date >= applyedfrom::date)
+          AND (sch_nodate(applyedto) OR (x.u).applyedto::date <= applyedto::date)
+          AND sch_match((x.u).tagfield1, tagfield1) AND sch_match((x.u).tagfield2, tagfield2)
+          AND sch_match((x.u).tagfield3, tagfield3) AND sch_match((x.u).tagfield4, tagfield4)
+          AND sch_match((x.u).tagfield5, tagfield5) AND sch_match((x.u).tagfield6, tagfield6)
+          AND sch_match((x.u).tagfield7, tagfield7) AND sch_match((x.u).tagfield8, tagfield8)
           AND sch_prl_user_sees(userid, x.staffid)
         UNION ALL
         SELECT p.staffid, sch_prl_staffname(p.staffid), p.employeenumber, p.rolename, NULL, NULL, NULL, NULL, NULL,
@@ -462,18 +462,18 @@ BEGIN
            d.intervalvalue, d.fix, d.isactive, d.costcenter, d.costcategory, n.staff
     FROM prl_template p
     CROSS JOIN LATERAL (SELECT count(DISTINCT u.staffid) AS staff FROM prl_usertemplatedetail u
-                        WHERE u.prltemplateid = p.prltemplateid AND u.isactive AND sch_prl_nodate(u.detachdate)) n
+                        WHERE u.prltemplateid = p.prltemplateid AND u.isactive AND sch_nodate(u.detachdate)) n
     LEFT JOIN prl_templatedetail d ON d.prltemplateid = p.prltemplateid
     LEFT JOIN prl_head h ON h.headid = d.headid
     LEFT JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
     WHERE (coalesce(prltemplateid, 0) = 0 OR p.prltemplateid = prltemplateid)
-      AND sch_prl_has(p.templatename, templatename)
+      AND sch_match(p.templatename, templatename)
       AND (showallfix OR p.fix = fix) AND (showallactive OR p.isactive = isactive)
-      AND sch_prl_has(p.description, description)
-      AND sch_prl_has(p.tagfield1, tagfield1) AND sch_prl_has(p.tagfield2, tagfield2)
-      AND sch_prl_has(p.tagfield3, tagfield3) AND sch_prl_has(p.tagfield4, tagfield4)
-      AND sch_prl_has(p.tagfield5, tagfield5) AND sch_prl_has(p.tagfield6, tagfield6)
-      AND sch_prl_has(p.tagfield7, tagfield7) AND sch_prl_has(p.tagfield8, tagfield8)
+      AND sch_match(p.description, description)
+      AND sch_match(p.tagfield1, tagfield1) AND sch_match(p.tagfield2, tagfield2)
+      AND sch_match(p.tagfield3, tagfield3) AND sch_match(p.tagfield4, tagfield4)
+      AND sch_match(p.tagfield5, tagfield5) AND sch_match(p.tagfield6, tagfield6)
+      AND sch_match(p.tagfield7, tagfield7) AND sch_match(p.tagfield8, tagfield8)
       AND (templateinuse = templatenotinuse OR (n.staff > 0) = templateinuse)
     ORDER BY p.sequenceno, p.templatename, d.sequenceno, h.headname;
 END $$;

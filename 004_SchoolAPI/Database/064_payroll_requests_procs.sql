@@ -17,10 +17,10 @@ BEGIN
                r.tagfield1 AS "Tagfield1", r.tagfield2 AS "Tagfield2", r.tagfield3 AS "Tagfield3"
         FROM prl_requesttype r
         WHERE (coalesce(prlrequesttypeid, 0) = 0 OR r.prlrequesttypeid = prlrequesttypeid)
-          AND sch_prl_has(r.description, description)
+          AND sch_match(r.description, description)
           AND (showallactive OR r.isactive = isactive)
-          AND sch_prl_has(r.tagfield1, tagfield1) AND sch_prl_has(r.tagfield2, tagfield2)
-          AND sch_prl_has(r.tagfield3, tagfield3)
+          AND sch_match(r.tagfield1, tagfield1) AND sch_match(r.tagfield2, tagfield2)
+          AND sch_match(r.tagfield3, tagfield3)
         ORDER BY r.prlrequesttypeid) t));
 END $$;
 
@@ -123,7 +123,7 @@ BEGIN
            l.appajdfromdate, l.appadjtodate, l.appltime, l.apprtime,
            (SELECT string_agg(sch_prl_staffname(x.authorityid), ', ') FROM prl_staffauthority x
             WHERE x.staffid = l.staffid AND coalesce(x.fromdate, '1900-01-01') <= l.fromdate
-              AND (sch_prl_nodate(x.todate) OR x.todate >= l.fromdate)),
+              AND (sch_nodate(x.todate) OR x.todate >= l.fromdate)),
            l.tagfield1, l.tagfield2, l.tagfield3, l.tagfield4, l.tagfield5, l.tagfield6, l.tagfield7, l.sequenceno
     FROM prl_staffleaverequest l
     JOIN prl_requesttype r ON r.prlrequesttypeid = l.prlrequesttypeid
@@ -133,38 +133,38 @@ BEGIN
     LEFT JOIN student s ON s.studentid = a.studentid
     LEFT JOIN prl_staff p ON p.staffid = l.staffid
     WHERE (coalesce(leaverequestid, 0) = 0 OR l.leaverequestid = leaverequestid)
-      AND sch_prl_has(l.leaverequestno, leaverequestno)
-      AND sch_prl_between(l.leaverequestdate, fromrequestdate, torequestdate)
+      AND sch_match(l.leaverequestno, leaverequestno)
+      AND sch_indates(l.leaverequestdate, fromrequestdate, torequestdate)
       AND (coalesce(prlrequesttypeid, 0) = 0 OR l.prlrequesttypeid = prlrequesttypeid)
-      AND sch_prl_has(r.description, requesttypedesc)
-      AND (coalesce(headid, 0) = 0 OR l.headid = headid) AND sch_prl_has(h.headname, headname)
+      AND sch_match(r.description, requesttypedesc)
+      AND (coalesce(headid, 0) = 0 OR l.headid = headid) AND sch_match(h.headname, headname)
       AND (coalesce(headcategoryid, 0) = 0 OR c.headcategoryid = headcategoryid)
-      AND sch_prl_has(c.headcategory, headcategory)
+      AND sch_match(c.headcategory, headcategory)
       AND (coalesce(staffid, 0) = 0 OR l.staffid = staffid)
-      AND sch_prl_has(s.firstname, fname) AND sch_prl_has(s.lastname, lname) AND sch_prl_has(s.fathername, mname)
-      AND sch_prl_has(l.subject, subject)
-      AND (sch_prl_nodate(fromdate) OR l.todate::date >= fromdate::date)
-      AND (sch_prl_nodate(todate) OR l.fromdate::date <= todate::date)
-      AND (sch_prl_nodate(fromjoindate) AND sch_prl_nodate(tojoindate)
-           OR sch_prl_between(l.joindate, fromjoindate, tojoindate))
-      AND (sch_prl_nodate(ltime) OR l.ltime::date = ltime::date)
-      AND (sch_prl_nodate(rtime) OR l.rtime::date = rtime::date)
-      AND (sch_prl_nodate(ajdfromdate) OR l.ajdfromdate::date >= ajdfromdate::date)
-      AND (sch_prl_nodate(adjtodate) OR l.adjtodate::date <= adjtodate::date)
-      AND sch_prl_has(l.reason, reason) AND sch_prl_has(l.status, status)
+      AND sch_match(s.firstname, fname) AND sch_match(s.lastname, lname) AND sch_match(s.fathername, mname)
+      AND sch_match(l.subject, subject)
+      AND (sch_nodate(fromdate) OR l.todate::date >= fromdate::date)
+      AND (sch_nodate(todate) OR l.fromdate::date <= todate::date)
+      AND (sch_nodate(fromjoindate) AND sch_nodate(tojoindate)
+           OR sch_indates(l.joindate, fromjoindate, tojoindate))
+      AND (sch_nodate(ltime) OR l.ltime::date = ltime::date)
+      AND (sch_nodate(rtime) OR l.rtime::date = rtime::date)
+      AND (sch_nodate(ajdfromdate) OR l.ajdfromdate::date >= ajdfromdate::date)
+      AND (sch_nodate(adjtodate) OR l.adjtodate::date <= adjtodate::date)
+      AND sch_match(l.reason, reason) AND sch_match(l.status, status)
       AND (showallcancel OR l.cancel = cancel)
       AND (allsenttoauth OR l.senttoauth = senttoauth)
-      AND (sch_prl_nodate(approvedate) OR l.approvedate::date = approvedate::date)
-      AND (sch_prl_nodate(appfromdate) OR l.apptodate::date >= appfromdate::date)
-      AND (sch_prl_nodate(apptodate) OR l.appfromdate::date <= apptodate::date)
-      AND (sch_prl_nodate(appajdfromdate) OR l.appajdfromdate::date >= appajdfromdate::date)
-      AND (sch_prl_nodate(appadjtodate) OR l.appadjtodate::date <= appadjtodate::date)
-      AND (sch_prl_nodate(appltime) OR l.appltime::date = appltime::date)
-      AND (sch_prl_nodate(apprtime) OR l.apprtime::date = apprtime::date)
-      AND sch_prl_has(l.tagfield1, tagfield1) AND sch_prl_has(l.tagfield2, tagfield2)
-      AND sch_prl_has(l.tagfield3, tagfield3) AND sch_prl_has(l.tagfield4, tagfield4)
-      AND sch_prl_has(l.tagfield5, tagfield5) AND sch_prl_has(l.tagfield6, tagfield6)
-      AND sch_prl_has(l.tagfield7, tagfield7)
+      AND (sch_nodate(approvedate) OR l.approvedate::date = approvedate::date)
+      AND (sch_nodate(appfromdate) OR l.apptodate::date >= appfromdate::date)
+      AND (sch_nodate(apptodate) OR l.appfromdate::date <= apptodate::date)
+      AND (sch_nodate(appajdfromdate) OR l.appajdfromdate::date >= appajdfromdate::date)
+      AND (sch_nodate(appadjtodate) OR l.appadjtodate::date <= appadjtodate::date)
+      AND (sch_nodate(appltime) OR l.appltime::date = appltime::date)
+      AND (sch_nodate(apprtime) OR l.apprtime::date = apprtime::date)
+      AND sch_match(l.tagfield1, tagfield1) AND sch_match(l.tagfield2, tagfield2)
+      AND sch_match(l.tagfield3, tagfield3) AND sch_match(l.tagfield4, tagfield4)
+      AND sch_match(l.tagfield5, tagfield5) AND sch_match(l.tagfield6, tagfield6)
+      AND sch_match(l.tagfield7, tagfield7)
       AND (coalesce(fromsequenceno, 0) = 0 OR l.sequenceno >= fromsequenceno)
       AND (coalesce(tosequenceno, 0) = 0 OR l.sequenceno <= tosequenceno)
     ORDER BY l.fromdate, l.leaverequestid;
@@ -222,9 +222,9 @@ CREATE FUNCTION usp_sch_prl_userleavecount_select(staffid bigint, leavestartdate
 RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
-    firstday date := CASE WHEN sch_prl_nodate(leavestartdate) THEN date_trunc('year', localtimestamp)::date
+    firstday date := CASE WHEN sch_nodate(leavestartdate) THEN date_trunc('year', localtimestamp)::date
                           ELSE leavestartdate::date END;
-    lastday date := CASE WHEN sch_prl_nodate(leaveenddate) THEN (date_trunc('year', firstday) + interval '1 year - 1 day')::date
+    lastday date := CASE WHEN sch_nodate(leaveenddate) THEN (date_trunc('year', firstday) + interval '1 year - 1 day')::date
                          ELSE leaveenddate::date END;
 BEGIN
     RETURN sch_xml('Leavecounts', 'Leavecount', (SELECT json_agg(t) FROM (
@@ -236,7 +236,7 @@ BEGIN
               FROM prl_usertemplatedetail u
               WHERE u.leavetemplateid <> 0 AND u.isactive
                 AND coalesce(u.attachdate, u.applyedfrom, '1900-01-01')::date <= lastday
-                AND (sch_prl_nodate(u.detachdate) OR u.detachdate::date >= firstday)
+                AND (sch_nodate(u.detachdate) OR u.detachdate::date >= firstday)
               GROUP BY u.staffid, u.headid) k
         JOIN prl_head h ON h.headid = k.headid
         JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
@@ -308,8 +308,8 @@ BEGIN
             FROM prl_staffauthority x
             WHERE (coalesce(authorityid, 0) = 0 OR x.authorityid = authorityid)
               AND (coalesce(staffid, 0) = 0 OR x.staffid = staffid)
-              AND (sch_prl_nodate(applicabledate) OR coalesce(x.fromdate, '1900-01-01') <= applicabledate
-                   AND (sch_prl_nodate(x.todate) OR x.todate >= applicabledate))
+              AND (sch_nodate(applicabledate) OR coalesce(x.fromdate, '1900-01-01') <= applicabledate
+                   AND (sch_nodate(x.todate) OR x.todate >= applicabledate))
             GROUP BY x.authorityid ORDER BY 2) t));
     END IF;
     RETURN sch_xml('StaffAuthorities', 'StaffAuthority', (SELECT json_agg(t) FROM (
@@ -326,8 +326,8 @@ BEGIN
             WHERE (showmapped OR NOT showunmapped)
               AND (coalesce(authorityid, 0) = 0 OR x.authorityid = authorityid)
               AND (coalesce(staffid, 0) = 0 OR x.staffid = staffid)
-              AND (sch_prl_nodate(applicabledate) OR coalesce(x.fromdate, '1900-01-01') <= applicabledate
-                   AND (sch_prl_nodate(x.todate) OR x.todate >= applicabledate))
+              AND (sch_nodate(applicabledate) OR coalesce(x.fromdate, '1900-01-01') <= applicabledate
+                   AND (sch_nodate(x.todate) OR x.todate >= applicabledate))
               AND sch_prl_in_roles(x.staffid, role)
               AND sch_prl_user_sees(userid, x.staffid)
             UNION ALL
@@ -337,9 +337,9 @@ BEGIN
             WHERE (showunmapped OR NOT showmapped) AND coalesce(authorityid, 0) = 0
               AND (coalesce(staffid, 0) = 0 OR p.staffid = staffid)
               AND NOT EXISTS (SELECT 1 FROM prl_staffauthority x WHERE x.staffid = p.staffid
-                              AND (NOT nonmappedasondate OR sch_prl_nodate(applicabledate)
+                              AND (NOT nonmappedasondate OR sch_nodate(applicabledate)
                                    OR coalesce(x.fromdate, '1900-01-01') <= applicabledate
-                                      AND (sch_prl_nodate(x.todate) OR x.todate >= applicabledate)))
+                                      AND (sch_nodate(x.todate) OR x.todate >= applicabledate)))
               AND sch_prl_in_roles(p.staffid, role)
               AND sch_prl_user_sees(userid, p.staffid)) y
         ORDER BY y."Staffname", y."StaffID", y."FromDate") t));
@@ -425,31 +425,31 @@ BEGIN
         CROSS JOIN LATERAL (SELECT coalesce(sum(q.amount), 0) AS amount FROM prl_payrequest q
                             WHERE q.staffrequestid = r.staffrequestid AND NOT q.cancel) paid
         WHERE (coalesce(staffrequestid, 0) = 0 OR r.staffrequestid = staffrequestid)
-          AND sch_prl_has(r.staffrequestnumber, staffrequestnumber)
-          AND sch_prl_between(r.requestdate, fromrequestdate, torequestdate)
-          AND sch_prl_has(r.referencenumber, referencenumber)
+          AND sch_match(r.staffrequestnumber, staffrequestnumber)
+          AND sch_indates(r.requestdate, fromrequestdate, torequestdate)
+          AND sch_match(r.referencenumber, referencenumber)
           AND (coalesce(prlrequesttypeid, 0) = 0 OR r.prlrequesttypeid = prlrequesttypeid)
-          AND sch_prl_has(y.description, requesttypedesc)
+          AND sch_match(y.description, requesttypedesc)
           AND (coalesce(schoolyearid, 0) = 0 OR r.schoolyearid = schoolyearid)
           AND (coalesce(staffid, 0) = 0 OR r.staffid = staffid)
-          AND (coalesce(headid, 0) = 0 OR r.headid = headid) AND sch_prl_has(h.headname, headname)
+          AND (coalesce(headid, 0) = 0 OR r.headid = headid) AND sch_match(h.headname, headname)
           AND (coalesce(headcategoryid, 0) = 0 OR c.headcategoryid = headcategoryid)
-          AND sch_prl_has(c.headcategory, headcategory)
+          AND sch_match(c.headcategory, headcategory)
           AND (coalesce(usertemplatedetailid, 0) = 0 OR r.usertemplatedetailid = usertemplatedetailid)
-          AND sch_prl_has(r.status, status)
-          AND (sch_prl_nodate(fromdate) OR r.fromdate::date >= fromdate::date)
-          AND (sch_prl_nodate(todate) OR r.todate::date <= todate::date)
+          AND sch_match(r.status, status)
+          AND (sch_nodate(fromdate) OR r.fromdate::date >= fromdate::date)
+          AND (sch_nodate(todate) OR r.todate::date <= todate::date)
           AND (coalesce(requestedamount, 0) = 0 OR r.requestedamount = requestedamount)
-          AND sch_prl_has(r.infavorof, infavorof)
+          AND sch_match(r.infavorof, infavorof)
           AND (showallcancel OR r.cancel = cancel)
-          AND sch_prl_has(r.remark, remark)
+          AND sch_match(r.remark, remark)
           AND (allsenttoauth OR r.senttoauth = senttoauth)
-          AND (sch_prl_nodate(appfromdate) AND sch_prl_nodate(apptodate)
-               OR sch_prl_between(r.approvedate, appfromdate, apptodate))
+          AND (sch_nodate(appfromdate) AND sch_nodate(apptodate)
+               OR sch_indates(r.approvedate, appfromdate, apptodate))
           AND (coalesce(approvedamount, 0) = 0 OR r.approvedamount = approvedamount)
-          AND sch_prl_has(r.tagfield1, tagfield1) AND sch_prl_has(r.tagfield2, tagfield2)
-          AND sch_prl_has(r.tagfield3, tagfield3) AND sch_prl_has(r.tagfield4, tagfield4)
-          AND sch_prl_has(r.tagfield5, tagfield5) AND sch_prl_has(r.tagfield6, tagfield6)
+          AND sch_match(r.tagfield1, tagfield1) AND sch_match(r.tagfield2, tagfield2)
+          AND sch_match(r.tagfield3, tagfield3) AND sch_match(r.tagfield4, tagfield4)
+          AND sch_match(r.tagfield5, tagfield5) AND sch_match(r.tagfield6, tagfield6)
           AND (coalesce(tagfield7, 0) = 0 OR r.tagfield7 = tagfield7)
           AND (coalesce(tagfield8, 0) = 0 OR r.tagfield8 = tagfield8)
           AND (coalesce(tagfield9, 0) = 0 OR r.tagfield9 = tagfield9)
@@ -468,8 +468,8 @@ CREATE FUNCTION usp_sch_prl_requestpayment_validate(staffid bigint, categoryid i
 RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE
-    firstday date := CASE WHEN sch_prl_nodate(fromdate) THEN NULL ELSE fromdate::date END;
-    lastday date := CASE WHEN sch_prl_nodate(todate) THEN NULL ELSE todate::date END;
+    firstday date := CASE WHEN sch_nodate(fromdate) THEN NULL ELSE fromdate::date END;
+    lastday date := CASE WHEN sch_nodate(todate) THEN NULL ELSE todate::date END;
     pending bigint;
     generatedmonths bigint := 0;
     nongeneratedmonths bigint := 0;
@@ -588,38 +588,38 @@ BEGIN
         JOIN prl_head h ON h.headid = r.headid
         JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
         WHERE (coalesce(payrequestid, 0) = 0 OR q.payrequestid = payrequestid)
-          AND sch_prl_has(q.payrequestnumber, payrequestnumber)
-          AND sch_prl_between(q.paydate, frompaydate, topaydate)
-          AND sch_prl_has(q.referencenumber, referencenumber)
+          AND sch_match(q.payrequestnumber, payrequestnumber)
+          AND sch_indates(q.paydate, frompaydate, topaydate)
+          AND sch_match(q.referencenumber, referencenumber)
           AND (coalesce(prlrequesttypeid, 0) = 0 OR r.prlrequesttypeid = prlrequesttypeid)
-          AND sch_prl_has(y.description, requesttypedesc)
+          AND sch_match(y.description, requesttypedesc)
           AND (coalesce(staffrequestid, 0) = 0 OR q.staffrequestid = staffrequestid)
-          AND sch_prl_has(r.staffrequestnumber, staffrequestnumber)
+          AND sch_match(r.staffrequestnumber, staffrequestnumber)
           AND (coalesce(staffid, 0) = 0 OR q.staffid = staffid)
-          AND (coalesce(headid, 0) = 0 OR r.headid = headid) AND sch_prl_has(h.headname, headname)
+          AND (coalesce(headid, 0) = 0 OR r.headid = headid) AND sch_match(h.headname, headname)
           AND (coalesce(headcategoryid, 0) = 0 OR c.headcategoryid = headcategoryid)
-          AND sch_prl_has(c.headcategory, headcategory)
+          AND sch_match(c.headcategory, headcategory)
           AND (coalesce(usertemplatedetailid, 0) = 0 OR r.usertemplatedetailid = usertemplatedetailid)
           AND (coalesce(schoolyearid, 0) = 0 OR q.schoolyearid = schoolyearid)
           AND (coalesce(approvedamount, 0) = 0 OR r.approvedamount = approvedamount)
           AND (coalesce(instrumenttypeid, 0) = 0 OR q.instrumenttypeid = instrumenttypeid)
-          AND sch_prl_has(q.instrumentnumber, instrumentnumber)
-          AND (sch_prl_nodate(frominstrumentdate) AND sch_prl_nodate(toinstrumentdate)
-               OR sch_prl_between(q.instrumentdate, frominstrumentdate, toinstrumentdate))
-          AND (sch_prl_nodate(frominsclearancedate) AND sch_prl_nodate(toinsclearancedate)
-               OR sch_prl_between(q.instrumentclearancedate, frominsclearancedate, toinsclearancedate))
-          AND sch_prl_has(q.bankname, bankname)
+          AND sch_match(q.instrumentnumber, instrumentnumber)
+          AND (sch_nodate(frominstrumentdate) AND sch_nodate(toinstrumentdate)
+               OR sch_indates(q.instrumentdate, frominstrumentdate, toinstrumentdate))
+          AND (sch_nodate(frominsclearancedate) AND sch_nodate(toinsclearancedate)
+               OR sch_indates(q.instrumentclearancedate, frominsclearancedate, toinsclearancedate))
+          AND sch_match(q.bankname, bankname)
           AND (showallcancel OR q.cancel = cancel)
           AND (coalesce(draccountid, 0) = 0 OR q.draccountid = draccountid)
           AND (coalesce(craccountid, 0) = 0 OR q.craccountid = craccountid)
           AND (allpostedtotally OR q.postedtotally = postedtotally)
           AND (coalesce(noofchequebounce, 0) = 0 OR q.noofchequebounce = noofchequebounce)
-          AND sch_prl_has(q.remark, remark)
-          AND sch_prl_has(q.tagfield1, tagfield1) AND sch_prl_has(q.tagfield2, tagfield2)
-          AND sch_prl_has(q.tagfield3, tagfield3) AND sch_prl_has(q.tagfield4, tagfield4)
-          AND sch_prl_has(q.tagfield5, tagfield5)
+          AND sch_match(q.remark, remark)
+          AND sch_match(q.tagfield1, tagfield1) AND sch_match(q.tagfield2, tagfield2)
+          AND sch_match(q.tagfield3, tagfield3) AND sch_match(q.tagfield4, tagfield4)
+          AND sch_match(q.tagfield5, tagfield5)
           AND (coalesce(requestedamount, 0) = 0 OR r.requestedamount = requestedamount)
-          AND sch_prl_has(r.infavorof, infavorof)
+          AND sch_match(r.infavorof, infavorof)
         ORDER BY q.paydate, q.payrequestid) t));
 END $$;
 
@@ -687,7 +687,7 @@ BEGIN
                   JOIN prl_staffrequest r ON r.staffrequestid = q.staffrequestid
                   JOIN prl_requesttype y ON y.prlrequesttypeid = r.prlrequesttypeid
                   WHERE NOT q.cancel AND q.staffid = staffid
-                    AND (sch_prl_nodate(asondate) OR q.paydate::date <= asondate::date)
+                    AND (sch_nodate(asondate) OR q.paydate::date <= asondate::date)
                   GROUP BY q.staffid, r.headid, r.usertemplatedetailid) d
             JOIN prl_head h ON h.headid = d.headid
             JOIN prl_headcategory c ON c.headcategoryid = h.headcategoryid
@@ -724,7 +724,7 @@ BEGIN
           AND (coalesce(receipttypeid, 0) = 0 OR f.receipttypeid = receipttypeid)
           AND (coalesce(headcategoryid, 0) = 0 OR c.headcategoryid = headcategoryid)
           AND (coalesce(headid, 0) = 0 OR x.headid = headid)
-          AND sch_prl_has(x.remark, remark)
+          AND sch_match(x.remark, remark)
           AND (showall OR f.cancelledentry = cancelledentry)
           AND sch_prl_user_sees(userid, f.admissionid)
         ORDER BY f.receiptdate, x.feereceiptid, x.sequenceno, x.staffreceiptdetailid) t));
@@ -757,7 +757,7 @@ BEGIN
               AND (coalesce(schoolyearid, 0) = 0 OR p.schoolyearid = schoolyearid)
               AND (coalesce(boardclassid, 0) = 0 OR p.boardclassid = boardclassid)
               AND (coalesce(schoolyearboardid, 0) = 0 OR bc.schoolyearboardid = schoolyearboardid)
-              AND sch_prl_has(p.employeenumber, enrollmentno)
+              AND sch_match(p.employeenumber, enrollmentno)
             ORDER BY 3) t));
     END IF;
     RETURN sch_xml('Staffreceipts', 'Staffreceipt', (SELECT json_agg(t) FROM (
@@ -784,22 +784,22 @@ BEGIN
           AND (coalesce(acsubdivisionid, 0) = 0 OR f.acsubdivisionid = acsubdivisionid)
           AND (coalesce(accountid, 0) = 0 OR f.accountid = accountid)
           AND (coalesce(typeid, 0) = 0 OR f.receipttypeid = typeid)
-          AND sch_prl_has(a.enrollmentno, enrollmentno) AND sch_prl_has(a.applicationno, applicationno)
-          AND sch_prl_has(f.receiptnumber, receiptnumber)
-          AND sch_prl_between(f.receiptdate, fromreceiptdate, toreceiptdate)
+          AND sch_match(a.enrollmentno, enrollmentno) AND sch_match(a.applicationno, applicationno)
+          AND sch_match(f.receiptnumber, receiptnumber)
+          AND sch_indates(f.receiptdate, fromreceiptdate, toreceiptdate)
           AND (coalesce(instrumenttypeid, 0) = 0 OR f.instrumenttypeid = instrumenttypeid)
-          AND sch_prl_has(f.instrumentnumber, instrumentnumber)
-          AND (sch_prl_nodate(frominstrumentdate) AND sch_prl_nodate(toinstrumentdate)
-               OR sch_prl_between(f.instrumentdate, frominstrumentdate, toinstrumentdate))
-          AND (sch_prl_nodate(frominstrumentclearancedate) AND sch_prl_nodate(toinstrumentclearancedate)
-               OR sch_prl_between(f.instrumentclearancedate, frominstrumentclearancedate, toinstrumentclearancedate))
-          AND sch_prl_has(f.bankname, bankname) AND sch_prl_has(f.remark, remark)
-          AND sch_prl_has(f.referencenumber, referencenumber)
+          AND sch_match(f.instrumentnumber, instrumentnumber)
+          AND (sch_nodate(frominstrumentdate) AND sch_nodate(toinstrumentdate)
+               OR sch_indates(f.instrumentdate, frominstrumentdate, toinstrumentdate))
+          AND (sch_nodate(frominstrumentclearancedate) AND sch_nodate(toinstrumentclearancedate)
+               OR sch_indates(f.instrumentclearancedate, frominstrumentclearancedate, toinstrumentclearancedate))
+          AND sch_match(f.bankname, bankname) AND sch_match(f.remark, remark)
+          AND sch_match(f.referencenumber, referencenumber)
           AND (coalesce(adjustedfeereceiptnumber, '') = '' OR EXISTS (
                 SELECT 1 FROM feereceipt j WHERE j.feereceiptid = f.adjustedfeereceiptid
                 AND j.receiptnumber ILIKE '%' || adjustedfeereceiptnumber || '%'))
           AND (shoallpostedtotally OR f.postedtotally = postedtotally)
           AND (shoallcancelledentry OR f.cancelledentry = cancelledentry)
-          AND sch_prl_between(f.createdate, fromcreatedate, tocreatedate)
+          AND sch_indates(f.createdate, fromcreatedate, tocreatedate)
         ORDER BY f.receiptdate, f.feereceiptid) t));
 END $$;

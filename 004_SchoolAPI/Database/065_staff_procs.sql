@@ -171,10 +171,10 @@ BEGIN
       AND (showalldiv OR m.staffbgdid IS NULL OR m.isactive = activediv)
       AND (coalesce(roleid, 0) = 0 OR p.roleid = roleid)
       AND sch_prl_in_roles(p.staffid, role)
-      AND (sch_prl_nodate(fromdate) OR m.fromdate::date >= fromdate::date)
-      AND (sch_prl_nodate(todate) OR m.todate::date <= todate::date)
-      AND sch_prl_has(m.tag1, tag1) AND sch_prl_has(m.tag2, tag2) AND sch_prl_has(m.tag3, tag3)
-      AND sch_prl_has(m.tag4, tag4)
+      AND (sch_nodate(fromdate) OR m.fromdate::date >= fromdate::date)
+      AND (sch_nodate(todate) OR m.todate::date <= todate::date)
+      AND sch_match(m.tag1, tag1) AND sch_match(m.tag2, tag2) AND sch_match(m.tag3, tag3)
+      AND sch_match(m.tag4, tag4)
       AND (coalesce(noofdivisions, 0) = 0 OR (SELECT count(*) FROM staffboardgradedivision x
                                               WHERE x.admissionid = p.staffid AND x.isactive) < noofdivisions)
       AND sch_prl_user_sees(userid, p.staffid)
@@ -415,7 +415,7 @@ BEGIN
         SELECT x.staffsubjectid AS "StaffSubjectID", x.admissionid AS "AdmissionID",
                sch_prl_staffname(x.admissionid) AS "Staffname", x.divisionsubjectid AS "DivisionsubjectID",
                sj.subjectname AS "Subjectname", bcd.divisionid AS "DivisionID",
-               NOT (sch_prl_nodate(date) OR coalesce(slotid, 0) = 0) AND (
+               NOT (sch_nodate(date) OR coalesce(slotid, 0) = 0) AND (
                    EXISTS (SELECT 1 FROM tt_timetabledetail y JOIN tt_period q ON q.periodid = y.periodid
                            WHERE y.staffadmissionid = x.admissionid AND q.slotid = slotid
                              AND y.date::date = date::date AND y.isactive)

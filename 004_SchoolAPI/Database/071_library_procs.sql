@@ -6,16 +6,6 @@
 -- to; report procedures return the columns of their LibraryDS table. Updates and deletes return the key of the
 -- row they changed, or no row when none matched (the data layer then answers "No value returned").
 
--- "No filter" tests shared by the selects: an empty text, or a date not after 1900-01-01.
-CREATE FUNCTION lib_match(value text, filter text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-    SELECT coalesce(filter, '') = '' OR coalesce(value, '') ILIKE '%' || filter || '%'
-$$;
-CREATE FUNCTION lib_indates(value timestamp, fromdate timestamp, todate timestamp) RETURNS boolean
-LANGUAGE sql IMMUTABLE AS $$
-    SELECT (fromdate IS NULL OR fromdate <= '1900-01-01' OR value::date >= fromdate::date)
-       AND (todate IS NULL OR todate <= '1900-01-01' OR value::date <= todate::date)
-$$;
-
 -- ===== Lookups (LibraryDalc.cs, LibraryDalc.9.cs) =====
 
 -- LibraryDalc.cs:GetTitlestatus
@@ -26,7 +16,7 @@ BEGIN
     RETURN sch_xml('Titlestatuses', 'Titlestatus', (SELECT json_agg(x) FROM (
         SELECT s.TitlestatusID AS "TitlestatusID", s.Titlestatus AS "Titlestatus"
         FROM lib_titlestatus s
-        WHERE (coalesce(titlestatusid, 0) = 0 OR s.TitlestatusID = titlestatusid) AND lib_match(s.Titlestatus, titlestatus)
+        WHERE (coalesce(titlestatusid, 0) = 0 OR s.TitlestatusID = titlestatusid) AND sch_match(s.Titlestatus, titlestatus)
         ORDER BY s.TitlestatusID) x));
 END $$;
 
@@ -38,7 +28,7 @@ BEGIN
     RETURN sch_xml('Titletypes', 'Titletype', (SELECT json_agg(x) FROM (
         SELECT t.TitletypeID AS "TitletypeID", t.Titletype AS "Titletype"
         FROM lib_titletype t
-        WHERE (coalesce(titletypeid, 0) = 0 OR t.TitletypeID = titletypeid) AND lib_match(t.Titletype, titletype)
+        WHERE (coalesce(titletypeid, 0) = 0 OR t.TitletypeID = titletypeid) AND sch_match(t.Titletype, titletype)
         ORDER BY t.TitletypeID) x));
 END $$;
 
@@ -96,7 +86,7 @@ BEGIN
     RETURN sch_xml('Subjects', 'Subject', (SELECT json_agg(x) FROM (
         SELECT s.SubjectID AS "SubjectID", s.Subject AS "Subject", s.CreatedBy AS "CreatedBy", s.CreateDate AS "CreateDate"
         FROM lib_subject s
-        WHERE (subjectid = 0 OR s.SubjectID = subjectid) AND lib_match(s.Subject, subject)
+        WHERE (subjectid = 0 OR s.SubjectID = subjectid) AND sch_match(s.Subject, subject)
         ORDER BY s.Subject) x));
 END $$;
 
@@ -136,7 +126,7 @@ BEGIN
         SELECT a.AuthorID AS "AuthorID", a.Author AS "Author", a.Gender AS "Gender",
                a.CreatedBy AS "CreatedBy", a.CreateDate AS "CreateDate"
         FROM lib_author a
-        WHERE (authorid = 0 OR a.AuthorID = authorid) AND lib_match(a.Author, author)
+        WHERE (authorid = 0 OR a.AuthorID = authorid) AND sch_match(a.Author, author)
           AND (coalesce(gender, '') = '' OR a.Gender = gender)
         ORDER BY a.Author) x));
 END $$;
@@ -175,7 +165,7 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT a.AuthorID, a.Author, a.Gender, a.CreatedBy, a.CreateDate
         FROM lib_author a
-        WHERE (authorid = 0 OR a.AuthorID = authorid) AND lib_match(a.Author, author)
+        WHERE (authorid = 0 OR a.AuthorID = authorid) AND sch_match(a.Author, author)
           AND (coalesce(gender, '') = '' OR a.Gender = gender)
         ORDER BY a.Author;
 END $$;
@@ -205,13 +195,13 @@ BEGIN
         FROM lib_title t
         LEFT JOIN lib_titletype ty ON ty.TitletypeID = t.TitletypeID
         LEFT JOIN lib_subject s ON s.SubjectID = t.SubjecttypeID
-        WHERE (titleid = 0 OR t.TitleID = titleid) AND lib_match(t.Title, title)
-          AND lib_match(t.Titlenumber, titlenumber) AND lib_match(t.ISBN, isbn)
+        WHERE (titleid = 0 OR t.TitleID = titleid) AND sch_match(t.Title, title)
+          AND sch_match(t.Titlenumber, titlenumber) AND sch_match(t.ISBN, isbn)
           AND (coalesce(titletypeid, 0) = 0 OR t.TitletypeID = titletypeid)
           AND (subjecttypeid = 0 OR t.SubjecttypeID = subjecttypeid)
-          AND lib_match(t.Publisher, publisher) AND lib_match(t.Language, language)
-          AND lib_match(t.Keywords, keywords) AND (showallperiodical OR t.Isperiodical = isperiodical)
-          AND lib_match(t.Abbreviation, abbreviation)
+          AND sch_match(t.Publisher, publisher) AND sch_match(t.Language, language)
+          AND sch_match(t.Keywords, keywords) AND (showallperiodical OR t.Isperiodical = isperiodical)
+          AND sch_match(t.Abbreviation, abbreviation)
         ORDER BY t.Title, t.TitleID) x));
 END $$;
 
@@ -348,16 +338,16 @@ BEGIN
                v.CreatedBy AS "CreatedBy", v.CreateDate AS "CreateDate", v.ModifyDate AS "ModifyDate"
         FROM lib_titledetail_v v
         WHERE (titledetailid = 0 OR v.TitledetailID = titledetailid) AND (titleid = 0 OR v.TitleID = titleid)
-          AND lib_match(v.Titledetailnumber, titledetailnumber) AND lib_match(v.Volume, volume)
-          AND lib_match(v.Edition, edition) AND lib_match(v.Vendor, vendor) AND lib_match(v.Racknumber, racknumber)
-          AND (coalesce(titlestatusid, 0) = 0 OR v.TitlestatusID = titlestatusid) AND lib_match(v.Billnumber, billnumber)
+          AND sch_match(v.Titledetailnumber, titledetailnumber) AND sch_match(v.Volume, volume)
+          AND sch_match(v.Edition, edition) AND sch_match(v.Vendor, vendor) AND sch_match(v.Racknumber, racknumber)
+          AND (coalesce(titlestatusid, 0) = 0 OR v.TitlestatusID = titlestatusid) AND sch_match(v.Billnumber, billnumber)
           AND (showallreference OR v.Referenceonly = referenceonly) AND (showalldonated OR v.Donated = donated)
-          AND lib_match(v.Remarks, remarks) AND lib_match(v.Titlenumber, titlenumber) AND lib_match(v.ISBN, isbn)
+          AND sch_match(v.Remarks, remarks) AND sch_match(v.Titlenumber, titlenumber) AND sch_match(v.ISBN, isbn)
           AND (coalesce(titletypeid, 0) = 0 OR v.TitletypeID = titletypeid)
-          AND (subjecttypeid = 0 OR v.SubjecttypeID = subjecttypeid) AND lib_match(v.Title, title)
-          AND lib_match(v.Language, language) AND lib_match(v.Publisher, publisher)
-          AND lib_match(v.Keywords, keywords) AND lib_match(v.Author, author)
-          AND lib_match(v.Lyceumaccessno, lyceumaccessno)
+          AND (subjecttypeid = 0 OR v.SubjecttypeID = subjecttypeid) AND sch_match(v.Title, title)
+          AND sch_match(v.Language, language) AND sch_match(v.Publisher, publisher)
+          AND sch_match(v.Keywords, keywords) AND sch_match(v.Author, author)
+          AND sch_match(v.Lyceumaccessno, lyceumaccessno)
         ORDER BY v.Title, v.Titledetailnumber) x));
 END $$;
 
@@ -447,16 +437,16 @@ BEGIN
             v.Author, v.Lyceumaccessno, v.Publisher
         FROM lib_titledetail_v v
         WHERE (titledetailid = 0 OR v.TitledetailID = titledetailid) AND (titleid = 0 OR v.TitleID = titleid)
-          AND lib_match(v.Titledetailnumber, titledetailnumber) AND lib_match(v.Volume, volume)
-          AND lib_match(v.Edition, edition) AND lib_match(v.Vendor, vendor) AND lib_match(v.Racknumber, racknumber)
-          AND (coalesce(titlestatusid, 0) = 0 OR v.TitlestatusID = titlestatusid) AND lib_match(v.Billnumber, billnumber)
+          AND sch_match(v.Titledetailnumber, titledetailnumber) AND sch_match(v.Volume, volume)
+          AND sch_match(v.Edition, edition) AND sch_match(v.Vendor, vendor) AND sch_match(v.Racknumber, racknumber)
+          AND (coalesce(titlestatusid, 0) = 0 OR v.TitlestatusID = titlestatusid) AND sch_match(v.Billnumber, billnumber)
           AND (showallreference OR v.Referenceonly = referenceonly) AND (showalldonated OR v.Donated = donated)
-          AND lib_match(v.Remarks, remarks) AND lib_match(v.Titlenumber, titlenumber) AND lib_match(v.ISBN, isbn)
+          AND sch_match(v.Remarks, remarks) AND sch_match(v.Titlenumber, titlenumber) AND sch_match(v.ISBN, isbn)
           AND (coalesce(titletypeid, 0) = 0 OR v.TitletypeID = titletypeid)
-          AND (subjecttypeid = 0 OR v.SubjecttypeID = subjecttypeid) AND lib_match(v.Title, title)
-          AND lib_match(v.Language, language) AND lib_match(v.Publisher, publisher)
-          AND lib_match(v.Keywords, keywords) AND lib_match(v.Author, author)
-          AND lib_match(v.Lyceumaccessno, lyceumaccessno)
+          AND (subjecttypeid = 0 OR v.SubjecttypeID = subjecttypeid) AND sch_match(v.Title, title)
+          AND sch_match(v.Language, language) AND sch_match(v.Publisher, publisher)
+          AND sch_match(v.Keywords, keywords) AND sch_match(v.Author, author)
+          AND sch_match(v.Lyceumaccessno, lyceumaccessno)
         ORDER BY v.Title, v.Titledetailnumber;
 END $$;
 
@@ -495,13 +485,13 @@ BEGIN
                v.Fineamount AS "Fineamount", v.Finepercentage AS "Finepercentage", v.Fineinterval AS "Fineinterval"
         FROM lib_titledetail_v v
         WHERE (titledetailid = 0 OR v.TitledetailID = titledetailid) AND (titleid = 0 OR v.TitleID = titleid)
-          AND lib_match(v.Titledetailnumber, titledetailnumber) AND lib_match(v.Titlenumber, titlenumber)
-          AND lib_match(v.Lyceumaccessno, lyceumaccessno) AND lib_match(v.Title, title)
+          AND sch_match(v.Titledetailnumber, titledetailnumber) AND sch_match(v.Titlenumber, titlenumber)
+          AND sch_match(v.Lyceumaccessno, lyceumaccessno) AND sch_match(v.Title, title)
           AND (coalesce(titletypeid, 0) = 0 OR v.TitletypeID = titletypeid)
-          AND (subjecttypeid = 0 OR v.SubjecttypeID = subjecttypeid) AND lib_match(v.ISBN, isbn)
-          AND lib_match(v.Racknumber, racknumber) AND lib_match(v.Keywords, keywords)
-          AND lib_match(v.Author, author) AND lib_match(v.Language, language) AND lib_match(v.Publisher, publisher)
-          AND (coalesce(titlestatusid, 0) = 0 OR v.TitlestatusID = titlestatusid) AND lib_match(v.Billnumber, billnumber)
+          AND (subjecttypeid = 0 OR v.SubjecttypeID = subjecttypeid) AND sch_match(v.ISBN, isbn)
+          AND sch_match(v.Racknumber, racknumber) AND sch_match(v.Keywords, keywords)
+          AND sch_match(v.Author, author) AND sch_match(v.Language, language) AND sch_match(v.Publisher, publisher)
+          AND (coalesce(titlestatusid, 0) = 0 OR v.TitlestatusID = titlestatusid) AND sch_match(v.Billnumber, billnumber)
           AND (showallreference OR v.Referenceonly = referenceonly)
           AND (showallperiodical OR v.Isperiodical = isperiodical)
         ORDER BY v.Title, v.Titledetailnumber) x));
@@ -614,8 +604,8 @@ BEGIN
             p.CreatedBy, p.CreateDate, p.ModifyDate, t.Title
         FROM lib_periodical p JOIN lib_title t ON t.TitleID = p.TitleID
         WHERE (periodicalid = 0 OR p.PeriodicalID = periodicalid) AND (titleid = 0 OR p.TitleID = titleid)
-          AND lib_match(p.Subscriptionnumber, subscriptionnumber) AND lib_match(p.Subscribewith, subscribewith)
-          AND lib_match(p.Billnumber, billnumber)
+          AND sch_match(p.Subscriptionnumber, subscriptionnumber) AND sch_match(p.Subscribewith, subscribewith)
+          AND sch_match(p.Billnumber, billnumber)
           AND (subscriptiondate IS NULL OR subscriptiondate <= '1900-01-01'
                OR subscriptiondate::date BETWEEN p.Fromdate::date AND coalesce(p.Todate, 'infinity')::date)
           AND (showallsubscriptionpaid OR p.Fullsubscriptionpaid = fullsubscriptionpaid)

@@ -100,7 +100,7 @@ BEGIN
         LEFT JOIN LATERAL (SELECT * FROM lib_user_class(u.UserID, schoolyearid)) c ON true
         WHERE (memberid = 0 OR m.MemberID = memberid) AND (userid = 0 OR u.UserID = userid)
           AND (roleid = 0 OR EXISTS (SELECT 1 FROM roleuser ru WHERE ru.UserID = u.UserID AND ru.RoleID = roleid))
-          AND lib_match(u.Username, username)
+          AND sch_match(u.Username, username)
           AND (coalesce(membertypeid, 0) = 0 OR m.MembertypeID = membertypeid)
           AND (showblockunblock OR coalesce(lib_member_blocked(m.MemberID), false) = blocked)
           AND (NOT showonlymembers OR (m.MemberID IS NOT NULL AND NOT m.Deactivate))
@@ -163,9 +163,9 @@ BEGIN
         WHERE (memberblockid = 0 OR b.MemberblockID = memberblockid) AND (memberid = 0 OR b.MemberID = memberid)
           AND (fromdate IS NULL OR fromdate <= '1900-01-01' OR coalesce(b.Todate, 'infinity')::date >= fromdate::date)
           AND (todate IS NULL OR todate <= '1900-01-01' OR coalesce(b.Fromdate, '-infinity')::date <= todate::date)
-          AND (showallblock OR b.Isblock = isblock) AND lib_match(b.Blockremark, blockremark)
+          AND (showallblock OR b.Isblock = isblock) AND sch_match(b.Blockremark, blockremark)
           AND (unblockdate IS NULL OR unblockdate <= '1900-01-01' OR b.Unblockdate::date = unblockdate::date)
-          AND lib_match(b.Unblockremark, unblockremark)
+          AND sch_match(b.Unblockremark, unblockremark)
         ORDER BY b.Fromdate DESC, b.MemberblockID DESC) x));
 END $$;
 
@@ -233,13 +233,13 @@ BEGIN
         JOIN lib_title t ON t.TitleID = r.TitleID
         JOIN lib_member_v mv ON mv.MemberID = r.MemberID
         WHERE (titlereservationid = 0 OR r.TitlereservationID = titlereservationid)
-          AND lib_match(r.Reservationnumber, reservationnumber) AND (titleid = 0 OR r.TitleID = titleid)
+          AND sch_match(r.Reservationnumber, reservationnumber) AND (titleid = 0 OR r.TitleID = titleid)
           AND (memberid = 0 OR r.MemberID = memberid)
           AND (fromdate IS NULL OR fromdate <= '1900-01-01' OR coalesce(r.Todate, 'infinity')::date >= fromdate::date)
           AND (todate IS NULL OR todate <= '1900-01-01' OR coalesce(r.Fromdate, '-infinity')::date <= todate::date)
-          AND (showallreserve OR r.Isreserve = isreserve) AND lib_match(r.Reserveremark, reserveremark)
+          AND (showallreserve OR r.Isreserve = isreserve) AND sch_match(r.Reserveremark, reserveremark)
           AND (releasedate IS NULL OR releasedate <= '1900-01-01' OR r.Releasedate::date = releasedate::date)
-          AND lib_match(r.Releaseremark, releaseremark)
+          AND sch_match(r.Releaseremark, releaseremark)
         ORDER BY r.Fromdate DESC, r.TitlereservationID DESC) x));
 END $$;
 
@@ -335,12 +335,12 @@ BEGIN
                v.Issuedays AS "Issuedays", v.CreatedBy AS "CreatedBy", v.CreateDate AS "CreateDate",
                v.ModifyDate AS "ModifyDate"
         FROM lib_titleissue_v v
-        WHERE (titleissueid = 0 OR v.TitleissueID = titleissueid) AND lib_match(v.Titleissuenumber, titleissuenumber)
+        WHERE (titleissueid = 0 OR v.TitleissueID = titleissueid) AND sch_match(v.Titleissuenumber, titleissuenumber)
           AND (memberid = 0 OR v.MemberID = memberid) AND (titledetailid = 0 OR v.TitledetailID = titledetailid)
-          AND lib_indates(v.Issuedate, fromissuedate, toissuedate)
-          AND lib_indates(v.Schedulereturndate, fromschedulereturndate, toschedulereturndate)
-          AND (reservationid = 0 OR v.ReservationID = reservationid) AND lib_match(v.Remark, remark)
-          AND lib_match(v.Titledetailnumber, titledetailnumber)
+          AND sch_indates(v.Issuedate, fromissuedate, toissuedate)
+          AND sch_indates(v.Schedulereturndate, fromschedulereturndate, toschedulereturndate)
+          AND (reservationid = 0 OR v.ReservationID = reservationid) AND sch_match(v.Remark, remark)
+          AND sch_match(v.Titledetailnumber, titledetailnumber)
           AND (NOT showonlyreceived OR v.Titlereceived)
           AND (NOT showonlynonreceived OR (NOT v.Titlereceived AND NOT v.Cancelledentry))
         ORDER BY v.Issuedate DESC, v.TitleissueID DESC) x));
@@ -430,12 +430,12 @@ BEGIN
             c.Classname || coalesce('-' || c.Divisionname, '')
         FROM lib_titleissue_v v
         LEFT JOIN LATERAL (SELECT * FROM lib_user_class(v.UserID, coalesce(v.SchoolyearID, 0))) c ON true
-        WHERE (titleissueid = 0 OR v.TitleissueID = titleissueid) AND lib_match(v.Titleissuenumber, titleissuenumber)
+        WHERE (titleissueid = 0 OR v.TitleissueID = titleissueid) AND sch_match(v.Titleissuenumber, titleissuenumber)
           AND (memberid = 0 OR v.MemberID = memberid) AND (titledetailid = 0 OR v.TitledetailID = titledetailid)
-          AND lib_indates(v.Issuedate, fromissuedate, toissuedate)
-          AND lib_indates(v.Schedulereturndate, fromschedulereturndate, toschedulereturndate)
-          AND (reservationid = 0 OR v.ReservationID = reservationid) AND lib_match(v.Remark, remark)
-          AND lib_match(v.Titledetailnumber, titledetailnumber)
+          AND sch_indates(v.Issuedate, fromissuedate, toissuedate)
+          AND sch_indates(v.Schedulereturndate, fromschedulereturndate, toschedulereturndate)
+          AND (reservationid = 0 OR v.ReservationID = reservationid) AND sch_match(v.Remark, remark)
+          AND sch_match(v.Titledetailnumber, titledetailnumber)
           AND (NOT showonlyreceived OR v.Titlereceived)
           AND (NOT showonlynonreceived OR (NOT v.Titlereceived AND NOT v.Cancelledentry))
         ORDER BY v.Issuedate, v.TitleissueID;
@@ -477,12 +477,12 @@ BEGIN
                r.CreateDate AS "CreateDate", r.ModifyDate AS "ModifyDate"
         FROM lib_titlereceipt_v r
         WHERE (titlereceiptid = 0 OR r.TitlereceiptID = titlereceiptid)
-          AND lib_match(r.Titlereceiptnumber, titlereceiptnumber) AND (titleissueid = 0 OR r.TitleissueID = titleissueid)
-          AND lib_indates(r.Titlereceiptdate, fromtitlereceiptdate, totitlereceiptdate)
-          AND lib_indates(r.Issuedate, fromissuedate, toissuedate)
+          AND sch_match(r.Titlereceiptnumber, titlereceiptnumber) AND (titleissueid = 0 OR r.TitleissueID = titleissueid)
+          AND sch_indates(r.Titlereceiptdate, fromtitlereceiptdate, totitlereceiptdate)
+          AND sch_indates(r.Issuedate, fromissuedate, toissuedate)
           AND (coalesce(titlestatusid, 0) = 0 OR r.TitlestatusID = titlestatusid)
           AND (showallfined OR r.Isfined = isfined) AND (showallfinepaid OR r.Finepaid = finepaid)
-          AND (receiptid = 0 OR r.ReceiptID = receiptid) AND lib_match(r.Remark, remark)
+          AND (receiptid = 0 OR r.ReceiptID = receiptid) AND sch_match(r.Remark, remark)
           AND (showallreissue OR r.Reissue = reissue) AND (memberid = 0 OR r.MemberID = memberid)
           AND (titledetailid = 0 OR r.TitledetailID = titledetailid)
         ORDER BY r.Titlereceiptdate DESC, r.TitlereceiptID DESC) x));
@@ -597,12 +597,12 @@ BEGIN
         FROM lib_titlereceipt_v r
         LEFT JOIN LATERAL (SELECT * FROM lib_user_class(r.UserID, coalesce(r.SchoolyearID, 0))) c ON true
         WHERE (titlereceiptid = 0 OR r.TitlereceiptID = titlereceiptid)
-          AND lib_match(r.Titlereceiptnumber, titlereceiptnumber) AND (titleissueid = 0 OR r.TitleissueID = titleissueid)
-          AND lib_indates(r.Titlereceiptdate, fromtitlereceiptdate, totitlereceiptdate)
-          AND lib_indates(r.Issuedate, fromissuedate, toissuedate)
+          AND sch_match(r.Titlereceiptnumber, titlereceiptnumber) AND (titleissueid = 0 OR r.TitleissueID = titleissueid)
+          AND sch_indates(r.Titlereceiptdate, fromtitlereceiptdate, totitlereceiptdate)
+          AND sch_indates(r.Issuedate, fromissuedate, toissuedate)
           AND (coalesce(titlestatusid, 0) = 0 OR r.TitlestatusID = titlestatusid)
           AND (showallfined OR r.Isfined = isfined) AND (showallfinepaid OR r.Finepaid = finepaid)
-          AND (receiptid = 0 OR r.ReceiptID = receiptid) AND lib_match(r.Remark, remark)
+          AND (receiptid = 0 OR r.ReceiptID = receiptid) AND sch_match(r.Remark, remark)
           AND (showallreissue OR r.Reissue = reissue) AND (memberid = 0 OR r.MemberID = memberid)
           AND (titledetailid = 0 OR r.TitledetailID = titledetailid)
         ORDER BY r.Titlereceiptdate, r.TitlereceiptID;
@@ -627,7 +627,7 @@ BEGIN
         FROM lib_titlereceipt_v r
         WHERE r.Isfined AND NOT r.Cancelledentry
           AND (schoolyearid = 0 OR r.SchoolyearID = schoolyearid) AND (userid = 0 OR r.UserID = userid)
-          AND lib_match(r.Member, username) AND (titlereceiptid = 0 OR r.TitlereceiptID = titlereceiptid)
-          AND lib_match(r.Titlereceiptnumber, titlereceiptnumber)
+          AND sch_match(r.Member, username) AND (titlereceiptid = 0 OR r.TitlereceiptID = titlereceiptid)
+          AND sch_match(r.Titlereceiptnumber, titlereceiptnumber)
         ORDER BY r.Titlereceiptdate, r.TitlereceiptID) x));
 END $$;

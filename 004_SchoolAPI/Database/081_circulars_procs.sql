@@ -8,17 +8,6 @@
 
 -- Shared pieces of this area's procedures -------------------------------------------------------------------
 
--- "No filter" tests: an empty text, or a date not after 1900-01-01.
-CREATE FUNCTION ecm_match(value text, filter text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-    SELECT coalesce(filter, '') = '' OR coalesce(value, '') ILIKE '%' || filter || '%'
-$$;
-CREATE FUNCTION ecm_nodate(value timestamp) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-    SELECT value IS NULL OR value <= '1900-01-01'
-$$;
-CREATE FUNCTION ecm_indates(value timestamp, fromdate timestamp, todate timestamp) RETURNS boolean
-LANGUAGE sql IMMUTABLE AS $$
-    SELECT (ecm_nodate(fromdate) OR value::date >= fromdate::date) AND (ecm_nodate(todate) OR value::date <= todate::date)
-$$;
 -- The ids of a comma-separated list ('1,2,,3'), blanks dropped.
 CREATE FUNCTION ecm_ids(list text) RETURNS bigint[] LANGUAGE sql IMMUTABLE AS $$
     SELECT coalesce(array_agg(trim(x)::bigint), '{}') FROM unnest(string_to_array(coalesce(list, ''), ',')) x
@@ -141,9 +130,9 @@ BEGIN
                f.tagfield AS "TagField", f.tagfield1 AS "TagField1", f.tagfield2 AS "TagField2", f.createdby AS "Createdby",
                f.createdate AS "CreateDate"
         FROM files f
-        WHERE (coalesce(fileid, 0) = 0 OR f.fileid = fileid) AND ecm_match(f.name, name)
-          AND ecm_match(f.description, description) AND ecm_match(f.tagfield, tagfield)
-          AND ecm_match(f.tagfield1, tagfield1) AND ecm_match(f.tagfield2, tagfield2)
+        WHERE (coalesce(fileid, 0) = 0 OR f.fileid = fileid) AND sch_match(f.name, name)
+          AND sch_match(f.description, description) AND sch_match(f.tagfield, tagfield)
+          AND sch_match(f.tagfield1, tagfield1) AND sch_match(f.tagfield2, tagfield2)
         ORDER BY f.fileid) x));
 END $$;
 
@@ -202,21 +191,21 @@ BEGIN
         LEFT JOIN LATERAL (SELECT s.* FROM circularsent s WHERE s.circularid = c.circularid
                            ORDER BY s.seqno DESC LIMIT 1) ls ON true
         WHERE (coalesce(circularid, 0) = 0 OR c.circularid = circularid)
-          AND ecm_match(c.circularname, circularname) AND ecm_match(c.circularno, circularno)
+          AND sch_match(c.circularname, circularname) AND sch_match(c.circularno, circularno)
           AND (coalesce(circulartemplateid, 0) = 0 OR c.circulartemplateid = circulartemplateid)
           AND (coalesce(schoolyearid, 0) = 0 OR c.schoolyearid = schoolyearid)
-          AND (ecm_nodate(circulardate) OR c.circulardate::date = circulardate::date)
-          AND (ecm_nodate(fromdate) OR coalesce(c.todate, c.circulardate)::date >= fromdate::date)
-          AND (ecm_nodate(todate) OR coalesce(c.fromdate, c.circulardate)::date <= todate::date)
+          AND (sch_nodate(circulardate) OR c.circulardate::date = circulardate::date)
+          AND (sch_nodate(fromdate) OR coalesce(c.todate, c.circulardate)::date >= fromdate::date)
+          AND (sch_nodate(todate) OR coalesce(c.fromdate, c.circulardate)::date <= todate::date)
           AND (showallalert OR c.isalert = isalert)
           AND (showallactive OR c.isactive = isactive)
           AND (showallaccepted OR EXISTS (SELECT 1 FROM studentcircular sc WHERE sc.circularid = c.circularid
                                           AND sc.isaccepted) = isaccepted)
-          AND ecm_match(c.description, description)
+          AND sch_match(c.description, description)
           AND (showallcontent OR (coalesce(c.circularcontent, '') <> '') = showcontent)
           AND (showallcontentimage OR (coalesce(c.contentimage, '') <> '') = showcontentimage)
-          AND ecm_match(c.tagfield, tagfield) AND ecm_match(c.tagfield1, tagfield1) AND ecm_match(c.tagfield2, tagfield2)
-          AND ecm_match(c.tagfield4, tagfield4) AND ecm_match(c.tagfield5, tagfield5) AND ecm_match(c.tagfield6, tagfield6)
+          AND sch_match(c.tagfield, tagfield) AND sch_match(c.tagfield1, tagfield1) AND sch_match(c.tagfield2, tagfield2)
+          AND sch_match(c.tagfield4, tagfield4) AND sch_match(c.tagfield5, tagfield5) AND sch_match(c.tagfield6, tagfield6)
           AND (showalluploaded OR c.tagfield3 = tagfield3)
         ORDER BY c.circulardate DESC, c.circularid DESC) x));
 END $$;
@@ -292,7 +281,7 @@ BEGIN
                t.circularcontent AS "CircularContent"
         FROM circulartemplate t
         WHERE (coalesce(circulartemplateid, 0) = 0 OR t.circulartemplateid = circulartemplateid)
-          AND ecm_match(t.description, description)
+          AND sch_match(t.description, description)
         ORDER BY t.circulartemplateid) x));
 END $$;
 
@@ -403,14 +392,14 @@ BEGIN
         FROM circular c
         LEFT JOIN circularsent s ON s.circularid = c.circularid
         WHERE EXISTS (SELECT 1 FROM circularapply p JOIN circularlevel l ON l.circularlevelid = p.circularlevelid
-                      WHERE p.circularid = c.circularid AND ecm_match(l.circularlevel, circularfor)
+                      WHERE p.circularid = c.circularid AND sch_match(l.circularlevel, circularfor)
                         AND (NOT anyreader OR (p.circularlevelid, p.id) IN
                              (SELECT r.levelid, r.id FROM ecm_reader_levels(userid, schoolid, schoolyearboardid,
                                                                              boardclassid, admissionid) r)))
           AND (coalesce(schoolyearid, 0) = 0 OR c.schoolyearid = schoolyearid)
           AND (coalesce(circularid, 0) = 0 OR c.circularid = circularid)
-          AND (ecm_nodate(fromdate) OR coalesce(c.todate, c.circulardate)::date >= fromdate::date)
-          AND (ecm_nodate(todate) OR coalesce(c.fromdate, c.circulardate)::date <= todate::date)
+          AND (sch_nodate(fromdate) OR coalesce(c.todate, c.circulardate)::date >= fromdate::date)
+          AND (sch_nodate(todate) OR coalesce(c.fromdate, c.circulardate)::date <= todate::date)
           AND (showallcircularevents OR c.isalert = isalert)
           AND (NOT showonlyactive OR c.isactive)
           AND (showalluploaded OR c.tagfield3 = tagfield3)
@@ -459,17 +448,17 @@ BEGIN
                        WHERE showmultiple AND p.circularid = c.circularid) st ON true
     LEFT JOIN LATERAL ecm_admission_names(st.admissionid) n ON true
     WHERE (coalesce(circularid, 0) = 0 OR c.circularid = circularid)
-      AND ecm_match(c.circularname, circularname) AND ecm_match(c.circularno, circularno)
+      AND sch_match(c.circularname, circularname) AND sch_match(c.circularno, circularno)
       AND (coalesce(circulartemplateid, 0) = 0 OR c.circulartemplateid = circulartemplateid)
       AND (coalesce(schoolyearid, 0) = 0 OR c.schoolyearid = schoolyearid)
-      AND (ecm_nodate(circulardate) OR c.circulardate::date = circulardate::date)
-      AND (ecm_nodate(fromdate) OR coalesce(c.todate, c.circulardate)::date >= fromdate::date)
-      AND (ecm_nodate(todate) OR coalesce(c.fromdate, c.circulardate)::date <= todate::date)
+      AND (sch_nodate(circulardate) OR c.circulardate::date = circulardate::date)
+      AND (sch_nodate(fromdate) OR coalesce(c.todate, c.circulardate)::date >= fromdate::date)
+      AND (sch_nodate(todate) OR coalesce(c.fromdate, c.circulardate)::date <= todate::date)
       AND (showallalert OR c.isalert = isalert)
       AND (showallactive OR c.isactive = isactive)
       AND (showallaccepted OR EXISTS (SELECT 1 FROM studentcircular sc WHERE sc.circularid = c.circularid
                                       AND sc.isaccepted) = isaccepted)
-      AND ecm_match(c.description, description)
+      AND sch_match(c.description, description)
     ORDER BY c.circularid, n.classname, n.divisionname, n.studentname;
 END $$;
 
@@ -534,15 +523,15 @@ BEGIN
         FROM communication m
         LEFT JOIN communicationtemplate t ON t.communicationtemplateid = m.communicationtemplateid
         WHERE (coalesce(communicationid, 0) = 0 OR m.communicationid = communicationid)
-          AND ecm_match(m.communicationname, communicationname) AND ecm_match(m.communicationno, communicationno)
+          AND sch_match(m.communicationname, communicationname) AND sch_match(m.communicationno, communicationno)
           AND (coalesce(communicationtemplateid, 0) = 0 OR m.communicationtemplateid = communicationtemplateid)
           AND (coalesce(schoolyearid, 0) = 0 OR m.schoolyearid = schoolyearid)
-          AND (ecm_nodate(date) OR m.date::date = date::date)
+          AND (sch_nodate(date) OR m.date::date = date::date)
           AND (showallactive OR m.isactive = isactive)
           AND (showallcontent OR m.showcontent = showcontent)
           AND (showallcontentimage OR m.showcontentimage = showcontentimage)
-          AND ecm_match(m.tagfield, tagfield) AND ecm_match(m.tagfield1, tagfield1)
-          AND ecm_match(m.tagfield2, tagfield2) AND ecm_match(m.tagfield3, tagfield3)
+          AND sch_match(m.tagfield, tagfield) AND sch_match(m.tagfield1, tagfield1)
+          AND sch_match(m.tagfield2, tagfield2) AND sch_match(m.tagfield3, tagfield3)
         ORDER BY m.date DESC, m.communicationid DESC) x));
 END $$;
 
@@ -595,7 +584,7 @@ BEGIN
                t.header AS "Header", t.communicationcontent AS "CommunicationContent", t.footer AS "Footer"
         FROM communicationtemplate t
         WHERE (coalesce(communicationtemplateid, 0) = 0 OR t.communicationtemplateid = communicationtemplateid)
-          AND ecm_match(t.description, description)
+          AND sch_match(t.description, description)
         ORDER BY t.communicationtemplateid) x));
 END $$;
 
@@ -703,7 +692,7 @@ BEGIN
                         AND (coalesce(userid, 0) = 0 OR (p.communicationlevelid, p.id) IN
                              (SELECT r.levelid, r.id FROM ecm_reader_levels(userid, 0, 0, 0, 0) r)))
           AND (coalesce(communicationid, 0) = 0 OR m.communicationid = communicationid)
-          AND ecm_indates(m.date, fromdate, todate)
+          AND sch_indates(m.date, fromdate, todate)
           AND (showallactive OR m.isactive = isactive)
         ORDER BY m.date DESC, m.communicationid DESC) x));
 END $$;

@@ -16,8 +16,8 @@ BEGIN
                (SELECT count(*) FROM messageuser u WHERE u.groupid = g.messagegroupid) AS "Users"
         FROM messagegroup g
         WHERE (coalesce(messagegroupid, 0) = 0 OR g.messagegroupid = messagegroupid)
-          AND ecm_match(g.groupname, groupname) AND ecm_match(g.description, description)
-          AND ecm_match(g.tag1, tag1) AND (showall OR g.isactive = isactive)
+          AND sch_match(g.groupname, groupname) AND sch_match(g.description, description)
+          AND sch_match(g.tag1, tag1) AND (showall OR g.isactive = isactive)
         ORDER BY g.groupname) x));
 END $$;
 
@@ -69,15 +69,15 @@ BEGIN
                u.tag4 AS "Tag4", u.createdby AS "Createdby"
         FROM messageuser u LEFT JOIN messagegroup g ON g.messagegroupid = u.groupid
         WHERE (coalesce(messageuserid, 0) = 0 OR u.messageuserid = messageuserid)
-          AND ecm_match(u.firstname, firstname) AND ecm_match(u.lastname, lastname)
-          AND ecm_match(u.fathername, fathername) AND ecm_match(u.displayname, displayname)
-          AND ecm_match(u.mobileno, mobileno) AND ecm_match(u.email, email) AND ecm_match(u.remarks, remarks)
+          AND sch_match(u.firstname, firstname) AND sch_match(u.lastname, lastname)
+          AND sch_match(u.fathername, fathername) AND sch_match(u.displayname, displayname)
+          AND sch_match(u.mobileno, mobileno) AND sch_match(u.email, email) AND sch_match(u.remarks, remarks)
           AND (showall OR u.isactive = isactive)
           AND (coalesce(createdby, 0) = 0 OR u.createdby = createdby)
           AND (coalesce(userid, 0) = 0 OR u.createdby = userid)
           AND (cardinality(ecm_ids(groups)) = 0 OR u.groupid = ANY (ecm_ids(groups)))
-          AND ecm_match(u.search1, search1) AND ecm_match(u.search2, search2) AND ecm_match(u.search3, search3)
-          AND (coalesce(tag2, 0) = 0 OR u.tag2 = tag2) AND ecm_match(u.tag3, tag3) AND ecm_match(u.tag4, tag4)
+          AND sch_match(u.search1, search1) AND sch_match(u.search2, search2) AND sch_match(u.search3, search3)
+          AND (coalesce(tag2, 0) = 0 OR u.tag2 = tag2) AND sch_match(u.tag3, tag3) AND sch_match(u.tag4, tag4)
         ORDER BY u.firstname, u.lastname, u.messageuserid) x));
 END $$;
 
@@ -173,13 +173,13 @@ BEGIN
         WHERE (cardinality(ecm_ids(messageid)) = 0 OR m.messageid = ANY (ecm_ids(messageid)))
           AND (cardinality(ecm_ids(messageuserid)) = 0 AND cardinality(ecm_ids(groups)) = 0
                OR ecm_ids(m.messageuserid) && ecm_recipients(messageuserid, groups))
-          AND ecm_match(m.message, message) AND ecm_match(m.name, name) AND ecm_match(m.emailid, emailid)
-          AND ecm_match(m.attachment, attachment) AND ecm_match(m.signature, signature) AND ecm_match(m.remark, remark)
+          AND sch_match(m.message, message) AND sch_match(m.name, name) AND sch_match(m.emailid, emailid)
+          AND sch_match(m.attachment, attachment) AND sch_match(m.signature, signature) AND sch_match(m.remark, remark)
           AND (showall OR m.isactive = isactive)
           AND (coalesce(modifyby, 0) = 0 OR m.modifyby = modifyby)
-          AND (coalesce(tag1, 0) = 0 OR m.tag1 = tag1) AND ecm_match(m.tag2, tag2) AND ecm_match(m.tag3, tag3)
+          AND (coalesce(tag1, 0) = 0 OR m.tag1 = tag1) AND sch_match(m.tag2, tag2) AND sch_match(m.tag3, tag3)
           AND (coalesce(userid, 0) = 0 OR m.createdby = userid)
-          AND ecm_indates(m.createdate, fdate, tdate)
+          AND sch_indates(m.createdate, fdate, tdate)
         ORDER BY m.createdate DESC, m.messageid DESC) x));
 END $$;
 
@@ -239,12 +239,12 @@ BEGIN
         WHERE (cardinality(ecm_ids(messageid)) = 0 OR m.messageid = ANY (ecm_ids(messageid)))
           AND (cardinality(ecm_ids(messageuserid)) = 0 AND cardinality(ecm_ids(groups)) = 0
                OR ecm_ids(m.messageuserid) && ecm_recipients(messageuserid, groups))
-          AND ecm_match(m.message, message) AND ecm_match(m.mobilenos, mobilenos) AND ecm_match(m.remark, remark)
+          AND sch_match(m.message, message) AND sch_match(m.mobilenos, mobilenos) AND sch_match(m.remark, remark)
           AND (showall OR m.isactive = isactive)
           AND (coalesce(modifyby, 0) = 0 OR m.modifyby = modifyby)
-          AND (coalesce(tag1, 0) = 0 OR m.tag1 = tag1) AND ecm_match(m.tag2, tag2) AND ecm_match(m.tag3, tag3)
+          AND (coalesce(tag1, 0) = 0 OR m.tag1 = tag1) AND sch_match(m.tag2, tag2) AND sch_match(m.tag3, tag3)
           AND (coalesce(userid, 0) = 0 OR m.createdby = userid)
-          AND ecm_indates(m.createdate, fdate, tdate)
+          AND sch_indates(m.createdate, fdate, tdate)
         ORDER BY m.createdate DESC, m.messageid DESC) x));
 END $$;
 
@@ -295,9 +295,9 @@ BEGIN
                t.tag1 AS "Tag1", t.createdby AS "CreatedBy", t.modifyby AS "ModifyBy"
         FROM messagetemplate t
         WHERE (coalesce(messagetemplateid, 0) = 0 OR t.messagetemplateid = messagetemplateid)
-          AND ecm_match(t.message, message) AND ecm_match(t.templatename, templatename)
+          AND sch_match(t.message, message) AND sch_match(t.templatename, templatename)
           AND (coalesce(templatetype, '') = '' OR t.templatetype = templatetype)
-          AND ecm_match(t.description, description) AND (showall OR t.isactive = isactive)
+          AND sch_match(t.description, description) AND (showall OR t.isactive = isactive)
           AND (coalesce(modifyby, 0) = 0 OR t.modifyby = modifyby)
           AND (coalesce(tag1, '') IN ('', '0') OR t.tag1 = tag1)
           AND (coalesce(userid, 0) = 0 OR t.createdby = userid)
@@ -355,12 +355,12 @@ BEGIN
                b.createdby AS "CreatedBy", b.createdate AS "CreateDate"
         FROM messagebroadcast b
         WHERE (coalesce(messagebroadcastid, 0) = 0 OR b.messagebroadcastid = messagebroadcastid)
-          AND ecm_match(b.messagename, messagename) AND ecm_match(b.message, message)
-          AND ecm_match(b.displayname, displayname) AND (showall OR b.isactive = isactive)
-          AND ecm_match(b.remark, remark) AND ecm_match(b.tagfield, tagfield)
+          AND sch_match(b.messagename, messagename) AND sch_match(b.message, message)
+          AND sch_match(b.displayname, displayname) AND (showall OR b.isactive = isactive)
+          AND sch_match(b.remark, remark) AND sch_match(b.tagfield, tagfield)
           AND (coalesce(tagfield1, 0) = 0 OR b.tagfield1 = tagfield1)
-          AND ecm_match(b.tagfield2, tagfield2) AND ecm_match(b.tagfield3, tagfield3)
-          AND ecm_match(b.tagfield4, tagfield4) AND ecm_match(b.tagfield5, tagfield5)
+          AND sch_match(b.tagfield2, tagfield2) AND sch_match(b.tagfield3, tagfield3)
+          AND sch_match(b.tagfield4, tagfield4) AND sch_match(b.tagfield5, tagfield5)
         ORDER BY b.sequenceno, b.messagename) x));
 END $$;
 
@@ -430,21 +430,21 @@ BEGIN
         FROM messagebroadcastuser u LEFT JOIN messagebroadcast b ON b.messagebroadcastid = u.messagebroadcastid
         WHERE (coalesce(messagebroadcastuserid, 0) = 0 OR u.messagebroadcastuserid = messagebroadcastuserid)
           AND (coalesce(messagebroadcastid, 0) = 0 OR u.messagebroadcastid = messagebroadcastid)
-          AND ecm_match(b.messagename, messagebroadcast) AND ecm_match(b.messagename, messagename)
-          AND ecm_match(b.message, message) AND ecm_match(b.displayname, displayname)
-          AND (showall OR coalesce(b.isactive, true) = isactive) AND ecm_match(b.remark, remark)
-          AND ecm_match(u.messagename, usermessagename) AND ecm_match(u.message, usermessage)
-          AND ecm_match(u.displayname, userdisplayname) AND ecm_match(u.fromuser, fromuser)
+          AND sch_match(b.messagename, messagebroadcast) AND sch_match(b.messagename, messagename)
+          AND sch_match(b.message, message) AND sch_match(b.displayname, displayname)
+          AND (showall OR coalesce(b.isactive, true) = isactive) AND sch_match(b.remark, remark)
+          AND sch_match(u.messagename, usermessagename) AND sch_match(u.message, usermessage)
+          AND sch_match(u.displayname, userdisplayname) AND sch_match(u.fromuser, fromuser)
           AND (coalesce(toid, 0) = 0 OR u.toid = toid)
           AND (showallforall OR u.forall = forall)
-          AND (ecm_nodate(startdatetime) OR coalesce(u.enddatetime, 'infinity') >= startdatetime)
-          AND (ecm_nodate(enddatetime) OR coalesce(u.startdatetime, '-infinity') <= enddatetime)
-          AND ecm_match(u.remark, userremark) AND ecm_match(u.tagfield, usertagfield)
+          AND (sch_nodate(startdatetime) OR coalesce(u.enddatetime, 'infinity') >= startdatetime)
+          AND (sch_nodate(enddatetime) OR coalesce(u.startdatetime, '-infinity') <= enddatetime)
+          AND sch_match(u.remark, userremark) AND sch_match(u.tagfield, usertagfield)
           AND (coalesce(tagfield1, 0) = 0 OR u.tagfield1 = tagfield1)
           AND (showallusermessage OR u.isactive = isactiveusermessage)
           AND (NOT currentmsg OR now() BETWEEN coalesce(u.startdatetime, '-infinity') AND coalesce(u.enddatetime, 'infinity'))
-          AND ecm_match(u.tagfield2, tagfield2) AND ecm_match(u.tagfield3, tagfield3)
-          AND ecm_match(u.tagfield4, tagfield4) AND ecm_match(u.tagfield5, tagfield5)
+          AND sch_match(u.tagfield2, tagfield2) AND sch_match(u.tagfield3, tagfield3)
+          AND sch_match(u.tagfield4, tagfield4) AND sch_match(u.tagfield5, tagfield5)
         ORDER BY u.startdatetime DESC, u.sequenceno, u.messagebroadcastuserid) x));
 END $$;
 
@@ -503,7 +503,7 @@ CREATE FUNCTION usp_sch_gettodaysmsglist_select(date timestamp, showall boolean,
     search5 text)
 RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE day date := CASE WHEN ecm_nodate(date) THEN current_date ELSE date::date END;
+DECLARE day date := CASE WHEN sch_nodate(date) THEN current_date ELSE date::date END;
 BEGIN
     RETURN sch_xml('AutoreportInfo', 'Message', (SELECT json_agg(x) FROM (
         SELECT u.messagebroadcastuserid AS "MessageBroadCastUserID", u.messagebroadcastid AS "MessageBroadCastID",
@@ -521,8 +521,8 @@ BEGIN
                OR u.toid IN (SELECT r.roleuserid FROM roleuser r WHERE coalesce(roleid, 0) <> 0 AND r.roleid = roleid))
           AND (showallmsg OR coalesce(b.isactive, true) = isactive)
           AND (showallusermsg OR u.isactive = isuseractivemsg)
-          AND ecm_match(u.tagfield, tagfield) AND (coalesce(tagfield1, 0) = 0 OR u.tagfield1 = tagfield1)
-          AND ecm_match(u.tagfield2, tagfield2) AND ecm_match(u.tagfield3, tagfield3)
-          AND ecm_match(u.tagfield4, tagfield4) AND ecm_match(u.tagfield5, tagfield5)
+          AND sch_match(u.tagfield, tagfield) AND (coalesce(tagfield1, 0) = 0 OR u.tagfield1 = tagfield1)
+          AND sch_match(u.tagfield2, tagfield2) AND sch_match(u.tagfield3, tagfield3)
+          AND sch_match(u.tagfield4, tagfield4) AND sch_match(u.tagfield5, tagfield5)
         ORDER BY u.sequenceno, u.startdatetime DESC, u.messagebroadcastuserid) x));
 END $$;

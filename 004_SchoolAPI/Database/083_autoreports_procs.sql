@@ -3,15 +3,6 @@
 -- GetReportTemplate, InsertReportMailList, GetAutoReportMaillist, getReportMaillistData, updateMailList over
 -- SchoolDalc.74-79). Conventions as in 081_circulars_procs.sql.
 
--- An element's opening tag with the object's members as attributes, and rows as bare elements (sch_xml without
--- its root), to nest the fields of a report in its element.
-CREATE FUNCTION ecm_xml_open(rowname text, obj json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT left(x, -7) || '>' FROM (SELECT substr(sch_xml('r', rowname, json_build_array(obj)), 4) AS x) s
-$$;
-CREATE FUNCTION ecm_xml_rows(rowname text, rows json) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-    SELECT substr(x, 4, length(x) - 7) FROM (SELECT sch_xml('r', rowname, rows) AS x) s
-$$;
-
 -- ===== Auto-reports and their fields (SchoolDalc.74.cs, SchoolDalc.75.cs) =====
 
 -- SchoolDalc.75.cs:GetAutoreport: each report with its fields nested (<Autoreport ..><AutoreportDetail ../>..).
@@ -21,11 +12,11 @@ RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN '<AutoreportInfo>' || coalesce((
-        SELECT string_agg(ecm_xml_open('Autoreport', json_build_object('AutoReportID', r.autoreportid, 'Name', r.name,
+        SELECT string_agg(sch_xml_open('Autoreport', json_build_object('AutoReportID', r.autoreportid, 'Name', r.name,
                    'Parameters', r.parameters, 'URL', r.url, 'FilePath', r.filepath, 'Dispalyname', r.dispalyname,
                    'IsActive', r.isactive, 'SequenceNo', r.sequenceno, 'Tagfield', r.tagfield, 'Tagfield1', r.tagfield1,
                    'Tagfield2', r.tagfield2, 'Tagfield3', r.tagfield3, 'CreatedBy', r.createdby, 'CreateDate', r.createdate))
-               || ecm_xml_rows('AutoreportDetail', (SELECT json_agg(d) FROM (
+               || sch_xml_rows('AutoreportDetail', (SELECT json_agg(d) FROM (
                       SELECT t.autoreportdetailid AS "AutoReportdetailID", t.autoreportid AS "AutoReportID",
                              t.field AS "Field", t.defaultvalue AS "DefaultValue", t.defaultvalue1 AS "DefaultValue1",
                              t.fieldrangeid AS "FieldRangeID", coalesce(nullif(t.fieldrange, ''), f.name) AS "FieldRange",
@@ -35,8 +26,8 @@ BEGIN
                || '</Autoreport>', '' ORDER BY r.sequenceno, r.name)
         FROM autoreport r
         WHERE (coalesce(autoreportid, 0) = 0 OR r.autoreportid = autoreportid)
-          AND ecm_match(r.name, name) AND ecm_match(r.dispalyname, dispalyname) AND (showall OR r.isactive = isactive)
-          AND ecm_match(r.tagfield, tagfield) AND ecm_match(r.tagfield1, tagfield1)
+          AND sch_match(r.name, name) AND sch_match(r.dispalyname, dispalyname) AND (showall OR r.isactive = isactive)
+          AND sch_match(r.tagfield, tagfield) AND sch_match(r.tagfield1, tagfield1)
           AND (coalesce(tagfield2, 0) = 0 OR r.tagfield2 = tagfield2)
           AND (coalesce(tagfield3, 0) = 0 OR r.tagfield3 = tagfield3)), '') || '</AutoreportInfo>';
 END $$;
@@ -126,13 +117,13 @@ BEGIN
                    AS "Mails"
         FROM reportmaillisttemplate t LEFT JOIN reportingtype rt ON rt.reportingtypeid = t.reportingtypeid
         WHERE (coalesce(reportmaillisttemplateid, 0) = 0 OR t.reportmaillisttemplateid = reportmaillisttemplateid)
-          AND ecm_match(t.name, name) AND ecm_match(t.dispalyname, dispalyname) AND (showall OR t.isactive = isactive)
-          AND (ecm_nodate(fromautoreportmailtime) OR t.autoreportmailtime::time >= fromautoreportmailtime::time)
-          AND (ecm_nodate(toautoreportmailtime) OR t.autoreportmailtime::time <= toautoreportmailtime::time)
+          AND sch_match(t.name, name) AND sch_match(t.dispalyname, dispalyname) AND (showall OR t.isactive = isactive)
+          AND (sch_nodate(fromautoreportmailtime) OR t.autoreportmailtime::time >= fromautoreportmailtime::time)
+          AND (sch_nodate(toautoreportmailtime) OR t.autoreportmailtime::time <= toautoreportmailtime::time)
           AND (coalesce(reportingtypeid, 0) = 0 OR t.reportingtypeid = reportingtypeid)
-          AND ecm_match(t.day, day) AND ecm_match(t.date, date) AND (coalesce(count, 0) = 0 OR t.count = count)
+          AND sch_match(t.day, day) AND sch_match(t.date, date) AND (coalesce(count, 0) = 0 OR t.count = count)
           AND (coalesce(sequenceno, 0) = 0 OR t.sequenceno = sequenceno)
-          AND ecm_match(t.tagfield, tagfield) AND ecm_match(t.tagfield1, tagfield1)
+          AND sch_match(t.tagfield, tagfield) AND sch_match(t.tagfield1, tagfield1)
           AND (coalesce(tagfield2, 0) = 0 OR t.tagfield2 = tagfield2)
         ORDER BY t.sequenceno, t.name) x));
 END $$;
@@ -207,19 +198,19 @@ BEGIN
         WHERE (coalesce(autoreportmailid, 0) = 0 OR m.autoreportmailid = autoreportmailid)
           AND (coalesce(autoreportuserid, 0) = 0 OR m.autoreportuserid = autoreportuserid)
           AND (coalesce(reportmaillisttemplateid, 0) = 0 OR m.reportmaillisttemplateid = reportmaillisttemplateid)
-          AND ecm_match(t.name, reportmaillisttemplate)
-          AND (coalesce(autoreportid, 0) = 0 OR m.autoreportid = autoreportid) AND ecm_match(r.name, autoreport)
-          AND (ecm_nodate(fromautoreportmailtime) OR m.autoreportmailtime::time >= fromautoreportmailtime::time)
-          AND (ecm_nodate(toautoreportmailtime) OR m.autoreportmailtime::time <= toautoreportmailtime::time)
+          AND sch_match(t.name, reportmaillisttemplate)
+          AND (coalesce(autoreportid, 0) = 0 OR m.autoreportid = autoreportid) AND sch_match(r.name, autoreport)
+          AND (sch_nodate(fromautoreportmailtime) OR m.autoreportmailtime::time >= fromautoreportmailtime::time)
+          AND (sch_nodate(toautoreportmailtime) OR m.autoreportmailtime::time <= toautoreportmailtime::time)
           AND (coalesce(reportingtypeid, 0) = 0 OR m.reportingtypeid = reportingtypeid)
-          AND ecm_match(rt.reportingtype, reportingtype) AND ecm_match(m.day, day) AND ecm_match(m.date, date)
-          AND (coalesce(count, 0) = 0 OR m.count = count) AND ecm_match(m.emailaddress, emailaddress)
+          AND sch_match(rt.reportingtype, reportingtype) AND sch_match(m.day, day) AND sch_match(m.date, date)
+          AND (coalesce(count, 0) = 0 OR m.count = count) AND sch_match(m.emailaddress, emailaddress)
           AND (showall OR m.isactive = isactive) AND (coalesce(sequenceno, 0) = 0 OR m.sequenceno = sequenceno)
-          AND ecm_match(m.tagfield, tagfield) AND (coalesce(tagfield1, '') IN ('', '0') OR m.tagfield1::text = tagfield1)
+          AND sch_match(m.tagfield, tagfield) AND (coalesce(tagfield1, '') IN ('', '0') OR m.tagfield1::text = tagfield1)
           AND (showallautoreport OR r.isactive = isactiveautoreport)
-          AND ecm_match(r.name, autoreportname) AND ecm_match(r.dispalyname, autoreportdispalyname)
+          AND sch_match(r.name, autoreportname) AND sch_match(r.dispalyname, autoreportdispalyname)
           AND (showallartemp OR t.isactive = isactiveartemp)
-          AND ecm_match(t.name, artempname) AND ecm_match(t.dispalyname, artempdispalyname)
+          AND sch_match(t.name, artempname) AND sch_match(t.dispalyname, artempdispalyname)
           AND (coalesce(userid, 0) = 0 OR m.autoreportuserid = userid)
         ORDER BY t.sequenceno, t.name, m.sequenceno, m.autoreportmailid) x));
 END $$;
@@ -292,7 +283,7 @@ RETURNS TABLE ("AutoReportMailID" bigint, "AutoReportUserID" bigint, "ReportMail
     "ReportingType" text, "Dayname" text, "Dayno" text, "CurDatetime" timestamp, "MailSent" boolean)
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE onday date := CASE WHEN ecm_nodate(date) THEN current_date ELSE date::date END;
+DECLARE onday date := CASE WHEN sch_nodate(date) THEN current_date ELSE date::date END;
 BEGIN
     RETURN QUERY
     SELECT s.autoreportmailid, s.autoreportuserid, s.reportmaillisttemplateid, s.listname, s.autoreportid, s.name,
@@ -316,7 +307,7 @@ BEGIN
     LEFT JOIN reportingtype rt ON rt.reportingtypeid = s.typeid
     WHERE (showall OR (ecm_mail_due(s.typeid, s.day, s.date, onday) AND NOT s.sent))
       AND (coalesce(reportingtypeid, 0) = 0 OR s.typeid = reportingtypeid)
-      AND ecm_match(rt.reportingtype, reportingtype)
+      AND sch_match(rt.reportingtype, reportingtype)
     ORDER BY s.mailtime, s.listseq, s.mailseq, s.autoreportmailid;
 END $$;
 

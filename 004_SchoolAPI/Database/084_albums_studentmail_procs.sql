@@ -31,18 +31,18 @@ BEGIN
                a.modifydate AS "ModifyDate"
         FROM img_album a
         WHERE (coalesce(albumid, 0) = 0 OR a.albumid = albumid)
-          AND ecm_match(a.album, album) AND ecm_match(a.displayname, displayname)
-          AND ecm_match(a.description, description) AND ecm_indates(a.albumdate, fromalbumdate, toalbumdate)
+          AND sch_match(a.album, album) AND sch_match(a.displayname, displayname)
+          AND sch_match(a.description, description) AND sch_indates(a.albumdate, fromalbumdate, toalbumdate)
           AND (showtoallgrades_all OR a.showtoallgrades = showtoallgrades)
           AND (isactive_all OR a.isactive = isactive) AND (islocked_all OR a.islocked = islocked)
-          AND ecm_inrange(a.albumprice, fromalbumprice, toalbumprice) AND ecm_match(a.albumxml, albumxml)
+          AND ecm_inrange(a.albumprice, fromalbumprice, toalbumprice) AND sch_match(a.albumxml, albumxml)
           AND ecm_inrange(a.sequencenumber, fromsequencenumber, tosequencenumber)
-          AND ecm_match(a.tag, tag) AND ecm_match(a.tag1, tag1) AND ecm_match(a.tag2, tag2)
-          AND ecm_match(a.tag3, tag3) AND ecm_match(a.tag4, tag4)
+          AND sch_match(a.tag, tag) AND sch_match(a.tag1, tag1) AND sch_match(a.tag2, tag2)
+          AND sch_match(a.tag3, tag3) AND sch_match(a.tag4, tag4)
           AND (coalesce(createdby, 0) = 0 OR a.createdby = createdby)
           AND (coalesce(modifyby, 0) = 0 OR a.modifyby = modifyby)
-          AND ecm_indates(a.createdate, fromcreatedate, tocreatedate)
-          AND (ecm_nodate(frommodifydate) AND ecm_nodate(tomodifydate) OR ecm_indates(a.modifydate, frommodifydate, tomodifydate))
+          AND sch_indates(a.createdate, fromcreatedate, tocreatedate)
+          AND (sch_nodate(frommodifydate) AND sch_nodate(tomodifydate) OR sch_indates(a.modifydate, frommodifydate, tomodifydate))
         ORDER BY a.sequencenumber, a.albumdate DESC, a.album) x));
 END $$;
 
@@ -100,18 +100,18 @@ BEGIN
         FROM img_album_image i
         WHERE (coalesce(imageid, 0) = 0 OR i.imageid = imageid)
           AND (coalesce(albumid, 0) = 0 OR i.albumid = albumid)
-          AND ecm_match(i.imagename, imagename) AND ecm_match(i.displayname, displayname)
-          AND ecm_match(i.imagepath, imagepath)
+          AND sch_match(i.imagename, imagename) AND sch_match(i.displayname, displayname)
+          AND sch_match(i.imagepath, imagepath)
           AND (isthumbnail_all OR i.isthumbnail = isthumbnail)
           AND (isactive_all OR i.isactive = isactive) AND (islocked_all OR i.islocked = islocked)
           AND ecm_inrange(i.imageprice, fromimageprice, toimageprice)
           AND ecm_inrange(i.sequencenumber, fromsequencenumber, tosequencenumber)
-          AND ecm_match(i.tag, tag) AND ecm_match(i.tag1, tag1) AND ecm_match(i.tag2, tag2)
-          AND ecm_match(i.tag3, tag3) AND ecm_match(i.tag4, tag4)
+          AND sch_match(i.tag, tag) AND sch_match(i.tag1, tag1) AND sch_match(i.tag2, tag2)
+          AND sch_match(i.tag3, tag3) AND sch_match(i.tag4, tag4)
           AND (coalesce(createdby, 0) = 0 OR i.createdby = createdby)
           AND (coalesce(modifyby, 0) = 0 OR i.modifyby = modifyby)
-          AND ecm_indates(i.createdate, fromcreatedate, tocreatedate)
-          AND (ecm_nodate(frommodifydate) AND ecm_nodate(tomodifydate) OR ecm_indates(i.modifydate, frommodifydate, tomodifydate))
+          AND sch_indates(i.createdate, fromcreatedate, tocreatedate)
+          AND (sch_nodate(frommodifydate) AND sch_nodate(tomodifydate) OR sch_indates(i.modifydate, frommodifydate, tomodifydate))
         ORDER BY i.albumid, i.sequencenumber, i.imagepath) x));
 END $$;
 
@@ -131,7 +131,7 @@ BEGIN
         FROM studentmail m
         WHERE (coalesce(studentid, 0) = 0 OR m.studentid = studentid)
           AND (coalesce(informationtypeid, 0) = 0 OR m.informationtypeid = informationtypeid)
-          AND ecm_match(m.email, email) AND (showall OR m.preferred = preferred)
+          AND sch_match(m.email, email) AND (showall OR m.preferred = preferred)
         ORDER BY m.studentid, m.informationtypeid) x));
 END $$;
 
