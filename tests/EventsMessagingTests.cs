@@ -333,6 +333,24 @@ public class EventsMessagingTests : IClassFixture<EventsMessagingTests.Pupils>
         Assert.Equal(new[] { $"Joel{Run} Roy", $"Mina{Run} Das" }, Values(Recipients(group.ToString()), "DisplayName"));
     }
 
+    /// <summary>
+    /// A missing data file fails that import alone: PostgreSQL's error breaks the stand-in's connection, which the
+    /// next calls on the same pooled connection must not inherit.
+    /// </summary>
+    [Fact]
+    public void MissingDataFileFailsOnlyItsOwnImport()
+    {
+        string name = "Missing " + Run;
+        NewGroup(name);
+        for (int i = 0; i < 3; i++)
+        {
+            string answer = Sch("ImportUserdata_ForSMSEmail", ("ExcelVersion", "2007"), ("MasterFileName", ""),
+                ("FileName", Path.Combine(Web.RunDir, "files", "sync", $"none{Run}.csv")), ("LogFileName", ""), ("DataType", "SMS"), ("Createdby", 1));
+            Assert.Equal("50000", (string)XElement.Parse(answer).Attribute("code"));
+            Assert.Equal(name, (string)Groups(name).Single().Attribute("GroupName"));
+        }
+    }
+
     [Fact]
     public void MailsSentAreKept()
     {

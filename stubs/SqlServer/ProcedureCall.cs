@@ -3,6 +3,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Text;
 using Npgsql;
 
@@ -184,7 +185,8 @@ namespace SqlServerStandIn
             }
             catch
             {
-                if (own != null) own.Rollback(); else clientTransaction.Rollback("call");
+                // An error that breaks the connection (a missing file's 58P01) has closed it: nothing to roll back.
+                if (pg.State == ConnectionState.Open) { if (own != null) own.Rollback(); else clientTransaction.Rollback("call"); }
                 throw;
             }
             finally

@@ -1,6 +1,7 @@
 // Stand-in for SQL Server: one client connection: pre-login, login, transactions, and the dispatch of its requests.
 
 using System;
+using System.Data;
 using System.Text;
 using System.Net.Sockets;
 using Npgsql;
@@ -15,6 +16,7 @@ namespace SqlServerStandIn
         NpgsqlConnection pg;
         NpgsqlTransaction transaction;
         long transactionId;
+        bool transactionLost;   // the client's transaction went with a connection that broke
 
         public Session(TcpClient client, string pgConnectionString)
         {
@@ -31,7 +33,8 @@ namespace SqlServerStandIn
                 byte[] payload;
                 while (channel.Read(out type, out status, out payload))
                 {
-                    if ((status & 0x08) != 0 && transaction != null) EndTransaction(false);
+                    if (pg != null && pg.State != ConnectionState.Open) Reopen();
+                    if ((status & 0x08) != 0) { transactionLost = false; EndTransaction(false); }
                     var w = new TdsWriter();
                     switch (type)
                     {
@@ -42,7 +45,8 @@ namespace SqlServerStandIn
                             Login(payload, w);
                             break;
                         case TdsChannel.Rpc:
-                            new ProcedureCall(pg, transaction).Run(new TdsReader(payload), w);
+                            if (transactionLost) TransactionLost(w, TdsWriter.DoneProc);
+                            else new ProcedureCall(pg, transaction).Run(new TdsReader(payload), w);
                             break;
                         case TdsChannel.TransactionManager:
                             Transaction(new TdsReader(payload), w);
@@ -120,11 +124,31 @@ namespace SqlServerStandIn
             channel.PacketSize = packetSize;
         }
 
+        // Npgsql closes a connection on errors that break it (a COPY of a missing file, 58P01): the session opens a new
+        // one before its next request. A transaction begun on the old one is gone: until the client rolls it back,
+        // each request is answered so.
+        void Reopen()
+        {
+            pg.Dispose();
+            pg = new NpgsqlConnection(pgConnectionString);
+            pg.Open();
+            if (transaction != null) transactionLost = true;
+            transaction = null;
+        }
+
+        static void TransactionLost(TdsWriter w, byte doneToken)
+        {
+            w.Message(true, 3930, "The current transaction was lost with its broken database connection. Roll back the transaction.");
+            w.Done(doneToken, TdsWriter.DoneError, doneToken == TdsWriter.DoneProc ? (ushort)0xE0 : (ushort)0, 0);
+        }
+
         // TRANSACTION MANAGER REQUEST: 5 begin, 7 commit, 8 rollback.
         void Transaction(TdsReader r, TdsWriter w)
         {
             r.SkipAllHeaders();
             ushort request = r.UShort();
+            if (transactionLost && request != 8) { TransactionLost(w, TdsWriter.DoneToken); return; }
+            transactionLost = false;
             try
             {
                 if (request == 5)
