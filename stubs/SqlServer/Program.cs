@@ -37,6 +37,9 @@
 // - Transactions: TRANSACTION MANAGER requests begin/commit/rollback a PostgreSQL transaction; inside one, each call
 //   runs under a savepoint so that a failed call leaves the transaction usable, as on SQL Server. Outside one, each
 //   call runs in a transaction of its own.
+// - A call whose error breaks the PostgreSQL connection (Npgsql closes it, e.g. on a COPY of a missing file) answers
+//   that error as above; the session opens a new connection before its next request. A transaction begun on the
+//   broken one is gone: every request but a rollback answers error 3930 until the client rolls it back.
 // SQL batches (CommandType.Text) are not served (error 50000), but for ChangeDatabase's "use [name]", which is
 // answered as done: every database name is the one PostgreSQL database of --pg.
 
