@@ -1,4 +1,5 @@
 using System.IO.Compression;
+using System.Xml.Linq;
 using Xunit;
 
 namespace School.Tests;
@@ -49,6 +50,20 @@ public class OutsideServicesTests
         string call = File.ReadAllLines(Path.Combine(Web.RunDir, "sms.jsonl")).SingleOrDefault(l => l.Contains(text));
         Assert.NotNull(call);
         Assert.Contains("9800000001", call);
+    }
+
+    [Fact]
+    public void SmsReportListsTheMessagesSent()
+    {
+        string text = "Exam on Monday " + Guid.NewGuid().ToString("N");
+        foreach (string mobile in new[] { "9800000002", "9800000003" })
+            Web.Call("SchoolService", "ModifyMessageSMS", ("MessageInsXml",
+                $"<MessageIns><MessageInfo MessageID=\"0\" Mobilenos=\"{mobile}\" Message=\"{text}\" /></MessageIns>"));
+        string today = DateTime.Today.ToString("yyyy-MM-dd");
+        var report = XElement.Parse(Web.Call("SchoolService", "GetSMSReport", ("sUserName", "school"), ("sPassword", "school"),
+            ("SenderID", "SCHOOL"), ("CDMAHeader", "SCHOOL"), ("SMSdate", today), ("SMStodate", today)));
+        Assert.Equal(new[] { "9800000002", "9800000003" },
+            report.Elements("SMS").Where(s => (string)s.Attribute("Message") == text).Select(s => (string)s.Attribute("Mobilenos")));
     }
 
     [Fact]

@@ -351,7 +351,7 @@ namespace School.API.BusinessService
         public string GetSMSReport(string sUserName, string sPassword, string SenderID, string CDMAHeader,string SMSdate, string SMStodate)
         {
             string _RetValue = string.Empty;
-            string url = "http://sms.schoolgateway.example/library/deliveryreport.php?UserName=" + sUserName + "&Password=" + sPassword + "&DateFrom=" + SMSdate + "&DateTo=" + SMStodate;
+            string url = ConfigurationManager.AppSettings["smsreportapi"] + "UserName=" + sUserName + "&Password=" + sPassword + "&DateFrom=" + SMSdate + "&DateTo=" + SMStodate;
             _RetValue = scDalc.SendHttp(url);
             return _RetValue;
         }
