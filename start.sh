@@ -61,7 +61,7 @@ if [ ! -d "$RUN_DIR/pg" ]; then
     runuser -u postgres -- "$PG_BIN/initdb" -D "$RUN_DIR/pg" -A trust -U postgres >"$RUN_DIR/logs/initdb.log"
 fi
 runuser -u postgres -- "$PG_BIN/pg_ctl" -D "$RUN_DIR/pg" -l "$RUN_DIR/pg/postgres.log" \
-    -o "-p $PG_PORT -k /tmp -c listen_addresses=127.0.0.1" -w start >/dev/null
+    -o "-p $PG_PORT -k '' -c listen_addresses=127.0.0.1" -w start >/dev/null
 echo postgres >"$RUN_DIR/pids/postgres"
 # the database is made and 004_SchoolAPI/Database loaded (in name order) when this run folder first starts
 if ! psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qtc "SELECT 1 FROM pg_database WHERE datname='school'" | grep -q 1; then
@@ -69,6 +69,9 @@ if ! psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qtc "SELECT 1 FROM pg_database
     for f in 004_SchoolAPI/Database/*.sql; do
         psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d school -q -v ON_ERROR_STOP=1 -f "$f" >>"$RUN_DIR/logs/database.log"
     done
+    # the backup job (ExecuteJob) writes into the folder whose .bak files ExecuteJob uploads: LocalDataFilePath
+    echo "UPDATE config SET value = :'folder' WHERE key = 'DbBackupFolder'" | psql -h 127.0.0.1 -p "$PG_PORT" \
+        -U postgres -d school -q -v ON_ERROR_STOP=1 -v folder="$RUN_DIR/files/data" >>"$RUN_DIR/logs/database.log"
 fi
 
 # The web root: web/ with the build output; Web.config's @...@ names are this run's folder and ports

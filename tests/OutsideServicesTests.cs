@@ -31,14 +31,13 @@ public class OutsideServicesTests
     [Fact]
     public void DatabaseBackupIsUploadedToTheFtpServer()
     {
-        string name = "school_" + Guid.NewGuid().ToString("N");
-        byte[] backup = Guid.NewGuid().ToByteArray();
-        File.WriteAllBytes(Path.Combine(Web.RunDir, "files", "data", name + ".bak"), backup);
+        string ftp = Path.Combine(Web.RunDir, "ftp", "LiveDbBackup", "DataBckp");
+        string[] before = Directory.GetFiles(ftp);
         Assert.Equal("Success", Web.Call("SchoolService", "ExecuteJob"));
-        using var zip = new GZipStream(File.OpenRead(Path.Combine(Web.RunDir, "ftp", "LiveDbBackup", "DataBckp", name + ".zip")), CompressionMode.Decompress);
-        using var copy = new MemoryStream();
-        zip.CopyTo(copy);
-        Assert.Equal(backup, copy.ToArray());
+        string upload = Directory.GetFiles(ftp).Except(before).Single();
+        Assert.StartsWith("school_", Path.GetFileName(upload));
+        using var zip = new StreamReader(new GZipStream(File.OpenRead(upload), CompressionMode.Decompress));
+        Assert.StartsWith("PGDMP", zip.ReadToEnd());   // pg_dump's own format
     }
 
     [Fact]
