@@ -349,6 +349,29 @@ public class TimetableTransportAttendanceTests : IClassFixture<TimetableTranspor
         Assert.Contains("<td>Tara T" + c.Run + "</td>", report);
     }
 
+    // Mon 28 and Tue 29 July 2025, generated as above: Tuesday's blank second period, filled by hand with the teacher
+    // (given a staff role) in the lab, books both in that slot, and Tuesday is no longer blank.
+    [Fact]
+    public void APeriodFilledByHand_BooksItsStaffAndVenue()
+    {
+        long role = Id(Sc("InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Teacher {c.Run}' Active='true' /></RoleIns>")));
+        Id(Sc("InsertStaffrole", ("AdmissionDivisionHouseInfoXml", $"<XMLRootClass CreatedBy='1'><AdmissionDivisionHouseInfo AdmissionID='{c.Teacher}' RoleID='{role}' " +
+            "Fromdate='2025-06-01T00:00:00' Todate='1900-01-01T00:00:00' IsActive='true' CreatedBy='1' CreateDate='2025-06-01T00:00:00' " +
+            "RecordInsert='true' RecordUpdate='false' RoleUserID='0' /></XMLRootClass>")));
+        long timetable = Id(Tt("CreateTimeTable", ("TimeTable", "Filled " + c.Run), ("strStartDate", "2025-07-28"), ("strEndDate", "2025-07-29"), ("BoardclassID", c.BoardClass)));
+        XElement unfilled = Details(timetable)[3];
+        Tt("InsertTimeTableDetail", ("InfoXml", $"<TT_TimeTableDetailIns><TT_TimeTableDetailInfo TimeTableDetail_NAID='{unfilled.Attribute("TimeTableDetail_NAID").Value}' " +
+            $"TimeTableDetailID='0' TimeTableID='{timetable}' ActivityID='{c.Maths}' StaffAdmissionID='{c.Teacher}' VenueID='{c.Lab}' " +
+            $"PeriodID='{unfilled.Attribute("PeriodID").Value}' Date='2025-07-29T00:00:00' IsActive='true' IsConflict='false' /></TT_TimeTableDetailIns>"));
+
+        XElement staff = Rows(Tt("GetStaffWithTT", ("TimeTableID", timetable), ("StaffAdmissionID", c.Teacher), ("SlotID", c.Slot2), ("strDate", "2025-07-29"))).Single();
+        XElement venue = Rows(Tt("GetVenuesWithTT", ("TimeTableID", timetable), ("VenueID", c.Lab), ("SlotID", c.Slot2), ("strDate", "2025-07-29"))).Single();
+        foreach (XElement booked in new[] { staff, venue })
+            Assert.Equal(("Maths lecture " + c.Run, "1"), ((string)booked.Attribute("ActivityName"), (string)booked.Attribute("Booked")));
+        Assert.Empty(Rows(Tt("TestTTAvailable", ("TimeTableID", timetable), ("strStartDate", "2025-07-28"), ("strEndDate", "2025-07-29"),
+            ("BoardclassID", c.BoardClass), ("DivisionID", c.DivisionA), ("BoardclassdivisionID", 0), ("SlotID", 0))));
+    }
+
     // Staff of the timetable ------------------------------------------------------------------------------------
 
     // The teacher takes divisions of the class (SchoolService's staff mapping).

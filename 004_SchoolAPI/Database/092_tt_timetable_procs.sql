@@ -355,7 +355,7 @@ BEGIN
 END $$;
 
 -- The blank periods of a timetable: each period of the class (a division of it, SelDivisionID, or a board
--- class division) in the slot, on each working day of the range, that has no detail in the timetable.
+-- class division) in the slot, on each working day of the range, that has no detail or filled NA row in the timetable.
 CREATE FUNCTION usp_sch_tt_timetable_testblank(timetableid integer, fromdate timestamp, todate timestamp,
     boardclassid integer, seldivisionid integer, boardclassdivisionid integer, slotid integer)
 RETURNS text LANGUAGE sql STABLE AS $$
@@ -377,6 +377,7 @@ RETURNS text LANGUAGE sql STABLE AS $$
                           AND g::date BETWEEN h.fromdate::date AND h.todate::date)
           AND NOT EXISTS (SELECT 1 FROM tt_timetabledetail x WHERE x.timetableid = $1 AND x.periodid = p.periodid
                           AND x.date = g::date AND x.activityid IS NOT NULL)
+          AND n.activityid IS NULL
         ORDER BY g, d.divisionname, s.sequence) t));
 $$;
 
@@ -394,7 +395,10 @@ RETURNS text LANGUAGE sql STABLE AS $$
         FROM tt_venue v
         JOIN tt_venuetype y ON y.venuetypeid = v.venuetypeid
         JOIN tt_slot s ON ($3 = 0 OR s.slotid = $3) AND s.isactive
-        LEFT JOIN (tt_timetabledetail x JOIN tt_period p ON p.periodid = x.periodid)
+        LEFT JOIN ((SELECT x.timetabledetailid, x.timetableid, x.activityid, x.venueid, x.periodid, x.date, x.isactive
+                    FROM tt_timetabledetail x UNION ALL
+                    SELECT 0, n.timetableid, n.activityid, n.venueid, n.periodid, n.date, n.isactive
+                    FROM tt_timetabledetail_na n WHERE n.activityid IS NOT NULL) x JOIN tt_period p ON p.periodid = x.periodid)
                ON x.venueid = v.venueid AND p.slotid = s.slotid AND x.date = $4::date
               AND ($1 = 0 OR x.timetableid = $1) AND x.isactive
         LEFT JOIN tt_activity a ON a.activityid = x.activityid
