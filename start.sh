@@ -94,8 +94,15 @@ start_bg ftp $PY -m pyftpdlib -i 127.0.0.1 -p "$FTP_PORT" -w -d "$RUN_DIR/ftp" -
 start_bg sms $PY stubs/SmsGateway/sms_gateway.py "$SMS_PORT" "$RUN_DIR/sms.jsonl"
 start_bg reportserver $PY stubs/ReportServer/report_server.py 80
 
+# The web host: a copy of Mono's fastcgi-mono-server4.exe (its assemblies are in the GAC), run as the packaged wrapper
+# runs it, with the packaged .config plus the legacy policy, so that an exception on the finalizer thread (as
+# OleDbConnection's, which Mono does not implement) does not end the process
+cp /usr/lib/mono/4.5/fastcgi-mono-server4.exe "$RUN_DIR/"
+sed 's#</configuration>#\t<runtime><legacyUnhandledExceptionPolicy enabled="1"/></runtime>\n&#' \
+    /usr/lib/mono/4.5/fastcgi-mono-server4.exe.config >"$RUN_DIR/fastcgi-mono-server4.exe.config"
 start_bg fastcgi env -C "$RUN_DIR/web" TMPDIR="$RUN_DIR/tmp" XDG_CONFIG_HOME="$RUN_DIR/config" \
-    fastcgi-mono-server4 --applications=/:"$RUN_DIR/web" --socket=tcp:127.0.0.1:"$FCGI_PORT"
+    mono ${MONO_OPTIONS:-} "$RUN_DIR/fastcgi-mono-server4.exe" --applications=/:"$RUN_DIR/web" \
+    --socket=tcp:127.0.0.1:"$FCGI_PORT"
 sed -e "s#@RUN_DIR@#$RUN_DIR#g; s#@WEB_PORT@#$WEB_PORT#; s#@FCGI_PORT@#$FCGI_PORT#" nginx.conf >"$RUN_DIR/nginx.conf"
 start_bg nginx nginx -c "$RUN_DIR/nginx.conf"
 

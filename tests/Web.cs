@@ -18,7 +18,7 @@ public static class Web
 
     static readonly Dictionary<string, string> Namespaces = new();
 
-    /// <summary>Calls service.asmx's web method over SOAP 1.1 and returns the string it answered.</summary>
+    /// <summary>Calls service.asmx's web method over SOAP 1.1 and returns the string it answered (or null).</summary>
     public static string Call(string service, string method, params (string Name, object Value)[] args)
     {
         string ns = Namespace(service);
@@ -34,7 +34,7 @@ public static class Web
         var response = Client.SendAsync(request).Result;
         string answer = response.Content.ReadAsStringAsync().Result;
         Assert.True(response.StatusCode == HttpStatusCode.OK, $"{service}.{method}: {(int)response.StatusCode} {answer}");
-        return XElement.Parse(answer).Descendants(XName.Get(method + "Result", ns)).Single().Value;
+        return XElement.Parse(answer).Descendants(XName.Get(method + "Result", ns)).SingleOrDefault()?.Value;
     }
 
     static string Namespace(string service)

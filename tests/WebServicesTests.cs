@@ -60,6 +60,22 @@ public class WebServicesTests
         }
     }
 
+    /// <summary>
+    /// GetExcelSheetNames answers nothing here (Mono has no OleDb), and the OleDbConnection it leaves behind throws
+    /// again on the finalizer thread: the web host keeps serving after it.
+    /// </summary>
+    [Fact]
+    public void WebHostKeepsServingAfterGetExcelSheetNames()
+    {
+        for (int i = 0; i < 5; i++)
+        {
+            Assert.Null(Web.Call("SchoolService", "GetExcelSheetNames", ("excelFile", "Marks.xls")));
+            Web.Get("SchoolService.asmx?WSDL");   // allocates enough for a collection, and so the finalizer, to run
+        }
+        Thread.Sleep(2000);
+        Assert.Equal("Hello World", Web.Call("Service", "GetStudents"));
+    }
+
     static void Psql(string sql)
     {
         int port = new Uri(Web.BaseUrl).Port + 3;   // start.sh's PostgreSQL port
