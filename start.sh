@@ -53,6 +53,7 @@ mkdir -p "$RUN_DIR/logs" "$RUN_DIR/pids" "$RUN_DIR/tmp" "$RUN_DIR"/mail/{cur,new
 (mkdir -p "$RUN_DIR/ftp" && cd "$RUN_DIR/ftp" && mkdir -p Marksheet Ledger Attendance Results Disciplinslip Inquiry \
     DataBckp LiveDbBackup/DataBckp)
 chmod 1777 "$RUN_DIR/tmp"
+export TMPDIR="$RUN_DIR/tmp"   # what the run's processes write to a temporary folder stays in the run folder
 chown postgres "$RUN_DIR/files/data" "$RUN_DIR/files/sync"   # PostgreSQL writes the backups and sync files there
 
 # PostgreSQL, a data folder of this run's own (it refuses to run as root)

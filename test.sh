@@ -8,4 +8,4 @@ export RUN_DIR=$PWD/.run/test PORT_BASE=${PORT_BASE:-18080}
 rm -rf "$RUN_DIR"
 trap './start.sh --stop' EXIT
 ./start.sh --background
-SCHOOL_URL=http://127.0.0.1:$PORT_BASE/ dotnet test tests/School.Tests.csproj -c Release --no-build -nologo "$@"
+SCHOOL_URL=http://127.0.0.1:$PORT_BASE/ TMPDIR=$RUN_DIR/tmp dotnet test tests/School.Tests.csproj -c Release --no-build -nologo "$@"
