@@ -163,6 +163,17 @@ public class StudentsTests : IClassFixture<StudentsTests.School>
     }
 
     [Fact]
+    public void BoardClassDivisions_FillTheDataSource()
+    {
+        XElement data = XElement.Parse(Web.Get("SchoolService.asmx/FillDataSource").Content.ReadAsStringAsync().Result);
+        List<XElement> rows = data.Descendants().Where(e => e.Name.LocalName == "tblBoardclassdivision"
+            && (string)e.Element(e.Name.Namespace + "BoardclassID") == school.One.ToString()).ToList();
+        Assert.Equal(new[] { "A" + school.Run, "B" + school.Run }, rows.Select(r => (string)r.Element(r.Name.Namespace + "Divisionname")));
+        Assert.All(rows, r => Assert.Equal("One " + school.Run, (string)r.Element(r.Name.Namespace + "Classname")));
+        Assert.Equal(new[] { "40", "30" }, rows.Select(r => (string)r.Element(r.Name.Namespace + "Seats")));
+    }
+
+    [Fact]
     public void Lookups_ListStatusesSourcesAndPromotionTypes()
     {
         Assert.Equal("Admitted", (string)Rows(Sc("GetAdmissionstatusList", Search(("AdmissionstatusID", 1), ("Admissionstatus", ""))))

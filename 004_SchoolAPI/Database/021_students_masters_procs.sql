@@ -196,3 +196,21 @@ BEGIN
     RETURN QUERY DELETE FROM boardclassdivision AS b WHERE b.boardclassdivisionid = boardclassdivisionid
     RETURNING b.boardclassdivisionid;
 END $$;
+
+-- FillDataSource: every board class division with its board, class and division, as rows (tblBoardclassdivision).
+CREATE FUNCTION temp_getBoardClassDivision()
+RETURNS TABLE ("BoardID" integer, "Boardname" varchar, "BoardclassID" integer, "ClassID" integer, "Classname" varchar,
+    "BoardclassdivisionID" integer, "DivisionID" integer, "Divisionname" varchar, "Seats" smallint)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY
+    SELECT b.boardid, b.boardname, bc.boardclassid, c.classid, c.classname, bcd.boardclassdivisionid, d.divisionid,
+           d.divisionname, bcd.seats
+    FROM boardclassdivision bcd
+    JOIN boardclass bc ON bc.boardclassid = bcd.boardclassid
+    JOIN schoolyearboard yb ON yb.schoolyearboardid = bc.schoolyearboardid
+    JOIN board b ON b.boardid = yb.boardid
+    JOIN class c ON c.classid = bc.classid
+    JOIN division d ON d.divisionid = bcd.divisionid
+    ORDER BY b.boardname, bc.sequenceno, c.classname, d.divisionname;
+END $$;
