@@ -288,6 +288,20 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     }
 
     [Fact]
+    public void ExamAttendance_OfSeveralStudentsIsSavedInOneCall()
+    {
+        string info(long admission, int present) => $"<StudentExaminationAttendanceSummaryInfo StudentExaminationAttendaceSummaryID='0' AdmissionID='{admission}' " +
+            $"TermID='{school.Term1}' WorkingDays='90' DaysPresent='{present}' AuthorisedLeave='0' UnAuthorisedLeave='0' Late='0' CreatedBy='1' />";
+        Id(St("InsertUpdateStudentExaminationAttendaceSummary", ("StudentExaminationAttendanceSummaryInsXml",
+            $"<StudentExaminationAttendanceSummaryIns CreatedBy='1'>{info(school.Students[0], 88)}{info(school.Students[1], 80)}</StudentExaminationAttendanceSummaryIns>")));
+        List<XElement> rows = Rows(St("GetStudentExaminationAttendaceSummary", ("StudentExaminationAttendaceSummaryID", 0), ("BoardClassID", 0), ("DivisionID", (int)school.DivisionA),
+            ("AdmissionID", 0), ("TermID", (int)school.Term1), ("WorkingDays", 0), ("DaysPresent", 0), ("AuthorisedLeave", 0), ("UnAuthorisedLeave", 0), ("Late", 0),
+            ("Tag1", ""), ("Tag2", ""), ("Tag3", ""), ("Tag4", ""), ("Tag5", ""), ("Tag6", ""), ("Tag7", ""), ("Tag8", ""), ("Tag9", ""), ("Tag10", ""),
+            ("Search1", ""), ("Search2", ""), ("Search3", ""), ("Search4", ""), ("Search5", "")));
+        Assert.Equal(new[] { "88.0000", "80.0000" }, Values(rows, "DaysPresent"));
+    }
+
+    [Fact]
     public void Marksheets_AreGeneratedRecordedAndListedForThePortal()
     {
         // Asha's marksheet is made (FinalMarksheet3) and recorded; Vikram's file is only recorded.

@@ -268,8 +268,8 @@ namespace School.API.BusinessService
         }
 
         /// <summary>
-        /// An empty string from the DAL means the row was saved. The first non-empty result ends
-        /// the batch and is returned to the caller. An empty Items list returns "".
+        /// The DAL answers a message XML for every row; the first that is not a success (code 2)
+        /// ends the batch and is returned to the caller. An empty Items list returns "".
         /// </summary>
         public string InsertUpdateStudentExaminationAttendaceSummary(StudentExaminationAttendanceSummaryIns objStudentAttendanceSummaryIns)
         {
@@ -282,7 +282,7 @@ namespace School.API.BusinessService
               objStudentAttendanceSummaryInfo.Late, objStudentAttendanceSummaryInfo.CreatedBy, objStudentAttendanceSummaryInfo.Tag1, objStudentAttendanceSummaryInfo.Tag2,
               objStudentAttendanceSummaryInfo.Tag3, objStudentAttendanceSummaryInfo.Tag4, objStudentAttendanceSummaryInfo.Tag5, objStudentAttendanceSummaryInfo.Tag6,
               objStudentAttendanceSummaryInfo.Tag7, objStudentAttendanceSummaryInfo.Tag8, objStudentAttendanceSummaryInfo.Tag9, objStudentAttendanceSummaryInfo.Tag10);
-                if (returnval != "")
+                if (!returnval.StartsWith("<message code=\"2\""))
                     return returnval;
             }
 
