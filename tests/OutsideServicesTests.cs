@@ -41,6 +41,17 @@ public class OutsideServicesTests
     }
 
     [Fact]
+    public void GzippedFileIsUncompressedOntoTheFtpServer()
+    {
+        string name = "data_" + Guid.NewGuid().ToString("N");
+        byte[] data = Guid.NewGuid().ToByteArray();
+        File.WriteAllBytes(Path.Combine(Web.RunDir, "files", "data", name + ".bak"), data);
+        Assert.Equal("Success", Web.Call("SchoolService", "FileCompressTransfer", ("FtpFullPath", ""), ("LocalDataFilePath", ""), ("FileExtension", "bak")));
+        Assert.Equal("Success", Web.Call("SchoolService", "FileUnCompress", ("LocalDataFilePath", ""), ("FileExtension", "zip")));
+        Assert.Equal(data, File.ReadAllBytes(Path.Combine(Web.RunDir, "ftp", "DataBckp", name + ".zip")));
+    }
+
+    [Fact]
     public void SmsReachesTheGatewayWithItsText()
     {
         string text = "Holiday tomorrow " + Guid.NewGuid().ToString("N");

@@ -192,17 +192,16 @@ public partial class SchoolService : System.Web.Services.WebService
             foreach (FileInfo file in dir.GetFiles("*." + FileExtension))
             {
 
-                FileStream FileStreamoutput = File.Create(Path.Combine(LocalDataFilePath, Path.ChangeExtension(file.Name, "zip")));
-                GZipStream zipStream = new GZipStream(FileStreamoutput, CompressionMode.Decompress);
-                FileStreamoutput.Close();
-
-
                 FileStream FileStreamNoId = File.Open(Path.Combine(LocalDataFilePath, file.Name), FileMode.Open, FileAccess.Read);
-                byte[] bufferNoId = new byte[FileStreamNoId.Length];
-                int readNoId = FileStreamNoId.Read(bufferNoId, 0, bufferNoId.Length);
-                zipStream.Write(bufferNoId, 0, bufferNoId.Length);
+                GZipStream zipStream = new GZipStream(FileStreamNoId, CompressionMode.Decompress);
+                MemoryStream bufferNoId = new MemoryStream();
+                zipStream.CopyTo(bufferNoId);
                 zipStream.Close();
                 FileStreamNoId.Close();
+
+                FileStream FileStreamoutput = File.Create(Path.Combine(LocalDataFilePath, Path.ChangeExtension(file.Name, "zip")));
+                bufferNoId.WriteTo(FileStreamoutput);
+                FileStreamoutput.Close();
 
                 FileStream FileStreamzip = File.Open(Path.Combine(LocalDataFilePath, Path.ChangeExtension(file.Name, "zip")), FileMode.Open, FileAccess.Read);
                 FtpWebRequest ftpStream = (FtpWebRequest)WebRequest.Create(FtpFullPath + Path.ChangeExtension(file.Name, "zip"));
