@@ -32,10 +32,9 @@ public class OutsideServicesTests
     public void DatabaseBackupIsUploadedToTheFtpServer()
     {
         string ftp = Path.Combine(Web.RunDir, "ftp", "LiveDbBackup", "DataBckp");
-        string[] before = Directory.GetFiles(ftp);
+        string[] before = Directory.GetFiles(ftp, "school_*");   // the job's backups (other .bak files of the folder go too)
         Assert.Equal("Success", Web.Call("SchoolService", "ExecuteJob"));
-        string upload = Directory.GetFiles(ftp).Except(before).Single();
-        Assert.StartsWith("school_", Path.GetFileName(upload));
+        string upload = Directory.GetFiles(ftp, "school_*").Except(before).Single();
         using var zip = new StreamReader(new GZipStream(File.OpenRead(upload), CompressionMode.Decompress));
         Assert.StartsWith("PGDMP", zip.ReadToEnd());   // pg_dump's own format
     }
