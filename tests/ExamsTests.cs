@@ -434,6 +434,16 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     }
 
     [Fact]
+    public void DefaultRpt_ListsTheStudentsPapersInTheirSubjectGroups()
+    {
+        Paper("Geometry " + school.Run, school.DsMaths, school.Term1, 40);
+        string report = Page("DefaultRpt.aspx", $"reportname=StudentsSubjectGroupPaperList&BoardclassID={school.BoardClass}&BoardclassdivisionID={school.BcdA}" +
+            $"&DivisionID=0&AdmissionID={school.Students[0]}&SubjecttypeID=0&TermID={school.Term1}");
+        Assert.Contains("StudentPaper (", report);
+        Assert.Contains("<td>Geometry " + school.Run + "</td>", report);
+    }
+
+    [Fact]
     public void DisciplineSlips_PostedToAStudent_GoToThePortalFileAndTheParentSlipReport()
     {
         long role = Id(Sc("InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Parent {school.Run}' Active='true' /></RoleIns>")));

@@ -445,7 +445,7 @@ public partial class DefaultRpt: System.Web.UI.Page
 
         }
 
-        objRpt.SetDataSource(ScService.GetStudentSubjectPaperList(intBoardclassID, intBoardclassdivisionID, intDivisionID, lngAdmissionID, intsubjecttypeID, intTermID).Tables["tblPaperList"]);
+        objRpt.SetDataSource(ScService.GetStudentSubjectPaperList(intBoardclassID, intBoardclassdivisionID, intDivisionID, lngAdmissionID, intsubjecttypeID, intTermID).Tables["StudentPaper"]);
     }
     public void SetCurriculumPlan_rpt(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt)
     {
