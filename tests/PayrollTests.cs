@@ -259,6 +259,24 @@ public class PayrollTests
     }
 
     [Fact]
+    public void SalaryRegister_ListsThisMonthsSalaryLinesWithTheNetPay()
+    {
+        string tag = Tag();
+        int staff = NewStaff();
+        long basic = NewHead("Basic" + tag, NewCategory("Earn" + tag));
+        long tax = NewHead("Tax" + tag, NewCategory("Deductions" + tag));
+        string month = DateTime.Today.ToString("yyyy-MM-01T00:00:00");
+        Id(Save("InsertUpdatePrlUserPayslip", string.Concat(new[] { (basic, 25000), (tax, 2500) }.Select(l =>
+            $"<PrlUserPayslipInfo UserPaySlipID=\"0\" StaffID=\"{staff}\" UsertemplatedetailID=\"0\" HeadID=\"{l.Item1}\" Amount=\"{l.Item2}\" " +
+            $"HeadSalary=\"{l.Item2}\" Count=\"30\" IsActive=\"true\" Generated=\"true\" SalaryPeriodDate=\"{month}\" GenerateDate=\"{month}\" />"))));
+
+        string report = Report("Test");
+        Assert.Contains($"<td>Basic{tag}</td>", report);
+        Assert.Contains($"<td>Tax{tag}</td>", report);
+        Assert.Contains("<td>22500.0000</td>", report);
+    }
+
+    [Fact]
     public void LeaveRequests_AreCountedAgainstTheTemplateAndReported()
     {
         string tag = Tag();

@@ -1,6 +1,7 @@
 -- Payroll: a staff member's salary of a month (the head lines and the payslip that pays them), and the reports
--- PrlUserpayslip, Payslip, UserTemplateHeadGroup and PrlsalTemplateDetail of DefaultRpt. Conventions as in
--- 061_payroll_setup_procs.sql. A month is given by any date in it (SalaryPeriodDate is kept as its first day).
+-- PrlUserpayslip, Payslip, UserTemplateHeadGroup, PrlsalTemplateDetail and Test (the salary register) of DefaultRpt.
+-- Conventions as in 061_payroll_setup_procs.sql. A month is given by any date in it (SalaryPeriodDate is kept as its
+-- first day).
 -- A head counts against the pay (a deduction) when its category's name or description says "deduct".
 
 CREATE FUNCTION sch_prl_month(day timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$
@@ -178,6 +179,25 @@ BEGIN
             WHERE trim(x.v) = l.headid::text OR lower(trim(x.v)) = lower(l.headname)))
     ORDER BY 3, l.staffid, l.salaryperioddate, 12, l.headname;
 END $$;
+
+-- Salary register (DefaultRpt "Test"; no parameters): the saved head lines of this month's salaries, staff by staff,
+-- with each staff member's net pay.
+CREATE FUNCTION salary_register_report()
+RETURNS TABLE ("StaffID" bigint, "Staffname" text, "EmployeeNumber" varchar, "Role" varchar, "SalaryPeriodDate" timestamp,
+    "Month" text, "HeadID" integer, "Headname" varchar, "Category" varchar, "Deduction" boolean, "HeadSalary" numeric,
+    "Count" numeric, "SalaryLeaveCount" numeric, "Amount" numeric, "NetAmount" numeric, "Generated" boolean, "Paid" boolean)
+LANGUAGE sql AS $$
+    SELECT l.staffid, sch_prl_staffname(l.staffid), p.employeenumber, p.rolename, l.salaryperioddate,
+           to_char(l.salaryperioddate, 'Mon YYYY'), l.headid, l.headname, l.category, sch_prl_is_deduction(l.headcategoryid),
+           l.headsalary, l.count, l.salaryleavecount, l.amount,
+           sum(CASE WHEN sch_prl_is_deduction(l.headcategoryid) THEN -l.amount ELSE l.amount END)
+               OVER (PARTITION BY l.staffid, l.salaryperioddate),
+           l.generated, l.paid
+    FROM sch_prl_salary_lines(0, NULL, NULL, '', 0) l
+    LEFT JOIN prl_staff p ON p.staffid = l.staffid
+    WHERE l.saved
+    ORDER BY 2, l.staffid, 10, l.headname
+$$;
 
 -- Payslips -------------------------------------------------------------------------------------------------------
 
