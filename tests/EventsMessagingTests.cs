@@ -8,7 +8,8 @@ namespace School.Tests;
 /// <summary>
 /// Circulars and communications (CircularService.asmx) with their files and attachments, and SchoolService's
 /// messaging: groups, recipients, mails, SMS, templates, the message board, auto-reports with their mail lists,
-/// image albums. Data goes in through the insert methods and is read back through the selects.
+/// image albums; the event reports of DefaultRpt. Data goes in through the insert methods and is read back through the
+/// selects.
 /// </summary>
 public class EventsMessagingTests : IClassFixture<EventsMessagingTests.Pupils>
 {
@@ -541,5 +542,64 @@ public class EventsMessagingTests : IClassFixture<EventsMessagingTests.Pupils>
             ("Tag1", ""), ("Tag2", ""), ("Tag3", ""), ("Tag4", ""), ("CreatedBy", 0), ("ModifyBy", 0), ("strFromCreateDate", ""),
             ("strToCreateDate", ""), ("strFromModifyDate", ""), ("strToModifyDate", ""));
         Assert.Empty(Rows(images));
+    }
+
+    // ----- Events and their reports -----
+
+    // No web method writes events: a template with its events of one type, the events mapped to the role given (none:
+    // 0), is made in the database as the data layer's inserts keep them. Returns the template's id.
+    static long NewEventTemplate(string name, long role, params (string Description, string Day)[] events)
+    {
+        string values = string.Join(", ", events.Select(e => $"('{e.Description}', '{e.Day}'::timestamp)"));
+        var start = new System.Diagnostics.ProcessStartInfo("psql", $"-h 127.0.0.1 -p {new Uri(Web.BaseUrl).Port + 3} -U postgres -d school -tAqc \"" +
+            $"WITH y AS (INSERT INTO eventtype (name) VALUES ('Type {name}') RETURNING eventtypeid), " +
+            $"t AS (INSERT INTO eventtemplate (name) VALUES ('{name}') RETURNING eventtemplateid), " +
+            "d AS (INSERT INTO eventtemplatedetail (eventtemplateid, eventtypeid, description, fromdate, todate) " +
+            $"SELECT t.eventtemplateid, y.eventtypeid, v.d, v.day, v.day FROM t, y, (VALUES {values}) v(d, day) RETURNING eventtemplatedetailid, eventtypeid), " +
+            $"m AS (INSERT INTO prl_staffevent (eventtemplatedetailid, eventtypeid, roleid) SELECT d.eventtemplatedetailid, d.eventtypeid, {role} FROM d WHERE {role} <> 0) " +
+            "SELECT eventtemplateid FROM t\"") { RedirectStandardOutput = true };
+        using var psql = System.Diagnostics.Process.Start(start);
+        string id = psql.StandardOutput.ReadToEnd();
+        psql.WaitForExit();
+        Assert.Equal(0, psql.ExitCode);
+        return long.Parse(id);
+    }
+
+    static string Report(string query)
+    {
+        HttpResponseMessage response = Web.Get("DefaultRpt.aspx?" + query);
+        string body = response.Content.ReadAsStringAsync().Result;
+        Assert.True(response.IsSuccessStatusCode, body);
+        return body;
+    }
+
+    [Fact]
+    public void EventsMappedToARoleAreReported()
+    {
+        long coach = Id(Sch("InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Coach {Run}' Active='true' /></RoleIns>")));
+        long other = Id(Sch("InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Driver {Run}' Active='true' /></RoleIns>")));
+        NewEventTemplate("Sports " + Run, coach, ("Sports day " + Run, "2024-12-02"));
+        NewEventTemplate("Trips " + Run, other, ("Picnic " + Run, "2024-12-03"));
+
+        string report = Report($"reportname=EventRpt&EventTemplateID=0&Name={Run}&Description=&IsActive=true&Tagfield=&Tagfield1=&Tagfield2=0&Showall=true" +
+            $"&EventTemplatedetailID=0&strEventtypeID=&EventDescription=&DetailActive=true&DetailShowall=true&Role={coach}&StaffID=0&Fname=&Lname=&Mname=" +
+            "&UserID=1&ForRole=false&AsonDate=false&Fromdate=1900-01-01&Todate=1900-01-01");
+        Assert.Contains("prl_Role (1 rows)", report);
+        Assert.Contains($"<td>Sports day {Run}</td>", report);
+        Assert.Contains($"<td>Coach {Run}</td>", report);
+    }
+
+    [Fact]
+    public void EventTemplatesAreReportedWithTheirEvents()
+    {
+        long exams = NewEventTemplate("Exams " + Run, 0, ("Maths paper " + Run, "2024-12-09"), ("English paper " + Run, "2024-12-10"));
+        NewEventTemplate("Holidays " + Run, 0, ("Winter break " + Run, "2024-12-24"));
+
+        string report = Report($"reportname=EventTemplate&strEventTemplatedetailID=&strEventTemplateID={exams}&strEventtypeID=&Description=&Tagfield=&Tagfield1=" +
+            "&Tagfield2=&StartFromdate=1900-01-01&EndFromdate=1900-01-01&StartTodate=1900-01-01&EndTodate=1900-01-01&Eventstarttime=1900-01-01" +
+            "&Eventendtime=1900-01-01&Tagfield3=0&Tagfield4=0&Showall=true&IsActive=true&UserID=1");
+        Assert.Contains("tblEventTemplate (2 rows)", report);
+        Assert.Contains($"<td>Maths paper {Run}</td>", report);
+        Assert.Contains($"<td>English paper {Run}</td>", report);
     }
 }

@@ -187,6 +187,10 @@ public partial class DefaultRpt : System.Web.UI.Page
             {
                 Search5 = Convert.ToString(Request["Search5"]);
             }
+            else
+            {
+                Search5 = "";
+            }
         }
 
         if (!IsPostBack)
@@ -288,13 +292,7 @@ public partial class DefaultRpt : System.Web.UI.Page
             Fromdate = Convert.ToDateTime(Session["Fromdate"]);
             Todate = Convert.ToDateTime(Session["Todate"]);
         }
-        if (Type == "Role")
-        {
-        }
-
-        else
-        {
-        }
+        objRpt.SetDataSource(EvService.getMappedevent_rpt(EventTemplateID, Name, Description, IsActive, Tagfield, Tagfield1, Tagfield2, Showall, EventTemplatedetailID, strEventtypeID, EventDescription, DetailActive, DetailShowall, Role, StaffID, Fname, Lname, Mname, Fromdate, Todate, UserType, Search1, Search2, Search3, Search4, Search5, UserID, ForRole, AsonDate, Type).Tables[Type == "Role" ? "prl_Role" : "prl_User"]);
     }
 
     public void getEventTemplate_rpt(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt, Boolean showdefault)
@@ -468,6 +466,7 @@ public partial class DefaultRpt : System.Web.UI.Page
             Search4 = Convert.ToString(Session["Search4"]);
             Search5 = Convert.ToString(Session["Search5"]);
         }
+        objRpt.SetDataSource(EvService.getEventTemplate_rpt(strEventTemplatedetailID, strEventTemplateID, strEventtypeID, Description, StartFromdate, EndFromdate, StartTodate, EndTodate, IsActive, Eventstarttime, Eventendtime, Tagfield, Tagfield1, Tagfield2, Tagfield3, Tagfield4, Showall, UserType, Search1, Search2, Search3, Search4, Search5, UserID).Tables["tblEventTemplate"]);
     }
 
     public void getStaffBGDSubject_rpt(CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt, Boolean showdefault)

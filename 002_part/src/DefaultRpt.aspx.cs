@@ -14,11 +14,11 @@ using CrystalDecisions.Web;
 public partial class DefaultRpt : System.Web.UI.Page
 {
     /// <summary>
-    /// Each service field starts null and is not created in this partial class; anything that reads
-    /// it must create it first or it will throw NullReferenceException.
+    /// clrService starts null and is not created in this partial class; anything that reads it must
+    /// create it first or it will throw NullReferenceException.
     /// </summary>
     School.API.BusinessService.CircularService clrService = null;
-    EventService EvService = null;
+    EventService EvService = new EventService();
     string ReportFor;
     protected HtmlForm form1;
     protected CrystalReportViewer CrystalReportViewer1;
