@@ -392,10 +392,7 @@ BEGIN
                    AND z.date::date = date::date AND z.isactive)) AS "Booked"
         FROM prl_staff p
         JOIN tt_slot s ON (coalesce(slotid, 0) = 0 OR s.slotid = slotid) AND s.isactive
-        LEFT JOIN ((SELECT x.timetabledetailid, x.timetableid, x.activityid, x.staffadmissionid, x.periodid, x.date, x.isactive
-                    FROM tt_timetabledetail x UNION ALL
-                    SELECT 0, n.timetableid, n.activityid, n.staffadmissionid, n.periodid, n.date, n.isactive
-                    FROM tt_timetabledetail_na n WHERE n.activityid IS NOT NULL) x JOIN tt_period q ON q.periodid = x.periodid)
+        LEFT JOIN (tt_timetabledetail_booked x JOIN tt_period q ON q.periodid = x.periodid)
                ON x.staffadmissionid = p.staffid AND q.slotid = s.slotid AND x.date::date = date::date
               AND (coalesce(timetableid, 0) = 0 OR x.timetableid = timetableid) AND x.isactive
         LEFT JOIN tt_activity a ON a.activityid = x.activityid

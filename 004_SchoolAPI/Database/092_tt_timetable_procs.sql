@@ -395,10 +395,7 @@ RETURNS text LANGUAGE sql STABLE AS $$
         FROM tt_venue v
         JOIN tt_venuetype y ON y.venuetypeid = v.venuetypeid
         JOIN tt_slot s ON ($3 = 0 OR s.slotid = $3) AND s.isactive
-        LEFT JOIN ((SELECT x.timetabledetailid, x.timetableid, x.activityid, x.venueid, x.periodid, x.date, x.isactive
-                    FROM tt_timetabledetail x UNION ALL
-                    SELECT 0, n.timetableid, n.activityid, n.venueid, n.periodid, n.date, n.isactive
-                    FROM tt_timetabledetail_na n WHERE n.activityid IS NOT NULL) x JOIN tt_period p ON p.periodid = x.periodid)
+        LEFT JOIN (tt_timetabledetail_booked x JOIN tt_period p ON p.periodid = x.periodid)
                ON x.venueid = v.venueid AND p.slotid = s.slotid AND x.date = $4::date
               AND ($1 = 0 OR x.timetableid = $1) AND x.isactive
         LEFT JOIN tt_activity a ON a.activityid = x.activityid
