@@ -104,7 +104,7 @@ start_bg reportserver $PY stubs/ReportServer/report_server.py 80
 cp /usr/lib/mono/4.5/fastcgi-mono-server4.exe "$RUN_DIR/"
 sed 's#</configuration>#\t<runtime><legacyUnhandledExceptionPolicy enabled="1"/></runtime>\n&#' \
     /usr/lib/mono/4.5/fastcgi-mono-server4.exe.config >"$RUN_DIR/fastcgi-mono-server4.exe.config"
-start_bg fastcgi env -C "$RUN_DIR/web" TMPDIR="$RUN_DIR/tmp" XDG_CONFIG_HOME="$RUN_DIR/config" \
+start_bg fastcgi env -C "$RUN_DIR/web" XDG_CONFIG_HOME="$RUN_DIR/config" \
     mono ${MONO_OPTIONS:-} "$RUN_DIR/fastcgi-mono-server4.exe" --applications=/:"$RUN_DIR/web" \
     --socket=tcp:127.0.0.1:"$FCGI_PORT"
 sed -e "s#@RUN_DIR@#$RUN_DIR#g; s#@WEB_PORT@#$WEB_PORT#; s#@FCGI_PORT@#$FCGI_PORT#" nginx.conf >"$RUN_DIR/nginx.conf"
