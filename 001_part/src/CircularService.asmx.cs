@@ -307,6 +307,8 @@ public class CircularService : System.Web.Services.WebService
                         if (Message == "-1")
                         {
                             CommunicationInfo.IsActive = false;
+                            CommunicationInfo.CommunicationID = ret;
+                            CommunicationInfo.CommunicationNo = CommunicationNo;
                             this.cService.UpdateCommunication(CommunicationInfo, out err);
                             return "<message msg =\"PDF Creation For '" + CommunicationInfo.CommunicationName + "' is Failed\" />";
                         }
