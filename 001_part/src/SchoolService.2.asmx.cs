@@ -523,9 +523,13 @@ public partial class SchoolService : System.Web.Services.WebService
                     FileStream outFile = File.Create(Path.ChangeExtension(Path.Combine(sourceFilePath, fi.Name), "zip"));
                     GZipStream compress = new GZipStream(outFile, CompressionMode.Compress);
                     FileStream sourceFile = new FileStream(Path.Combine(sourceFilePath, fi.Name), FileMode.Open, FileAccess.Read);
-                    byte[] buffer = new byte[sourceFile.Length];
+                    byte[] buffer = new byte[2048];
                     int read = sourceFile.Read(buffer, 0, buffer.Length);
-                    compress.Write(buffer, 0, buffer.Length);
+                    while (read > 0)
+                    {
+                        compress.Write(buffer, 0, read);
+                        read = sourceFile.Read(buffer, 0, buffer.Length);
+                    }
                     compress.Close();
                     sourceFile.Close();
                     #region ftp

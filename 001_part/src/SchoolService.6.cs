@@ -141,9 +141,13 @@ public partial class SchoolService : System.Web.Services.WebService
 
 
                 FileStream FileStreamNoId = File.Open(Path.Combine(LocalDataFilePath, file.Name), FileMode.Open, FileAccess.Read);
-                byte[] bufferNoId = new byte[FileStreamNoId.Length];
+                byte[] bufferNoId = new byte[2048];
                 int readNoId = FileStreamNoId.Read(bufferNoId, 0, bufferNoId.Length);
-                zipStream.Write(bufferNoId, 0, bufferNoId.Length);
+                while (readNoId > 0)
+                {
+                    zipStream.Write(bufferNoId, 0, readNoId);
+                    readNoId = FileStreamNoId.Read(bufferNoId, 0, bufferNoId.Length);
+                }
                 zipStream.Close();
                 FileStreamNoId.Close();
                 
