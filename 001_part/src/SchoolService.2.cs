@@ -45,10 +45,10 @@ public partial class SchoolService : System.Web.Services.WebService
         bool ReduceFontSize = true;
         string PrinterSetup = "Portrait";
         bool ReSizable = true;
-        WithAllSubjectRemark = Convert.ToBoolean((Node.Attributes["WithAllSubjectRemark"].Value == null) ? "False" : Node.Attributes["WithAllSubjectRemark"].Value);
-        ReduceFontSize = (Node.Attributes["ReduceFontSize"].Value == null) ? ReduceFontSize : Convert.ToBoolean(Node.Attributes["ReduceFontSize"].Value);
-        PrinterSetup = Convert.ToString((Node.Attributes["PrinterSetup"].Value == null) ? "Portrait" : Node.Attributes["PrinterSetup"].Value);
-        ReSizable = (Node.Attributes["UnEqualColumnWidth"].Value == null) ? ReSizable : Convert.ToBoolean(Node.Attributes["UnEqualColumnWidth"].Value);
+        WithAllSubjectRemark = Convert.ToBoolean((Node.Attributes["WithAllSubjectRemark"] == null) ? "False" : Node.Attributes["WithAllSubjectRemark"].Value);
+        ReduceFontSize = (Node.Attributes["ReduceFontSize"] == null) ? ReduceFontSize : Convert.ToBoolean(Node.Attributes["ReduceFontSize"].Value);
+        PrinterSetup = Convert.ToString((Node.Attributes["PrinterSetup"] == null) ? "Portrait" : Node.Attributes["PrinterSetup"].Value);
+        ReSizable = (Node.Attributes["UnEqualColumnWidth"] == null) ? ReSizable : Convert.ToBoolean(Node.Attributes["UnEqualColumnWidth"].Value);
 
 
 
