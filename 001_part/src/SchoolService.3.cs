@@ -769,7 +769,7 @@ public partial class SchoolService : System.Web.Services.WebService
         string result = ScService.GetSiblingDetails(InquiryID);
         if (result != null)
             return result;
-        return "<InquirySiblingDetail></InquiryGetSiblingDetails>";
+        return "<InquirySiblingDetail></InquirySiblingDetail>";
     }
 
     [WebMethod()]
