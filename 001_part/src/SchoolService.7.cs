@@ -24,6 +24,14 @@ public partial class SchoolService : System.Web.Services.WebService
         try
         {
             System.GC.Collect();
+            string allowedDir = System.Configuration.ConfigurationManager.AppSettings["SyncDataFolder"];
+            string allowedFtp = System.Configuration.ConfigurationManager.AppSettings["FtpInquiryPath"];
+            string marksheetDir = System.Configuration.ConfigurationManager.AppSettings["Marksheet"].Replace("\\" + System.Configuration.ConfigurationManager.AppSettings["MarksheetInitial"], "");
+            string marksheetFtp = System.Configuration.ConfigurationManager.AppSettings["MarksheetUploadUrl"];
+            if (!(activeDir == allowedDir && ftpurl == allowedFtp) && !(activeDir == marksheetDir && ftpurl == marksheetFtp) || Path.GetFileName(filename) != filename)
+            {
+                return "-1";
+            }
             FileStream objFs = new FileStream(Path.Combine(activeDir, filename), FileMode.Open, FileAccess.Read);
 
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(ftpurl + "/" + filename);
@@ -324,7 +332,10 @@ public partial class SchoolService : System.Web.Services.WebService
             {
                 try
                 {
-                    
+                    if (Path.GetFileName(syncFile) != syncFile)
+                    {
+                        throw new ArgumentException("Invalid file name: " + syncFile);
+                    }
                     FileToSync = Path.Combine(syncFolder, syncFile);
                     MasterTableName = Path.GetFileNameWithoutExtension(syncFile);
 
