@@ -304,15 +304,15 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     [Fact]
     public void Marksheets_AreGeneratedRecordedAndListedForThePortal()
     {
-        // Asha's marksheet is made (FinalMarksheet3) and recorded; Vikram's file is only recorded.
+        // In one call, Asha's marksheet is made (FinalMarksheet3) and recorded; Vikram's file is only recorded.
         string student(long admission, bool generate, string file) => $"<StudentOSXmlInfo CreatedBy='1' BoardclassID='{school.BoardClass}'><Student " +
             $"BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdA}' SchoolyearboardID='{school.YearBoard}' DivisionID='{school.DivisionA}' " +
             $"AdmissionID='{admission}' TermID='{school.Term1}' ReqSubjectID='0' ExaminationName='First term' ReportDate='2024-10-31T00:00:00' Description='Term 1' " +
             $"MarksheetURL='{file}' isAvailable='true' Tag1='' Tag2='' Tag3='' Tag4='' Tag5='false' Tag6='0' Tag7='0' Tag8='0' blupload='false' " +
             $"blgenerate='{(generate ? "true" : "false")}' ReportFormat='FinalMarksheet3' EnrollmentNo='M{school.Run}' AppSub='' RPTFID='T1' Term='1' UseRptType='1' " +
             "StudentID='0' Year='2024' OldIDs='' /></StudentOSXmlInfo>";
-        Assert.Contains("Message='Created'", Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[0], true, "")}</XMLRootClass>")));
-        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[1], false, "vikram.pdf")}</XMLRootClass>"));
+        Assert.Contains("Message='Created'", Sc("GenerateMarksheet2", ("MarkSheetXml",
+            $"<XMLRootClass>{student(school.Students[0], true, "")}{student(school.Students[1], false, "vikram.pdf")}</XMLRootClass>")));
 
         string file = $"M{school.Run}_T1_1.pdf";
         Assert.True(new FileInfo(Path.Combine(Web.RunDir, "files", "marksheet", file)).Length > 0);

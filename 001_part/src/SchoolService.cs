@@ -106,12 +106,13 @@ public partial class SchoolService : System.Web.Services.WebService
         XmlNodeList studentlist = xmlSchoollogo.SelectNodes("//StudentOSXmlInfo");
         foreach (XmlNode Node in studentlist)
         {
+            CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt = null;
             try
             {
                 localformalinformal = 1;
                 UseRptType = "1";
-                CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt = new Reports.Activityreportcard();
-                XmlNode Parentnode = xmlSchoollogo.SelectSingleNode("XMLRootClass/StudentOSXmlInfo");
+                objRpt = new Reports.Activityreportcard();
+                XmlNode Parentnode = Node;
                 XmlNode nd = xmlSchoollogo.CreateElement("StudentOSXmlInfo");
                 foreach (XmlAttribute attribtch in Parentnode.Attributes)
                 {
@@ -120,7 +121,7 @@ public partial class SchoolService : System.Web.Services.WebService
                     nd.Attributes.Append(attr);
                 }
                 XmlNodeList studentlist2;
-                studentlist2 = xmlSchoollogo.SelectNodes("XMLRootClass/StudentOSXmlInfo/Student");
+                studentlist2 = Node.SelectNodes("Student");
 
                 foreach (XmlNode Node2 in studentlist2)
                 {
@@ -180,6 +181,7 @@ public partial class SchoolService : System.Web.Services.WebService
                 OldIDs = Convert.ToString(nd.Attributes["OldIDs"].Value);
                 if (blGenerate)
                 {
+                    CrystalDecisions.CrystalReports.Engine.ReportDocument defaultRpt = objRpt;
                     if (ReportFormat == "PPProgressreport")
                     {
                         objRpt = new Reports.StudentTermReportKids();
@@ -274,6 +276,11 @@ public partial class SchoolService : System.Web.Services.WebService
                         objRpt = FinalMarksheet5(objRpt, "", nd, CSBxmldoc);
                         localformalinformal = 1;
                     }
+                    if (!ReferenceEquals(defaultRpt, objRpt))
+                    {
+                        defaultRpt.Close();
+                        defaultRpt.Dispose();
+                    }
 
                     if (objRpt.Subreports["SchoolLogo"] != null)
                     {
@@ -334,6 +341,7 @@ public partial class SchoolService : System.Web.Services.WebService
                     filenames = filenames + "Created,";
                     objRpt.Close();
                     objRpt.Dispose();
+                    objRpt = null;
                     GC.Collect();
                 }
                 if (blUpload)
@@ -369,6 +377,14 @@ public partial class SchoolService : System.Web.Services.WebService
             {
                 filedelete = filedelete + TermID + "|" + AdmissionID + ",";
                 filenames = filenames + ex.Message + ",";
+            }
+            finally
+            {
+                if (objRpt != null)
+                {
+                    objRpt.Close();
+                    objRpt.Dispose();
+                }
             }
 
 
@@ -448,7 +464,7 @@ public partial class SchoolService : System.Web.Services.WebService
         {
             try
             {
-                for (int i = 1; i <= node.ChildNodes.Count; i++)
+                for (int i = 0; i < node.ChildNodes.Count; i++)
                 {
                     if (node.ChildNodes[i].Attributes["bcid"].Value == Convert.ToString(BoardclassIDs))
                     {
@@ -502,10 +518,10 @@ public partial class SchoolService : System.Web.Services.WebService
         bool WithAllSubjectRemark = true, ReduceFontSize = true, UnEqualColumnWidth = true;
         #endregion
 
-        WithAllSubjectRemark = Convert.ToBoolean(Node.Attributes["WithAllSubjectRemark"].Value == null ? "false" : Node.Attributes["WithAllSubjectRemark"].Value);
-        ReduceFontSize = Node.Attributes["ReduceFontSize"].Value == null ? ReduceFontSize : Convert.ToBoolean(Node.Attributes["ReduceFontSize"].Value);
-        string PrinterSetup = Convert.ToString(Node.Attributes["PrinterSetup"].Value == null ? "Portrait" : Node.Attributes["PrinterSetup"].Value);
-        UnEqualColumnWidth = Node.Attributes["UnEqualColumnWidth"].Value == null ? UnEqualColumnWidth : Convert.ToBoolean(Node.Attributes["UnEqualColumnWidth"].Value);
+        WithAllSubjectRemark = Convert.ToBoolean(Node.Attributes["WithAllSubjectRemark"] == null ? "false" : Node.Attributes["WithAllSubjectRemark"].Value);
+        ReduceFontSize = Node.Attributes["ReduceFontSize"] == null ? ReduceFontSize : Convert.ToBoolean(Node.Attributes["ReduceFontSize"].Value);
+        string PrinterSetup = Convert.ToString(Node.Attributes["PrinterSetup"] == null ? "Portrait" : Node.Attributes["PrinterSetup"].Value);
+        UnEqualColumnWidth = Node.Attributes["UnEqualColumnWidth"] == null ? UnEqualColumnWidth : Convert.ToBoolean(Node.Attributes["UnEqualColumnWidth"].Value);
         int BoardClassID = Convert.ToInt32(Node.Attributes["BoardclassID"].Value);
         Int64 AdmissionID = Convert.ToInt64(Node.Attributes["AdmissionID"].Value);
         int BoardClassDivisionID = Convert.ToInt32(Node.Attributes["BoardclassdivisionID"].Value);
