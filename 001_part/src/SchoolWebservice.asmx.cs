@@ -19,6 +19,10 @@ public partial class SchoolService : System.Web.Services.WebService
     [WebMethod]
     public string Selectleaveapplication(long LeaveapplicationID, string Leaveapplicationno, long ApplicantID, long RoleuserID, int LeaveTypeID, int LeavestatusID, string Applicationdate, string Applicationtodate, string Fromdate, string Todate, string Progress, string Conduct, string Reason, string Remarks, bool Deenrolled, bool ShowallDeenrolled, int BoardID, int ClassID, int DivisionID, string Tag1, string Tag2, string Tag3, string Tag4, int Tag5, int Tag6, int Tag7, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
     {
+        if (Applicationdate == "") { Applicationdate = "1900-01-01"; }
+        if (Applicationtodate == "") { Applicationtodate = "1900-01-01"; }
+        if (Fromdate == "") { Fromdate = "1900-01-01"; }
+        if (Todate == "") { Todate = "1900-01-01"; }
         return ScService.Selectleaveapplication(LeaveapplicationID, Leaveapplicationno, ApplicantID, RoleuserID, LeaveTypeID, LeavestatusID, Convert.ToDateTime(Applicationdate), Convert.ToDateTime(Applicationtodate), Convert.ToDateTime(Fromdate), Convert.ToDateTime(Todate), Progress, Conduct, Reason, Remarks, Deenrolled, ShowallDeenrolled, BoardID, ClassID, DivisionID, Tag1, Tag2, Tag3, Tag4, Tag5, Tag6, Tag7, UserType, Search1, Search2, Search3, Search4, Search5);
     }
 
