@@ -20,6 +20,20 @@ public class ReportPageTests
     }
 
     [Fact]
+    public void DefaultRptShowsTheReportAgainOnAPostback()
+    {
+        // Paging or exporting posts the page back: the setter reads the filters a first load without its optional
+        // text filters kept in the session.
+        var client = new HttpClient { BaseAddress = new Uri(Web.BaseUrl) };
+        foreach (string report in new[] { "SchoolRpt", "PDCNotelistWith" })
+        {
+            Assert.Equal(HttpStatusCode.OK, client.GetAsync("DefaultRpt.aspx?reportname=" + report).Result.StatusCode);
+            var postback = client.PostAsync("DefaultRpt.aspx?reportname=" + report, new FormUrlEncodedContent(new Dictionary<string, string> { ["__EVENTTARGET"] = "" })).Result;
+            Assert.True(postback.StatusCode == HttpStatusCode.OK, report + ": " + postback.Content.ReadAsStringAsync().Result);
+        }
+    }
+
+    [Fact]
     public void MarksheetShowsTheTermConsolidatedMarksheet()
     {
         var response = Web.Get("Marksheet.aspx?reportname=TermSubjectConsolidatedMarksheet&BoardclassID=1&Term=1");

@@ -189,11 +189,11 @@ public partial class DefaultRpt : System.Web.UI.Page
             RoleuserID = Convert.ToInt32(Session["RoleuserID"]);
             LeaveTypeID = Convert.ToInt32(Session["LeaveTypeID"]);
             LeavestatusID = Convert.ToInt32(Session["LeavestatusID"]);
-            Leaveapplicationno = Session["Leaveapplicationno"].ToString();
-            Progress = Session["Progress"].ToString();
-            Conduct = Session["Conduct"].ToString();
-            Reason = Session["Reason"].ToString();
-            Remarks = Session["Remarks"].ToString();
+            Leaveapplicationno = Session["Leaveapplicationno"] as string;
+            Progress = Session["Progress"] as string;
+            Conduct = Session["Conduct"] as string;
+            Reason = Session["Reason"] as string;
+            Remarks = Session["Remarks"] as string;
             Applicationdate = Convert.ToDateTime(Session["Applicationdate"]);
             Applicationtodate = Convert.ToDateTime(Session["Applicationtodate"]);
 
@@ -208,10 +208,10 @@ public partial class DefaultRpt : System.Web.UI.Page
             Tag5 = Convert.ToInt32(Session["Tag5"]);
             Tag6 = Convert.ToInt32(Session["Tag6"]);
             Tag7 = Convert.ToInt32(Session["Tag7"]);
-            Tag1 = Session["Tag1"].ToString();
-            Tag2 = Session["Tag2"].ToString();
-            Tag3 = Session["Tag3"].ToString();
-            Tag4 = Session["Tag4"].ToString();
+            Tag1 = Session["Tag1"] as string;
+            Tag2 = Session["Tag2"] as string;
+            Tag3 = Session["Tag3"] as string;
+            Tag4 = Session["Tag4"] as string;
 
 
 
@@ -467,11 +467,11 @@ Tag7
             RoleuserID = Convert.ToInt32(Session["RoleuserID"]);
             LeaveTypeID = Convert.ToInt32(Session["LeaveTypeID"]);
             LeavestatusID = Convert.ToInt32(Session["LeavestatusID"]);
-            Leaveapplicationno = Session["Leaveapplicationno"].ToString();
-            Progress = Session["Progress"].ToString();
-            Conduct = Session["Conduct"].ToString();
-            Reason = Session["Reason"].ToString();
-            Remarks = Session["Remarks"].ToString();
+            Leaveapplicationno = Session["Leaveapplicationno"] as string;
+            Progress = Session["Progress"] as string;
+            Conduct = Session["Conduct"] as string;
+            Reason = Session["Reason"] as string;
+            Remarks = Session["Remarks"] as string;
             Applicationdate = Convert.ToDateTime(Session["Applicationdate"]);
             Applicationtodate = Convert.ToDateTime(Session["Applicationtodate"]);
 
@@ -486,10 +486,10 @@ Tag7
             Tag5 = Convert.ToInt32(Session["Tag5"]);
             Tag6 = Convert.ToInt32(Session["Tag6"]);
             Tag7 = Convert.ToInt32(Session["Tag7"]);
-            Tag1 = Session["Tag1"].ToString();
-            Tag2 = Session["Tag2"].ToString();
-            Tag3 = Session["Tag3"].ToString();
-            Tag4 = Session["Tag4"].ToString();
+            Tag1 = Session["Tag1"] as string;
+            Tag2 = Session["Tag2"] as string;
+            Tag3 = Session["Tag3"] as string;
+            Tag4 = Session["Tag4"] as string;
 
 
 
@@ -699,17 +699,17 @@ Tag7
         {
 
             LeaveapplicationID = Convert.ToInt32(Session["LeaveapplicationID"]);
-            Leaveapplicationno = Session["Leaveapplicationno"].ToString();
+            Leaveapplicationno = Session["Leaveapplicationno"] as string;
             ApplicantID = Convert.ToInt32(Session["ApplicantID"]);
             RoleuserID = Convert.ToInt32(Session["RoleuserID"]);
             LeaveTypeID = Convert.ToInt32(Session["LeaveTypeID"]);
             LeavestatusID = Convert.ToInt32(Session["LeavestatusID"]);
             FromApplicationdate = Convert.ToDateTime(Session["FromApplicationdate"]);
             ToApplicationdate = Convert.ToDateTime(Session["ToApplicationtodate"]);
-            Progress = Session["Progress"].ToString();
-            Conduct = Session["Conduct"].ToString();
-            Reason = Session["Reason"].ToString();
-            Remarks = Session["Remarks"].ToString();
+            Progress = Session["Progress"] as string;
+            Conduct = Session["Conduct"] as string;
+            Reason = Session["Reason"] as string;
+            Remarks = Session["Remarks"] as string;
             ShowPendingDeenrolled = Convert.ToBoolean(Session["ShowPendingDeenrolled"]);
             ShowDeenrolled = Convert.ToBoolean(Session["ShowDeenrolled"]);
             ConsiderDeenrolldate = Convert.ToBoolean(Session["ConsiderDeenrolldate"]);
@@ -890,10 +890,10 @@ Tag7
         {
 
             SchoolID = Convert.ToInt32(Session["SchoolID"]);
-            SchoolCode=Session["SchoolCode"].ToString ();
-            Schoolname =Session["Schoolname"].ToString ();
-            Address=Session["Address"].ToString ();
-            Website=Session["Website"].ToString ();
+            SchoolCode=Session["SchoolCode"] as string;
+            Schoolname =Session["Schoolname"] as string;
+            Address=Session["Address"] as string;
+            Website=Session["Website"] as string;
             EstablishDate=Convert.ToDateTime ( Session["EstablishDate"]);
             Exactsearch = Convert.ToBoolean(Session["Exactsearch"]);
             WithActiveYear = Convert.ToBoolean(Session["WithActiveYear"]);
@@ -1037,7 +1037,7 @@ Tag7
         {
 
             AcademicYearID = Convert.ToInt32(Session["AcademicYearID"]);
-            AcademicYearCode =Session["AcademicYearCode"].ToString ();
+            AcademicYearCode =Session["AcademicYearCode"] as string;
             FromDate = Convert.ToDateTime(Session["FromDate"]);
             ToDate =Convert.ToDateTime ( Session["ToDate"]);
             FinancialYearFromDate = Convert.ToDateTime ( Session["FinancialYearFromDate"]);

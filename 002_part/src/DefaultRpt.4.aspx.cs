@@ -83,10 +83,10 @@ public partial class DefaultRpt: System.Web.UI.Page
             }
             else{
                 intSchoolyearID = Convert.ToInt32(Session["SchoolyearID"]);
-                strEnrollmentNo=Session["EnrollmentNo"].ToString();
-                strOldEnrollmentNo=Session["OldEnrollmentNo"].ToString();
-                strFirstname=Session["Firstname"].ToString();
-                strLastname=Session["Lastname"].ToString();
+                strEnrollmentNo=Convert.ToString(Session["EnrollmentNo"]);
+                strOldEnrollmentNo=Convert.ToString(Session["OldEnrollmentNo"]);
+                strFirstname=Convert.ToString(Session["Firstname"]);
+                strLastname=Convert.ToString(Session["Lastname"]);
                 intStudentTypeID = Convert.ToByte(Session["StudentTypeID"]);
                 blnShowall = Convert.ToBoolean(Session["Showall"]);
                 lngAdmissionID = Convert.ToInt32(Session["AdmissionID"]);

@@ -340,18 +340,18 @@ public partial class DefaultRpt : System.Web.UI.Page
         {
             PDCReceiptID = Convert.ToInt32(Session["PDCReceiptID"]);
             StudentID = Convert.ToInt32(Session["StudentID"]);
-            PDCnoteNumber = Session["PDCnoteNumber"].ToString();
+            PDCnoteNumber = Convert.ToString(Session["PDCnoteNumber"]);
             FromInstrumentDate = Convert.ToDateTime(Session["FromInstrumentDate"]);
             ToInstrumentDate = Convert.ToDateTime(Session["ToInstrumentDate"]);
             Fromnotedate = Convert.ToDateTime(Session["Fromnotedate"]);
             Tonotedate = Convert.ToDateTime(Session["Tonotedate"]);
             Fromentrydate = Convert.ToDateTime(Session["Fromentrydate"]);
             Toentrydate = Convert.ToDateTime(Session["Toentrydate"]);
-            PDCNoteRemark = Session["PDCNoteRemark"].ToString();
-            BankName = Session["BankName"].ToString();
+            PDCNoteRemark = Convert.ToString(Session["PDCNoteRemark"]);
+            BankName = Convert.ToString(Session["BankName"]);
             Tag1 = Convert.ToInt32(Session["Tag1"]);
-            Tag2 = Session["Tag2"].ToString();
-            Tag3 = Session["Tag3"].ToString();
+            Tag2 = Convert.ToString(Session["Tag2"]);
+            Tag3 = Convert.ToString(Session["Tag3"]);
             ShowActive = Convert.ToBoolean(Session["ShowActive"]);
             ShowCanceled = Convert.ToBoolean(Session["ShowCanceled"]);
             WithMICRCode = Convert.ToBoolean(Session["WithMICRCode"]);
@@ -666,10 +666,10 @@ public partial class DefaultRpt : System.Web.UI.Page
         else
         {
             SchoolyearID = Convert.ToInt32(Session["SchoolyearID"]);
-            Boards = Session["Boards"].ToString();
-            strClass = Session["strClass"].ToString();
-            ReceiptTypes = Session["ReceiptTypes"].ToString();
-            Feetypes = Session["Feetypes"].ToString();
+            Boards = Convert.ToString(Session["Boards"]);
+            strClass = Convert.ToString(Session["strClass"]);
+            ReceiptTypes = Convert.ToString(Session["ReceiptTypes"]);
+            Feetypes = Convert.ToString(Session["Feetypes"]);
             RegularFeetype = Convert.ToBoolean(Session["RegularFeetype"]);
             OptionalFeetype = Convert.ToBoolean(Session["OptionalFeetype"]);
             UserType = Convert.ToString(Session["UserType"]);
