@@ -438,6 +438,9 @@ public class FeeCollectionTests
         Assert.Contains("Ravi", outstanding);
         Assert.Contains("tblStudentDetail (2 rows)", Report("StudentInfo_OutstandingFee", students.Append(("Showall", true)).ToArray()));
         Assert.Contains("tblStudentDetail (2 rows)", Report("BoardClassWiseOutstanding", students));
+        string lab = Report("BoardClassWiseOutstanding", students.Append(("Feetype", s.Lab)).Append(("ShowSchedulewise", true)).ToArray());
+        Assert.Contains($"Lab {s.Tag}", lab);
+        Assert.DoesNotContain($"Tuition {s.Tag}", lab);
         Assert.Contains("CustomDB (1 rows)", Report("Student_Fees_Customrpt_New", students.Append(("ShowOutstandingOnly", true)).Append(("ColumnName", "EnrollmentNo,Name,Outstanding")).Append(("DisplayColumnName", "Enrollment No,Name,Outstanding")).ToArray()));
         Assert.Contains("<th>Divisionname</th>", Report("CustomReport_Student", ("showdefault", true)));
 

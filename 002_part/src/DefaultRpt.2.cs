@@ -155,7 +155,7 @@ public partial class DefaultRpt : System.Web.UI.Page, System.Web.SessionState.IR
                 Boardclass = Convert.ToString(Request["Boardclass"]);
                 strDivision = Convert.ToString(Request["strDivision"]);
                 Admissionstatus = Convert.ToString(Request["Admissionstatus"]);
-                Feetype = Convert.ToString(Request["Feettype"]);
+                Feetype = Convert.ToString(Request["Feetype"]);
                 Collectionschedule = Convert.ToString(Request["Collectionschedule"]);
                 Instrumenttype = Convert.ToString(Request["Instrumenttype"]);
                 Area = Convert.ToString(Request["Area"]);
