@@ -774,7 +774,8 @@ public partial class DefaultRpt : System.Web.UI.Page
         if (!IsPostBack)
         {
 
-            Session["UserID"] = P_i_UserID;
+            if (!showdefault)
+                Session["UserID"] = P_i_UserID;
             Session["CurriculumPlanID"] = P_i_CurriculumPlanID;
             Session["CurriculumTopicID"] = P_i_CurriculumTopicID;
             Session["BoardClassID"] = P_i_BoardClassID;
@@ -796,7 +797,8 @@ public partial class DefaultRpt : System.Web.UI.Page
         }
         else
         {
-            P_i_UserID = Convert.ToInt32(Session["UserID"]);
+            if (!showdefault)
+                P_i_UserID = Convert.ToInt32(Session["UserID"]);
             P_i_CurriculumPlanID = Convert.ToInt32(Session["CurriculumPlanID"]);
             P_i_CurriculumTopicID = Convert.ToInt32(Session["CurriculumTopicID"]);
             P_i_BoardClassID = Convert.ToInt32(Session["BoardClassID"]);
