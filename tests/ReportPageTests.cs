@@ -25,7 +25,7 @@ public class ReportPageTests
         // Paging or exporting posts the page back: the setter reads the filters a first load without its optional
         // text filters kept in the session.
         var client = new HttpClient { BaseAddress = new Uri(Web.BaseUrl) };
-        foreach (string report in new[] { "SchoolRpt", "PDCNotelistWith" })
+        foreach (string report in new[] { "SchoolRpt", "PDCNotelistWith", "RoleRpt" })
         {
             Assert.Equal(HttpStatusCode.OK, client.GetAsync("DefaultRpt.aspx?reportname=" + report).Result.StatusCode);
             var postback = client.PostAsync("DefaultRpt.aspx?reportname=" + report, new FormUrlEncodedContent(new Dictionary<string, string> { ["__EVENTTARGET"] = "" })).Result;

@@ -107,6 +107,7 @@ using System.Xml.Serialization;
                     Session["Showall"]                          = ShowAll;
                     Session["IncludeinAvg"]                     = IncludeinAvg;                    
                     Session["Weightage"]                        = fltWeightage;
+                    Session["Convertto"]                        = fltConvertto;
                     Session["PassingMraks"]                     = fltPassingMraks;
                     Session["TotalMraks"]                       = fltTotalMraks;
                     Session["Tagfield1"]                        = strTagfield1;
@@ -728,7 +729,7 @@ using System.Xml.Serialization;
                 {
             #region "Get from Session States"
                     intRoleID                                   = Convert.ToInt32(Session["RoleID"]);
-                    strRolename                                 = Session["Rolename"].ToString();                    
+                    strRolename                                 = Convert.ToString(Session["Rolename"]);                    
                     Active                                      =Convert.ToBoolean(Session["Active"]);
                     showall                                     = Convert.ToBoolean(Session["Showall"]);
                     
@@ -816,8 +817,8 @@ using System.Xml.Serialization;
                 {
             #region "Get from Session States"
                     UserID                                      = Convert.ToInt32(Session["UserID"]);
-                    Username                                    = Session["Username"].ToString();
-                    Password                                    = Session["Password"].ToString();
+                    Username                                    = Convert.ToString(Session["Username"]);
+                    Password                                    = Convert.ToString(Session["Password"]);
                     IsActive                                    = Convert.ToBoolean(Session["IsActive"]);
                     Showall                                     = Convert.ToBoolean(Session["Showall"]);
                     UserType                                    = Convert.ToString(Session["UserType"]);
