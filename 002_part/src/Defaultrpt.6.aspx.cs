@@ -145,6 +145,11 @@ public partial class DefaultRpt : System.Web.UI.Page
             Session["ShowOnlyRegular"] = ShowOnlyRegular;
             Session["ShowOnlyOptional"] = ShowOnlyOptional;
             Session["Columns"] = strcolumns;
+            if (Session["reportname"].ToString() == "StudentOutStandingFeeContactList")
+            {
+                Session["SelBoard"] = SelBoard;
+                Session["SelClass"] = SelGrade;
+            }
             Session["UserType"] = UserType;
             Session["Search1"] = Search1;
             Session["Search2"] = Search2;
@@ -175,8 +180,8 @@ public partial class DefaultRpt : System.Web.UI.Page
 
             if (Session["reportname"].ToString() == "StudentOutStandingFeeContactList")
             {
-                Session["SelBoard"] = SelBoard;
-                Session["SelClass"] = SelGrade;
+                SelBoard = Convert.ToString(Session["SelBoard"]);
+                SelGrade = Convert.ToString(Session["SelClass"]);
             }
 
             UserType = Convert.ToString(Session["UserType"]);
@@ -359,6 +364,11 @@ public partial class DefaultRpt : System.Web.UI.Page
             Session["Todate"] = todate;
             Session["Columns"] = strcolumns;
             Session["ContactType"] = ContactType;
+            if (Session["reportname"].ToString() == "StudentOutStandingFeeContactList")
+            {
+                Session["SelBoard"] = SelBoard;
+                Session["SelClass"] = SelGrade;
+            }
             Session["ShowOnlyRegular"] = ShowOnlyRegular;
             Session["ShowOnlyOptional"] = ShowOnlyOptional;
             Session["UserType"] = UserType;
@@ -392,8 +402,8 @@ public partial class DefaultRpt : System.Web.UI.Page
 
             if (Session["reportname"].ToString() == "StudentOutStandingFeeContactList")
             {
-                Session["SelBoard"] = SelBoard;
-                Session["SelClass"] = SelGrade;
+                SelBoard = Convert.ToString(Session["SelBoard"]);
+                SelGrade = Convert.ToString(Session["SelClass"]);
             }
 
             UserType = Convert.ToString(Session["UserType"]);
