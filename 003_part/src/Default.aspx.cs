@@ -28,9 +28,9 @@ public partial class DefaultRpt : System.Web.UI.Page, System.Web.SessionState.IR
         bool Showall_Gender = true;
         string EnrollmentNo = "";
         string OldEnrollmentNo = "";
-        DateTime FromAdmissiondate = Convert.ToDateTime("12/15/2006");
+        DateTime FromAdmissiondate = new DateTime(2006, 12, 15);
         DateTime ToAdmissiondate = Convert.ToDateTime("1/1/1900");
-        DateTime FromJoiningdate = Convert.ToDateTime("12/15/2006");
+        DateTime FromJoiningdate = new DateTime(2006, 12, 15);
         DateTime ToJoiningdate = Convert.ToDateTime("1/1/1900");
         string Admissionstatus = "1";
         string Division = "0";
@@ -65,8 +65,8 @@ public partial class DefaultRpt : System.Web.UI.Page, System.Web.SessionState.IR
                 StudentID = 0;
                 SchoolyearID = 1;
                 AdmissionID = 0;
-                Fromdate = Convert.ToDateTime("6/1/2009");
-                Todate = Convert.ToDateTime("7/30/2009");
+                Fromdate = new DateTime(2009, 6, 1);
+                Todate = new DateTime(2009, 7, 30);
                 Firstname = "";
                 Lastname = "";
                 Fathername = "";
