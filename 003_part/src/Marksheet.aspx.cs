@@ -2825,7 +2825,7 @@ public partial class DefaultMarksheet : System.Web.UI.Page
         {
             try
             {
-                for (int i = 1; i <= myXmlNode.ChildNodes.Count; i++)
+                for (int i = 0; i < myXmlNode.ChildNodes.Count; i++)
                 {
                     if (myXmlNode.ChildNodes[i].Attributes["bcid"].Value == Convert.ToString(BoardclassIDs))
                     {
