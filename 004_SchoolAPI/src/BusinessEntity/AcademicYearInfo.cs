@@ -176,6 +176,7 @@ namespace School.API.BusinessEntity
             // of input stops the loop.
             while (reader.MoveToContent() == XmlNodeType.Element)
             {
+                MoveNext = true;
                 if (reader.LocalName == typeof(BoardInfo).Name)
                 {
                     BoardInfo info = new BoardInfo();
