@@ -26,6 +26,10 @@ namespace School.API.BusinessEntity
                     // Steps past the item's end to the next sibling.
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
     }
