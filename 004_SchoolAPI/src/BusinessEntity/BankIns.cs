@@ -50,6 +50,10 @@ namespace School.API.BusinessEntity
                     // sibling.
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
     }
