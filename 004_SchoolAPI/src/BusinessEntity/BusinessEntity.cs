@@ -33,6 +33,10 @@ namespace School.API.BusinessEntity {
                     this.Items.Add(subItem);
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
     }
@@ -1141,6 +1145,10 @@ namespace School.API.BusinessEntity {
                     // Relies on subItem.ReadXml stopping on the child's last node; this Read then
                     // reaches the next sibling or the list's end tag.
                     reader.Read();
+                }
+                else
+                {
+                    reader.Skip();
                 }
             }
         }
