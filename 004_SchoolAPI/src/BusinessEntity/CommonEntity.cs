@@ -171,6 +171,10 @@ namespace School.API.BusinessEntity
 					Items.Add(item);
 					reader.Read();					//Read into the next element, iterate through the while above 
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
 		#endregion
@@ -954,6 +958,10 @@ namespace School.API.BusinessEntity
 					item.ReadXml(reader);
 					Items.Add(item);
 					reader.Read();					//Read into the next element, iterate through the while above 
+				}
+				else
+				{
+					reader.Skip();
 				}
 			}
 		}
