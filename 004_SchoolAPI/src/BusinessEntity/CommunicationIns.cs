@@ -39,8 +39,9 @@ namespace School.API.BusinessEntity
                     // sibling is lost.
                     MoveNext = communicationInfo.MoveNext;
                 }
-                // Unknown elements are skipped only while moveNext is true; if it is false and the
-                // element is not recognised, the loop makes no progress.
+                else
+                    moveNext = true;
+                // Unknown elements restore moveNext so the reader always steps past them.
                 if (moveNext)
                     reader.Read();
             }
