@@ -38,6 +38,10 @@ namespace School.API.BusinessEntity
                 Items.Add(objchild);
                 reader.Read();
             }
+            else
+            {
+                reader.Skip();
+            }
         }
 
     }
