@@ -462,7 +462,7 @@ namespace School.API.BusinessEntity
             while (reader.MoveToContent() == XmlNodeType.Element)
             {
                 // Detail elements are added as items. Elements with any other name, apart from
-                // FeeReceiptInfo, are skipped by the Read below.
+                // FeeReceiptInfo, are skipped whole, content included.
                 if (reader.LocalName == typeof(FeeReceiptdetailInfo).Name)
                 {
                     FeeReceiptdetailInfo item = new FeeReceiptdetailInfo();
@@ -474,10 +474,13 @@ namespace School.API.BusinessEntity
                     MoveNext = false;
                     return;
                 }
+                else
+                {
+                    reader.Skip();
+                    continue;
+                }
 
-                // Moves on from the current node. For an unrecognised element this steps into its
-                // content rather than over it, so nested elements of known names would still be
-                // picked up.
+                // Moves on from the current node.
                 reader.Read();
             }
         }
