@@ -87,8 +87,13 @@ namespace School.API.BusinessEntity
                     item.ReadXml(reader);
 					this.Items.Add(item);
                 }
+                else if (!Movenext)
+                {
+                    reader.Skip();
+                }
                 // When Movenext is false no extra Read is made, so each item's own ReadXml must
-                // leave the reader on the next node. When it is true, an element of an unlisted
+                // leave the reader on the next node, and an element of an unlisted name is skipped
+                // whole. When it is true, an element of an unlisted
                 // name gets one Read, which steps into its children rather than past them.
                 if(Movenext)reader.Read();
             }
