@@ -49,6 +49,10 @@ namespace School.API.BusinessEntity
 					Items.Add(item);
 					reader.Read();
 				}
+				else if (reader.NodeType == XmlNodeType.Element && reader.LocalName != typeof(Lib_AuthorInfo).Name)
+				{
+					reader.Skip();
+				}
 			}
 		}
     }
