@@ -51,6 +51,10 @@ namespace School.API.BusinessEntity
 					Items.Add(item);
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
 	}
