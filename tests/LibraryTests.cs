@@ -133,6 +133,11 @@ public class LibraryTests
         string register = Report($"reportname=Lib_AccessionRegister&Title={tag}");
         Assert.All(copies, c => Assert.Contains((string)c.Attribute("Titledetailnumber"), register));
         Assert.Contains("Physics" + tag, Report($"reportname=LibraryItemDetail&TitledetailID={Copies(first)[0].Attribute("TitledetailID").Value}"));
+
+        // A title with an empty author list keeps the member types listed after it.
+        int lent = Id(Lib("InsertTitle", ("TitleXml", $"<Lib_TitleIns Title=\"Maps{tag}\" TitletypeID=\"1\" CreatedBy=\"1\"><Lib_AuthorIns CreatedBy=\"1\" />" +
+            "<Lib_MemberIns CreatedBy=\"1\"><Lib_MemberInfo MembertypeID=\"1\" Fordelete=\"false\" /></Lib_MemberIns></Lib_TitleIns>")));
+        Assert.Equal("Student", (string)Rows(Lib("GetTitleMembertype", ("TitleID", lent))).Single().Attribute("Membertype"));
     }
 
     [Fact]

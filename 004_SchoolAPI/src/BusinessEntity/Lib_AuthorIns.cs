@@ -29,6 +29,9 @@ namespace School.API.BusinessEntity
 		public override void ReadXml(XmlReader reader)
 		{
 			ReadAttributes(reader);
+			reader.MoveToElement();
+			if (reader.IsEmptyElement)
+				return;
 			reader.Read();
 
 			while (reader.MoveToContent() == XmlNodeType.Element)

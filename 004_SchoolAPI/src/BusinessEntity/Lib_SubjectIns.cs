@@ -41,6 +41,9 @@ namespace School.API.BusinessEntity
 		  // Attributes are read while the reader still sits on the collection's own start element.
 		  // The following Read moves onto its first child.
 		  ReadAttributes(reader);
+		  reader.MoveToElement();
+		  if (reader.IsEmptyElement)
+		    return;
 			// Move to the next element.
 		  reader.Read();
       
@@ -56,6 +59,10 @@ namespace School.API.BusinessEntity
           entity.ReadXml(reader);
           this.Items.Add(entity);
           reader.Read();
+			  }
+			  else
+			  {
+          reader.Skip();
 			  }
 			}
 		}
