@@ -165,6 +165,14 @@ namespace School.API.BusinessEntity
 					this.Items.Add(entity);
 					reader.Read();
 				}
+
+				if(reader.NodeType == System.Xml.XmlNodeType.Element
+					&& reader.LocalName != typeof(Lib_TitledetailInfo).Name
+					&& reader.LocalName != typeof(Lib_AuthorIns).Name
+					&& reader.LocalName != typeof(Lib_MemberIns).Name)
+				{
+					reader.Skip();
+				}
 			}	
 		}	
 	}
