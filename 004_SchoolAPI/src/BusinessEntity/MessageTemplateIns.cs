@@ -36,6 +36,10 @@ namespace School.API.BusinessEntity
                     // Steps past the child's end so MoveToContent lands on the next sibling.
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
     }
