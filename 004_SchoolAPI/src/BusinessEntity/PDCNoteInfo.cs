@@ -84,8 +84,8 @@ namespace School.API.BusinessEntity
                 }
                 else
                 {
-                    // Skips an unrelated child only while MoveNext is true.
-                    if (MoveNext) { reader.Read(); }
+                    // Skips an unrelated child, including any content it holds.
+                    reader.Skip();
                 }
             }
         }
