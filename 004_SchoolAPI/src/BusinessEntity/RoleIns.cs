@@ -52,7 +52,11 @@ namespace School.API.BusinessEntity
                     this.MoveNext = entity.MoveNext;
 
                 }
-                // Advances only when the last child left MoveNext true.
+                else
+                {
+                    this.MoveNext = true;
+                }
+                // Advances unless the child just read left MoveNext false.
                 if (this.MoveNext) reader.Read();
             }
         }
