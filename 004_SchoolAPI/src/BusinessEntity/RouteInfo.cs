@@ -104,6 +104,10 @@ namespace School.API.BusinessEntity {
 					this.Items.Add(routestopfeetemplateInfo);
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
 	}
