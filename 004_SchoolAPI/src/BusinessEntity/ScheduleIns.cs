@@ -41,6 +41,10 @@ namespace School.API.BusinessEntity {
 					Items.Add(scheduleInfo);
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
 		
