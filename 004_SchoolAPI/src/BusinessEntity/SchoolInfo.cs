@@ -78,8 +78,12 @@ namespace School.API.BusinessEntity
 					acadmicyearInfo.ReadXml(reader);
 					this.Items.Add(acadmicyearInfo);
 					// The most recent AcademicYearInfo decides whether the loop advances the
-					// reader. Its flag stays in effect for any following elements of other names.
+					// reader. Elements of other names always advance the reader.
 					this.MoveNext = acadmicyearInfo.MoveNext;
+				}
+				else
+				{
+					this.MoveNext = true;
 				}
 				// When false, the next pass starts from wherever that child's ReadXml left the
 				// reader.
