@@ -141,7 +141,7 @@ namespace School.API.BusinessEntity
                     // Enums are read as int, matching WriteXml, which writes them as their numeric
                     // value.
                     if (pinfo.PropertyType == typeof(DateTime))
-                        pinfo.SetValue(this, reader.ReadContentAsDateTime(), null); // delivers date and time in a standard format 
+                        pinfo.SetValue(this, reader.Value.Length == 0 ? DateTime.MinValue : reader.ReadContentAsDateTime(), null); // delivers date and time in a standard format 
                     else if (pinfo.PropertyType.IsEnum)
                         pinfo.SetValue(this, reader.ReadContentAs(typeof(int), null), null);
                     else
