@@ -82,6 +82,10 @@ namespace School.API.BusinessEntity
 					// Advances past the item so the next child is tested.
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
 	}
