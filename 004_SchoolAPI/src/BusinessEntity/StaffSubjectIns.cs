@@ -55,6 +55,10 @@ namespace School.API.BusinessEntity
 
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
 
