@@ -32,6 +32,10 @@ namespace School.API.BusinessEntity
 					this.Items.Add(entity);
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}	
 		}	
 	}
