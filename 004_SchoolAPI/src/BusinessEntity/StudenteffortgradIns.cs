@@ -35,6 +35,10 @@ namespace School.API.BusinessEntity
                     // Steps past the child that was just read, before the next MoveToContent.
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
     }
