@@ -35,6 +35,10 @@ namespace School.API.BusinessEntity {
 					this.Items.Add(subCastInfo);
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
 	}
