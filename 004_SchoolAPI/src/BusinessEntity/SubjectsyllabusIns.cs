@@ -55,6 +55,10 @@ namespace School.API.BusinessEntity
                     // MoveToContent.
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
 
