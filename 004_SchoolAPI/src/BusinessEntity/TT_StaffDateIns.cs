@@ -28,6 +28,10 @@ namespace School.API.BusinessEntity
 					Items.Add(ttStaffDateInfo);
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
 	}
