@@ -27,6 +27,10 @@ namespace School.API.BusinessEntity
 					// Moves past the item just read so the next sibling gets tested.
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}
 		}
     }
