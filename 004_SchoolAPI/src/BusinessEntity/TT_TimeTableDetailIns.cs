@@ -31,6 +31,8 @@ namespace School.API.BusinessEntity
                     Items.Add(objInfo);
                     reader.Read();
                 }
+                else
+                    reader.Skip();
             }
         }
 
