@@ -24,6 +24,10 @@ namespace School.API.BusinessEntity
 					// element.
 					reader.Read();
 				}
+				else
+				{
+					reader.Skip();
+				}
 			}	
 		}	
 	}
