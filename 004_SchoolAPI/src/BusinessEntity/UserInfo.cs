@@ -179,6 +179,11 @@ namespace School.API.BusinessEntity
 					MoveNext = false;
 					break;
 				}
+				else
+				{
+					reader.Skip();
+					continue;
+				}
 				// Read the next node
 				if(MoveNext)
 					reader.Read();
