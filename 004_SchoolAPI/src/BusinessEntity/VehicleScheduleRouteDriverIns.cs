@@ -67,6 +67,10 @@ namespace School.API.BusinessEntity
                     // Moves one node past where the item's ReadXml left the reader.
                     reader.Read();
                 }
+                else
+                {
+                    reader.Skip();
+                }
             }
         }
 
