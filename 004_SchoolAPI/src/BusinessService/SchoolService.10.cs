@@ -228,9 +228,8 @@ namespace School.API.BusinessService
                 // Returns the failing call's XML at the first failure.
                 if (CurriculumPlanID == -1) return XmlOutSub;
             }
-            // XmlOut is never assigned in this method, so a run without failures returns an empty
-            // string.
-            return XmlOut;
+            // Returns the last call's XML, or an empty string when no call was made.
+            return XmlOutSub;
         }
 
         //end curriculum user
