@@ -163,8 +163,9 @@ namespace School.API.BusinessService
         /// <summary>
         /// Saves report headers and their detail rows as one unit. A header with AutoReportID &gt;
         /// 0 is updated, or deleted when Remove is set. Any other header is inserted. Detail rows
-        /// are processed after their header so they can take its key. A failed header insert or
-        /// update, or a failed detail call, returns early and rolls everything back.
+        /// are processed after their header so they can take its key. A failed header insert,
+        /// update or delete, or a failed detail call, returns early and rolls everything back.
+        /// Detail rows of a removed header are skipped.
         /// </summary>
         public string InsertAutoreport(XMLRootClass objXMLRootClass)
         {
@@ -185,6 +186,9 @@ namespace School.API.BusinessService
                         if (obj.Remove)
                         {
                             retMsg = scDalc.DeleteAutoreport(obj.AutoReportID, out insPK);
+                            if (!insPK)
+                                return retMsg;
+                            continue;
                         }
                         else
                         {
