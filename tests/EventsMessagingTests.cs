@@ -359,7 +359,7 @@ public class EventsMessagingTests : IClassFixture<EventsMessagingTests.Pupils>
         foreach (long user in to)
             Sch("ModifyMessage", ("MessageInsXml", $"<MessageIns><MessageInfo MessageID=\"0\" MessageUserID=\"{user}\" Emailid=\"parent@school.example\" " +
                 $"Name=\"Fees {Run}\" Message=\"Fees for term 2 are due.\" Attachment=\"\" Signature=\"Office\" IsActive=\"true\" Remark=\"\" " +
-                "CreatedBy=\"1\" Tag1=\"0\" Tag2=\"\" Tag3=\"\" SCc=\"\" SBcc=\"\" User=\"\" Psw=\"\" /></MessageIns>"));
+                "CreatedBy=\"1\" Tag1=\"0\" Tag2=\"\" Tag3=\"\" SCc=\"\" SBcc=\"\" User=\"news@school.example\" Psw=\"\" /></MessageIns>"));
 
         List<XElement> mails = Rows(Sch("GetMessages", ("MessageID", ""), ("MessageUserID", string.Join(",", to)), ("Message", ""), ("Name", ""),
             ("Emailid", ""), ("Attachment", ""), ("Signature", ""), ("IsActive", true), ("Remark", ""), ("Modifyby", 0), ("Tag1", 0), ("Tag2", ""),
@@ -367,15 +367,17 @@ public class EventsMessagingTests : IClassFixture<EventsMessagingTests.Pupils>
             ("Search3", ""), ("Search4", ""), ("Search5", "")));
         Assert.Equal(to.Reverse().Select(u => u.ToString()), Values(mails, "MessageUserID"));
         Assert.All(mails, m => Assert.Equal("Fees " + Run, (string)m.Attribute("Name")));
+        string[] sent = Directory.GetFiles(Path.Combine(Web.RunDir, "mail", "new")).Select(File.ReadAllText).Where(m => m.Contains("Subject: Fees " + Run)).ToArray();
+        Assert.Equal(2, sent.Length);
+        Assert.All(sent, m => Assert.Contains("From: \"Office\" <news@school.example>", m));
     }
 
     [Fact]
     public void SmsSentAreKept()
     {
         string[] numbers = { "97" + Random.Shared.Next(10_000_000, 99_999_999), "96" + Random.Shared.Next(10_000_000, 99_999_999) };
-        foreach (string number in numbers)
-            Assert.Contains("code=\"1\"", Sch("ModifyMessageSMS", ("MessageInsXml",
-                $"<MessageIns><MessageInfo MessageID=\"0\" MessageUserID=\"\" Mobilenos=\"{number}\" Message=\"Sports day {Run}\" IsActive=\"true\" CreatedBy=\"1\" Tag1=\"0\" /></MessageIns>")));
+        Assert.Contains("code=\"1\"", Sch("ModifyMessageSMS", ("MessageInsXml", "<MessageIns>" + string.Concat(numbers.Select(number =>
+            $"<MessageInfo MessageID=\"0\" MessageUserID=\"\" Mobilenos=\"{number}\" Message=\"Sports day {Run}\" IsActive=\"true\" CreatedBy=\"1\" Tag1=\"0\" />")) + "</MessageIns>")));
 
         List<XElement> Sent(string number) => Rows(Sch("GetMessagesSMS", ("MessageID", ""), ("MessageUserID", ""), ("Message", "Sports day " + Run),
             ("Name", ""), ("Mobilenos", number), ("Attachment", ""), ("Signature", ""), ("IsActive", true), ("Remark", ""), ("Modifyby", 0),

@@ -53,7 +53,7 @@ public class OutsideServicesTests
     [Fact]
     public void SmsReachesTheGatewayWithItsText()
     {
-        string text = "Holiday tomorrow " + Guid.NewGuid().ToString("N");
+        string text = "Holiday tomorrow for class #4 " + Guid.NewGuid().ToString("N");
         Web.Call("SchoolService", "ModifyMessageSMS", ("MessageInsXml",
             $"<MessageIns><MessageInfo MessageID=\"0\" Mobilenos=\"9800000001\" Message=\"{text}\" /></MessageIns>"));
         string call = File.ReadAllLines(Path.Combine(Web.RunDir, "sms.jsonl")).SingleOrDefault(l => l.Contains(text));

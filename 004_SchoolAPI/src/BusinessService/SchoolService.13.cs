@@ -55,7 +55,7 @@ namespace School.API.BusinessService
                         mail.To = _MessageInfo.Emailid;
                         mail.Bcc = _MessageInfo.SBcc;
                         mail.Cc = _MessageInfo.SCc;
-                        mail.From = "<" + _MessageInfo.Signature + ">" + sUserName;
+                        mail.From = _MessageInfo.Signature + " <" + sUserName + ">";
 
                         string maxfilesize = ConfigurationManager.AppSettings["mfsize"].ToString();
                         string ManageFeetypes = ConfigurationManager.AppSettings["mft"].ToString();
@@ -75,7 +75,7 @@ namespace School.API.BusinessService
                         // Email attachments
                         string path = ConfigurationManager.AppSettings["localmailAttchpath"].ToString();
                         string[] file = null;
-                        bool eis = Directory.Exists(path + _MessageInfo.Attachment);
+                        bool eis = Directory.Exists(path + _MessageInfo.Attachment) && Path.GetFullPath(path + _MessageInfo.Attachment).StartsWith(Path.GetFullPath(path), StringComparison.OrdinalIgnoreCase);
                         if (eis == true)
                             file = Directory.GetFiles(path + _MessageInfo.Attachment);
 
@@ -129,7 +129,7 @@ namespace School.API.BusinessService
                     if (!_Result) return _RetValue;
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             return _RetValue;
         }
         #endregion
@@ -301,7 +301,7 @@ namespace School.API.BusinessService
                     string apit5 = ConfigurationManager.AppSettings["apit5"];
                     string apit6 = ConfigurationManager.AppSettings["apit6"];
 
-                    string url = api + apit1 + "&" + apit2 + "&" + apit3 + "&" + apit4 + ids + "&" + apit5 + "" + _MessageInfo.Message + "&" + apit6 + "";
+                    string url = api + apit1 + "&" + apit2 + "&" + apit3 + "&" + apit4 + ids + "&" + apit5 + "" + Uri.EscapeDataString(_MessageInfo.Message ?? "") + "&" + apit6 + "";
 
                     try
                     {
@@ -328,8 +328,8 @@ namespace School.API.BusinessService
                     
                 }
                 if (!_Result) return "<message code=\"-1\" msg= \"" + _RetValue + "\" id=\"0\" />";
-                return "<message code=\"1\" msg= \"" + _RetValue + "\" id=\"0\" />";
             }
+            if (_Result) return "<message code=\"1\" msg= \"" + _RetValue + "\" id=\"0\" />";
             return "<message code=\"-1\" msg= \"" + returndetails + "\" id=\"0\" />";
         }
         #endregion
