@@ -1254,7 +1254,8 @@ namespace School.API.BusinessService
                   {
                       // Existing combinations are gathered with a comma in front of each. Example:
                       // "A" then "B" gives ",A,B".
-                      outputRes += "," + outputCombination;
+                      if (outputCombination != null && outputCombination.Trim() != "")
+                          outputRes += "," + outputCombination;
                   }
             }
 
