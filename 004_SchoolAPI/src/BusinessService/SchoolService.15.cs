@@ -302,14 +302,15 @@ namespace School.API.BusinessService
             // array, so files lying directly in the album root are never scanned. A missing folder
             // throws DirectoryNotFoundException.
             string[] Folders = System.IO.Directory.GetDirectories(AlbumSubFolderDirPath, "*.*", System.IO.SearchOption.AllDirectories);
+            int AlbumCut = AlbumSubFolderDirPath.TrimEnd('\\', '/').LastIndexOf(Album) + Album.Length + 1;
             foreach (string Folder in Folders)
             {
                 XmlNode childNode = null;
-                // The relative path is cut after the first occurrence of Album in the full path,
-                // plus one character for the separator. For example, "C:\Pics\Trip\Thumb\a" with
+                // The relative path is cut after the last occurrence of Album in the album folder
+                // path, plus one character for the separator. For example, "C:\Pics\Trip\Thumb\a" with
                 // Album "Trip" gives "Thumb\a". This stored form is the key used to match existing
                 // nodes, so it must match how ImagePath was saved.
-                FilePath = Folder.Substring(Folder.IndexOf(Album) + Album.Length+1);
+                FilePath = Folder.Substring(AlbumCut);
                 // XPathLiteral keeps a folder name that contains quotes from breaking the query. A
                 // folder already listed under the same ImagePath is skipped, which keeps refreshes
                 // from duplicating entries.
@@ -432,10 +433,10 @@ namespace School.API.BusinessService
                 foreach (string strFile in Files)
                 {
                     childNode = null;
-                    // The same first-occurrence cut as for folders, so a file's ImagePath keeps
+                    // The same cut as for folders, so a file's ImagePath keeps
                     // its extension while ImageName drops it. For example, "Thumb\a\x.jpg" has the
                     // name "x".
-                    File = strFile.Substring(strFile.IndexOf(Album) + Album.Length + 1);
+                    File = strFile.Substring(AlbumCut);
                     childNode = xmlDocument.SelectSingleNode("/AlbumImages/AlbumImage[@ImagePath=" + XPathLiteral(File) + "]");
                     if (childNode == null)
                     {
