@@ -1188,10 +1188,10 @@ namespace School.API.BusinessService
             // every run shows in the result.
             foreach (string DBnm in strDbName)
             {
-                // Each call receives the full DbNames string along with the folder, date-time and
+                // Each call receives the current entry along with the folder, date-time and
                 // password options.
                 result = result + scDalc.My_DataBase_Bckp(
-                    DbNames,
+                    DBnm,
                     FolderPath,
                     IncludeDateTime,
                     IncludePassword,
@@ -1736,7 +1736,7 @@ namespace School.API.BusinessService
                 ClassID,
                 FollowedById,
                 FollowupdateTime,
-                FollowupBy,
+                FollowedBy,
                 Remark,
                 SequenceNo,
                 FollowupBy,
@@ -1905,7 +1905,7 @@ namespace School.API.BusinessService
                             ClassID,
                             FollowedById,
                             FollowupdateTime,
-                            FollowupBy,
+                            FollowedBy,
                             Remark,
                             SequenceNo,
                             FollowupBy,
