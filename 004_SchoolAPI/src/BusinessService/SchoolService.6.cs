@@ -356,7 +356,7 @@ namespace School.API.BusinessService
                 <ISDEEMEDPOSITIVE>" + DebitCredit + @"</ISDEEMEDPOSITIVE>
                 <LEDGERFROMITEM>No</LEDGERFROMITEM>
                 <LEDGERNAME>" + SecurityElement.Escape(Account) + @"</LEDGERNAME>
-                <AMOUNT>" + Amount.ToString() + @"</AMOUNT>
+                <AMOUNT>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"</AMOUNT>
             </LEDGERENTRIES.LIST>"; 
             return xml;
 
