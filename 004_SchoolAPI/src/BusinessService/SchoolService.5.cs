@@ -186,10 +186,13 @@ namespace School.API.BusinessService
                 {
                     foreach (ActionInfo objActionInfo in objModuleInfo.Items)
                     {
-                       // Only the result of the last action in each module reaches the "-1" check
-                       // below, so a failed action followed by a successful one in the same module
-                       // does not stop the batch.
+                       // Each action's result is checked, so the batch stops at the first failed
+                       // action.
                        result = scDalc.InsertRolerights(objActionInfo.RolerightsID,objRoleInfo.RoleID,objModuleInfo.ModuleID ,objActionInfo.ActionID , objActionInfo.Access ,objRoleIns.CreatedBy);
+                       if (result == "-1")
+                       {
+                           return result;
+                       }
                     }
                     if (result == "-1")
                     {
@@ -208,10 +211,13 @@ namespace School.API.BusinessService
                 {
                     foreach (ActionInfo objActionInfo in objModuleInfo.Items)
                     {
-                        // Only the result of the last action in each module reaches the "-1" check
-                        // below, so a failure on an earlier action of the same module does not
-                        // stop the loop.
+                        // Each action's result is checked, so the loop stops at the first failed
+                        // action.
                         result = scDalc.InsertRoleUserrights (objActionInfo.RoleuserrightsID,objUserInfo.RoleuserID,objActionInfo.RolerightsID,objModuleInfo.ModuleID ,objActionInfo.ActionID , objActionInfo.Access ,objUserInfo.CreatedBy);
+                        if (result == "-1")
+                        {
+                            return result;
+                        }
                      }
                     if (result == "-1")
                     {
