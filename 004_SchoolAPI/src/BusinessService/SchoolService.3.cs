@@ -305,9 +305,9 @@ namespace School.API.BusinessService
             "                        <LEDGERNAME>Fee Receipt</LEDGERNAME>\r\n"+
             "                        <AMOUNT>";
 
-            // The float is formatted with the invariant culture, so 1500.5 is always written as
-            // "1500.5" with a dot as the decimal separator.
-            TallyRequest += feeamount.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+            // The float is formatted with two decimals and the invariant culture, so 1500.5 is
+            // always written as "1500.50" with a dot as the decimal separator.
+            TallyRequest += ((double)feeamount).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); 
 
             TallyRequest += "</AMOUNT>\r\n"+
             "                    </LEDGERENTRIES.LIST>\r\n"+
@@ -318,7 +318,7 @@ namespace School.API.BusinessService
             "                        <LEDGERNAME>CASH</LEDGERNAME>\r\n"+
             "                        <AMOUNT>-";
 
-            TallyRequest += feeamount.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            TallyRequest += ((double)feeamount).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
 
             TallyRequest += "</AMOUNT>\r\n"+
             "                    </LEDGERENTRIES.LIST>\r\n"+

@@ -248,14 +248,14 @@ namespace School.API.BusinessService
                         <ISDEEMEDPOSITIVE>No</ISDEEMEDPOSITIVE>
                         <LEDGERFROMITEM>No</LEDGERFROMITEM>
                         <LEDGERNAME>Fees From ERP</LEDGERNAME>
-                        <AMOUNT>" + feeamount.ToString() + @"</AMOUNT>
+                        <AMOUNT>" + ((double)feeamount).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + @"</AMOUNT>
                     </LEDGERENTRIES.LIST>
                     <LEDGERENTRIES.LIST>
                         <REMOVEZEROENTRIES>No</REMOVEZEROENTRIES>
                         <ISDEEMEDPOSITIVE>Yes</ISDEEMEDPOSITIVE>
                         <LEDGERFROMITEM>No</LEDGERFROMITEM>
                         <LEDGERNAME>Bharat Co Op</LEDGERNAME>
-                        <AMOUNT>-" + feeamount.ToString() + @"</AMOUNT>
+                        <AMOUNT>-" + ((double)feeamount).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + @"</AMOUNT>
                     </LEDGERENTRIES.LIST>
                     
                     <LEDGERENTRIES.LIST>
@@ -263,14 +263,14 @@ namespace School.API.BusinessService
                         <ISDEEMEDPOSITIVE>No</ISDEEMEDPOSITIVE>
                         <LEDGERFROMITEM>No</LEDGERFROMITEM>
                         <LEDGERNAME>Donation</LEDGERNAME>
-                        <AMOUNT>" + feeamount.ToString() + @"</AMOUNT>
+                        <AMOUNT>0</AMOUNT>
                     </LEDGERENTRIES.LIST>
                     <LEDGERENTRIES.LIST>
                         <REMOVEZEROENTRIES>No</REMOVEZEROENTRIES>
                         <ISDEEMEDPOSITIVE>Yes</ISDEEMEDPOSITIVE>
                         <LEDGERFROMITEM>No</LEDGERFROMITEM>
                         <LEDGERNAME>Bank Charges</LEDGERNAME>
-                        <AMOUNT>-" + feeamount.ToString() + @"</AMOUNT>
+                        <AMOUNT>0</AMOUNT>
                     </LEDGERENTRIES.LIST>
                     <INVOICEDELNOTES.LIST/>
                     </VOUCHER>
