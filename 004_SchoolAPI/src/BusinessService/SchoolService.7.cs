@@ -61,10 +61,6 @@ namespace School.API.BusinessService
                     if (ReverseEntry && postedtotally == false) { continue; }
 
                     debitxml = ""; creditxml = "";
-                    // Tkey still holds the value set for the previous receipt at this point, so
-                    // the first receipt always goes out as "Create", and each later one is
-                    // "Create" only when the previous receipt's remote key was empty.
-                    if (Tkey == "") parameters = "Create"; else parameters = "ALTER";
                     cancelled = Convert.ToBoolean(Feecollection["Cancelledentry"]);
                     receiptid = Convert.ToInt32(Feecollection["FeereceiptID"]);
                     feereceipttypeid = Convert.ToByte(Feecollection["TypeID"]);
@@ -79,6 +75,9 @@ namespace School.API.BusinessService
                     { BillDate = DateTime.Today; reference = "Receiptnumber : " + instrumentno + " Remark : Receipt cancel due to Cheque or DD or cash return"; Tkey = Feecollection["CancelRemoteID"].ToString(); debitaccountname = Feecollection["Debitaccount"].ToString(); receiptamount = Convert.ToDecimal(Feecollection["Amountreceived"].ToString()); debitxml = CreateAccountXML(debitaccountname, receiptamount, "Credit"); }
                     else
                     { BillDate = Convert.ToDateTime(Feecollection["Receiptdate"]); reference = "Receiptnumber : " + instrumentno + " Remark : " + Feecollection["Remark"].ToString(); Tkey = Feecollection["RemoteID"].ToString(); debitaccountname = Feecollection["Debitaccount"].ToString(); receiptamount = Convert.ToDecimal(Feecollection["Amountreceived"].ToString()) * -1; debitxml = CreateAccountXML(debitaccountname, receiptamount, "Debit"); }
+                    // Tkey now holds this receipt's remote key, so the receipt goes out as
+                    // "Create" only when that key is empty.
+                    if (Tkey == "") parameters = "Create"; else parameters = "ALTER";
                     // Type 1 receipts build one credit line per detail row, taken from the
                     // "ReceiptDetail" relation. Every other type posts its whole amount against
                     // the receipt's own Creditaccount.
@@ -99,7 +98,7 @@ namespace School.API.BusinessService
                                 collectionamt = Convert.ToDecimal(Feecollectiondetail["Amountpaid"].ToString()) * -1;
                                 creditxml = creditxml + CreateAccountXML(collectioncreditaccount, collectionamt, "Debit");
                             }
-                            if (fineamt > 0)
+                            if (Convert.ToDecimal(Feecollection["Fineamount"].ToString()) > 0)
                             { fineamt = Convert.ToDecimal(Feecollection["Fineamount"].ToString()) * -1; creditxml = creditxml + CreateAccountXML(latefeecredigaccount, fineamt, "Debit"); }
 
                         }
@@ -113,7 +112,7 @@ namespace School.API.BusinessService
                                 collectionamt = Convert.ToDecimal(Feecollectiondetail["Amountpaid"].ToString());
                                 creditxml = creditxml + CreateAccountXML(collectioncreditaccount, collectionamt, "Credit");
                             }
-                            if (fineamt > 0)
+                            if (Convert.ToDecimal(Feecollection["Fineamount"].ToString()) > 0)
                             { fineamt = Convert.ToDecimal(Feecollection["Fineamount"].ToString()); creditxml = creditxml + CreateAccountXML(latefeecredigaccount, fineamt, "Credit"); }
                         }
                     }
