@@ -75,6 +75,7 @@ namespace School.API.BusinessService
                         // the previous voucher is carried into this one.
                         DebitNames = "";
                         AccountNames = "";
+                        strRemoteID = (ReverseEntry == true) ? dr["CancelRemoteID"].ToString() : dr["RemoteID"].ToString();
                         if (strRemoteID == "")
                             InsertUpdate = "Create"; else InsertUpdate = "ALTER";
 
