@@ -766,11 +766,9 @@ SqlUtil.GetParameter("@Tag5",SqlDbType.VarChar,-1,Tag5)}))
                         object o = cmd.ExecuteScalar();
                         if (o != null)
                         {
-                            // The scalar goes through Convert.ToInt16 before being widened to
-                            // long. An id above 32767 throws OverflowException, which the general
-                            // catch turns into an UnExpectedError message. DBNull takes the same
-                            // path.
-                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt16(o));
+                            // The scalar is converted with Convert.ToInt64. DBNull throws, which
+                            // the general catch turns into an UnExpectedError message.
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(o));
                         }
                         else
                         {
