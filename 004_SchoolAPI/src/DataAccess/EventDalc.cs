@@ -1338,7 +1338,7 @@ namespace School.API.DataAccess
         internal string Inserteventreports(int BoardClassID, string Description, string Remark, string EventType, string Parameters, string URL, string FilePath, int SequenceNo, bool isAvailable, bool isUploaded, bool isGenerated, string FileName, string Tag1, string Tag2, string Tag3, string Tag4, bool Tag5, int Tag6, int Tag7, int Tag8, int CreatedBy)
         {
             string strRes = "";
-            short Result = 0;
+            int Result = 0;
 
             using (SqlConnection Connection = SqlUtil.GetConnection(BaseDalc.ConnectionString))
             {
@@ -1374,11 +1374,10 @@ namespace School.API.DataAccess
 
                         if (obj != null)
                         {
-                            // Convert.ToInt16 accepts only values from -32768 to 32767. A larger
-                            // key throws OverflowException, which the general catch reports as
-                            // UnExpectedError even though the row may already be stored.
-                            Result = Convert.ToInt16(obj);
-                            strRes = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(obj));
+                            // The key is read as an int, the same as in the other insert methods
+                            // of this class.
+                            Result = Convert.ToInt32(obj);
+                            strRes = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(obj));
                         }
                         else
                         {
