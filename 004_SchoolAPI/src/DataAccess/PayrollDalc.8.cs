@@ -27,7 +27,7 @@ namespace School.API.DataAccess
                 // Reason or Tagfield value may be cut to the stated length when sent.
                 using (SqlCommand cmd = SqlUtil.GetSpCommand(cn, "usp_sch_prl_staffleaverequest_insert",
                      SqlUtil.GetParameter("@LeaveRequestID", SqlDbType.Int, LeaveRequestID),
-                     SqlUtil.GetParameter("@LeaveRequestNo", SqlDbType.VarChar, 50, ParameterDirection.Output, LeaveRequestNo),
+                     SqlUtil.GetParameter("@LeaveRequestNo", SqlDbType.VarChar, 50, ParameterDirection.InputOutput, LeaveRequestNo),
                      SqlUtil.GetParameter("@LeaveRequestDate", SqlDbType.DateTime, LeaveRequestDate),
                      SqlUtil.GetParameter("@PrlRequestTypeID", SqlDbType.Int, PrlRequestTypeID),
                      SqlUtil.GetParameter("@HeadID", SqlDbType.Int, HeadID),
