@@ -60,7 +60,7 @@ namespace School.API.DataAccess
                 results = rs.Render(format, deviceInfo, out extension, out encoding, out mimeType, out warnings, out streamIDs);
 
                 // Write the PDF file.
-                using (System.IO.FileStream stream = System.IO.File.OpenWrite(lfilepath))
+                using (System.IO.FileStream stream = System.IO.File.Create(lfilepath))
                 {
                     // The whole rendered byte array is written in one call. An empty array yields
                     // an empty file.
