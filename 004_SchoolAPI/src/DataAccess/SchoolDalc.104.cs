@@ -63,10 +63,10 @@ namespace School.API.DataAccess
                     // so it passes this check and is still reported as a successful insert.
                     if (objRes != null)
                     {
-                        // The id in the success message is the InquiryFollowupID passed in, not
-                        // the scalar the procedure returned. The cast widens it to long for the
-                        // message. For example, an argument of 0 is reported as 0.
-                        strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)InquiryFollowupID);
+                        // The id in the success message is the scalar the procedure returned,
+                        // converted to long. A SQL NULL scalar falls back to the InquiryFollowupID
+                        // passed in.
+                        strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (objRes is DBNull) ? (long)InquiryFollowupID : Convert.ToInt64(objRes));
                     }
                     else
                     {
