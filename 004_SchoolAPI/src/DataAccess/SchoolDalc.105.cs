@@ -390,8 +390,8 @@ namespace School.API.DataAccess
         #region Inquiry Followup Rpt
         /// <summary>
         /// Fills a DataSet for the inquiry follow-up report from usp_sch_InquiryFollowupRpt. On any
-        /// exception the error is logged and an empty or partly filled DataSet is returned, never
-        /// null, so callers cannot tell a failure from an empty report.
+        /// exception the error is logged and the exception is rethrown to the caller, so a failure
+        /// is not shown as an empty report.
         /// </summary>
         internal DataSet InquiryFollowupRpt(
            int InquiryFollowupID, int InquiryID, int InquiryForId,
@@ -496,6 +496,7 @@ namespace School.API.DataAccess
                         MethodBase.GetCurrentMethod().DeclaringType.Name,
                         MethodBase.GetCurrentMethod().Name,
                         sqlExp.Message);
+                    throw;
                 }
                 catch (Exception exp)
                 {
@@ -505,14 +506,15 @@ namespace School.API.DataAccess
                         MethodBase.GetCurrentMethod().DeclaringType.Name,
                         MethodBase.GetCurrentMethod().Name,
                         exp.Message);
+                    throw;
                 }
                 finally
                 {
                     SqlUtil.CloseConnection(conn);
                 }
             }
-            // This return is reached only after an exception was caught, because the success path
-            // returned inside the try.
+            // This return is not normally reached, because the success path returns inside the try
+            // and the catch blocks rethrow.
             return dsPars;
         }
         #endregion
