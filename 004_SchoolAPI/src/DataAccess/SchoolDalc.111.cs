@@ -279,7 +279,7 @@ namespace School.API.DataAccess
                         }
                         else
                         {
-                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (StaffSubjectID));
+                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, ((long)Convert.ToUInt32(result)));
                         }
                     }
                     catch (SqlException se)
@@ -407,17 +407,21 @@ namespace School.API.DataAccess
                         updateCmd.CommandTimeout = cmdTimeout;
                         Object result = updateCmd.ExecuteScalar();
 
-                        // The same rules apply as in the staff subject save. No rows gives 0,
-                        // which counts as an insert. DBNull or a negative scalar throws into the
+                        // The same rules apply as in the staff subject save, except that no rows
+                        // gives NullReturned. DBNull or a negative scalar throws into the
                         // general catch. Only a returned value equal to BCDSTID counts as an
-                        // update, and both messages carry the BCDSTID that was passed in.
-                        if (Convert.ToUInt32(result) == BCDSTID)
+                        // update, and the insert message carries the returned ID.
+                        if (result == null)
+                        {
+                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.NullReturned);
+                        }
+                        else if (Convert.ToUInt32(result) == BCDSTID)
                         {
                             resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, (BCDSTID));
                         }
                         else
                         {
-                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (BCDSTID));
+                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, ((long)Convert.ToUInt32(result)));
                         }
                     }
                     catch (SqlException se)
