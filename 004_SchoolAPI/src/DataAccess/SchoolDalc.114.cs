@@ -333,7 +333,7 @@ namespace School.API.DataAccess
                             // The filled table is named after Search5, so callers must look the
                             // table up by the same string they passed. A null or empty Search5
                             // leaves the adapter to use its default table name.
-                            objSqlDA.Fill(objDS, Search5);
+                            objSqlDA.Fill(objDS, string.IsNullOrEmpty(Search5) ? System.Data.Common.DbDataAdapter.DefaultSourceTableName : Search5);
 
                             // Returning inside the try still runs the finally, so the connection
                             // is closed on success as well.
