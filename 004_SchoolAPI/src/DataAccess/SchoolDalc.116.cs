@@ -42,18 +42,19 @@ namespace School.API.DataAccess
                     // DataSet. Renaming it breaks every reader of this report.
                     daCmd.Fill(ds, "HR_RoleNoticePeriod");
                     // The DataSet is returned from inside the try only when Fill succeeds. On an
-                    // exception, control falls through to the return at the end of the method.
-                    // That method returns the same DataSet, which may be empty or only partly
-                    // filled, so callers cannot tell a failure from a result with no rows.
+                    // exception, the error is logged and rethrown, so callers can tell a failure
+                    // from a result with no rows.
                     return ds;
                 }
                 catch (SqlException sqe)
                 {
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, sqe.Message);
+                    throw;
                 }
                 catch (Exception ex)
                 {
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                    throw;
                 }
                 finally
                 {
