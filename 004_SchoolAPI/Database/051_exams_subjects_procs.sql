@@ -406,7 +406,7 @@ END $$;
 
 -- An unmapped subject: the division no longer has it (with its students' choices; a subject that has papers
 -- or a curriculum plan stays, and the call gets 547).
-CREATE FUNCTION usp_sch_divisionsubject_delete(divisionsubjectid smallint)
+CREATE FUNCTION usp_sch_divisionsubject_delete(divisionsubjectid bigint)
 RETURNS SETOF bigint LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN

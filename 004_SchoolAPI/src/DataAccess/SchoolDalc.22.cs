@@ -336,14 +336,11 @@ namespace School.API.DataAccess
                         // reports an update.
                         if (Convert.ToInt32(result) != DivisionsubjectID)
                         {
-                            // Convert.ToInt16 only holds values up to 32767. A larger returned id
-                            // throws OverflowException, which the general catch below turns into
-                            // UnExpectedError.
-                            retval = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(result)); 
+                            retval = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(result)); 
                         }
                         else
                         {
-                            retval = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, Convert.ToInt16(result));
+                            retval = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, Convert.ToInt64(result));
                         }
                     }
                     catch (SqlException ex)
@@ -375,11 +372,10 @@ namespace School.API.DataAccess
             SqlConnection conn = SqlUtil.GetConnection(BaseDalc.ConnectionString);
             using (conn)
             {
-                // The id is sent as SmallInt, so it must fit that type's range of -32768 to 32767.
-                // A value outside that range fails when the parameter is converted, and the
-                // failure is reported through the catch blocks.
+                // The id is sent as BigInt, matching how the insert procedure receives it.
+                // Any failure is reported through the catch blocks.
                 SqlCommand cmd = SqlUtil.GetSpCommand(conn, "usp_sch_divisionsubject_delete", new SqlParameter[]{
-                                                                                                                SqlUtil.GetParameter("@DivisionsubjectID", SqlDbType.SmallInt, DivisionsubjectID)
+                                                                                                                SqlUtil.GetParameter("@DivisionsubjectID", SqlDbType.BigInt, DivisionsubjectID)
                 });
                 using (cmd)
                 {
