@@ -155,7 +155,7 @@ namespace School.API.DataAccess
             using (SqlConnection sqlConnectiondelete = SqlUtil.GetConnection(BaseDalc.ConnectionString))
             {
                 using (SqlCommand sqlCommanddelete = SqlUtil.GetSpCommand(sqlConnectiondelete, "usp_sch_studentsubject_delete",
-                    SqlUtil.GetParameter("@StudentSubjectID", SqlDbType.SmallInt, StudentSubjectID)
+                    SqlUtil.GetParameter("@StudentSubjectID", SqlDbType.Int, StudentSubjectID)
                    ))
                 {
                     try
