@@ -23,13 +23,12 @@ namespace School.API.DataAccess
         /// All filter arguments are passed through unchanged with no null or range checks, and the
         /// stored procedure decides how each one filters. DateTime values must fall within the SQL
         /// datetime range, starting in 1753. DateTime.MinValue, for example, makes the call fail,
-        /// and the method then returns the empty report.
+        /// and the method then logs the error and rethrows it.
         /// </summary>
         internal DataSet GetRptStudentAddressList(long StudentID, int SchoolyearID, long AdmissionID, int AdmissionschoolyearID, string Firstname, string Lastname, string Fathername, string Mothername, string Guardiansfullname, DateTime Birthdate, int NationalityID, int ReligionID, string Caste, string Subcaste, string Homelanguage, int StudentTypeID, int HouseID, int SchoolyearboardID, int BoardclassID, int BoardclassdivisionID, string InquiryNo, string Gender, bool Showall_Gender, string Referencenumber, string GRnumber, string EnrollmentNo, string OldEnrollmentNo, string ApplicationNo, DateTime FromApplicationdate, DateTime ToApplicationdate, DateTime FromAdmissiondate, DateTime ToAdmissiondate, DateTime FromJoiningdate, DateTime ToJoiningdate, int BoardID, int ClassID, int AdmissionstatusID, bool ShowActive, bool Showall_Active, bool ShowCanceled, bool Showall_Canceled, bool ShowNewAdmission, bool Showall_NewAdmission, string OldGRnumber, int DivisionID, string BloodGroup, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5, string Tag1, string Tag2, string Tag3, string Tag4, string Tag5, Boolean ShowStudentsWithLastYearOS, Boolean ShowStudentsWithLastYearOS_All, Boolean ShowStudentsWithLastYearExcess, Boolean ShowStudentsWithLastYearExcess_All, string CustomTag, Boolean ShowStudentsWithCustomAmount, Boolean ShowStudentsWithCustomAmount_All, int RoleID, int StaffInquiryID, int MaritalStatusID, string OldStaffID, string StaffTag1, string StaffTag2, string StaffTag3, string StaffTag4, Boolean ShowNewNonSyncRecord, Boolean ShowNewNonSyncRecord_All, Boolean ShowUpdatedNonSyncRecord, Boolean ShowUpdatedNonSyncRecord_All)
         {
-            // The DataSet is created before the try so the same instance is returned on both
-            // paths. On failure the caller gets it back with whatever Fill managed to load,
-            // usually nothing, and cannot tell an error from an empty report.
+            // The DataSet is created before the try. On failure the error is logged and
+            // rethrown, so the caller can tell an error from an empty report.
             DataSet ds = new StudentDetail();
             using (SqlConnection cnn = SqlUtil.GetConnection(ConnectionString))
             {
@@ -122,7 +121,7 @@ namespace School.API.DataAccess
                         // The finally block is what closes it.
                         cnn.Open();
                         // Set after Open but before Fill. A negative configured value throws here,
-                        // inside the try, so it is logged and the report comes back empty.
+                        // inside the try, so it is logged and rethrown.
                         cmd.CommandTimeout = cmdTimeout;
                         SqlDataAdapter da = new SqlDataAdapter(cmd);
                         // Fill adds the first result set under the name tblStudentAddressDetail.
@@ -134,11 +133,12 @@ namespace School.API.DataAccess
                     }
                     catch (SqlException se)
                     {
-                        // SQL Server errors are logged and swallowed rather than rethrown. Only
+                        // SQL Server errors are logged and then rethrown. Only
                         // the message is written, without the stack trace or the error number.
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                                            System.DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name,
                                            MethodBase.GetCurrentMethod().Name, se.Message);
+                        throw;
                     }
                     catch (Exception ex)
                     {
@@ -147,6 +147,7 @@ namespace School.API.DataAccess
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                                             System.DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name,
                                             MethodBase.GetCurrentMethod().Name, ex.Message);
+                        throw;
                     }
                     finally
                     {
@@ -156,8 +157,8 @@ namespace School.API.DataAccess
                     }
                 }
             }
-            // Reached only when an exception was caught, because the success path returns inside
-            // the try.
+            // Not reached: the success path returns inside the try and caught exceptions are
+            // rethrown.
             return ds;
         }
     }
