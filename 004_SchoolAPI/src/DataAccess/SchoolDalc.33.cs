@@ -149,11 +149,10 @@ namespace School.API.DataAccess
                         object objRes = sqlComm.ExecuteScalar();
                         if (objRes != null)
                         {
-                            // Convert.ToInt16 throws for DBNull and for ids above 32767, for
-                            // example 40000. Both cases fall into the general catch and are
-                            // reported as UnExpectedError even though the insert may already have
-                            // happened.
-                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objRes));
+                            // Convert.ToInt32 throws for DBNull, which falls into the general catch
+                            // and is reported as UnExpectedError even though the insert may already
+                            // have happened.
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objRes));
                         }
                         else
                         {
@@ -298,10 +297,8 @@ namespace School.API.DataAccess
                         object objRes = sqlComm.ExecuteScalar();
                         if (objRes != null)
                         {
-                            // The returned id is narrowed to Int16 even though RemarkID is Int64.
-                            // An id above 32767 throws here and is reported as UnExpectedError
-                            // after the row has already been written.
-                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objRes));
+                            // The returned id is read as Int64, the type of RemarkID.
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(objRes));
                         }
                         else
                         {
