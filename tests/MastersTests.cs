@@ -140,11 +140,12 @@ public class MastersTests
     public void UsersInRolesAreListedAndReported()
     {
         long role = Id(Web.Call("SchoolService", "InsertRole", ("RoleXML", $"<RoleIns CreatedBy='1'><RoleInfo Rolename='Teacher {Run}' Active='true' /></RoleIns>")));
-        Web.Call("SchoolService", "InsertUser", ("UserXML", $"<UserInfo Username='anita{Run}' Password='pw1' IsActive='true' CreatedBy='1' />"));
-        Web.Call("SchoolService", "InsertUser", ("UserXML", $"<UserInfo Username='bala{Run}' Password='pw2' IsActive='true' CreatedBy='1' />"));
+        long anita = Id(Web.Call("SchoolService", "InsertUser", ("UserXML", $"<UserInfo Username='anita{Run}' Password='pw1' IsActive='true' CreatedBy='1' />")));
+        long bala = Id(Web.Call("SchoolService", "InsertUser", ("UserXML", $"<UserInfo Username='bala{Run}' Password='pw2' IsActive='true' CreatedBy='1' />")));
         var users = XElement.Parse(Web.Call("SchoolService", "SelectUser", ("UserID", 0), ("Username", Run), ("Password", ""), ("IsActive", true), ("Showall", true)));
         var ids = users.Elements("User").Select(u => (long)u.Attribute("UserID")).ToList();
         Assert.Equal(2, ids.Count);
+        Assert.Equal(new[] { anita, bala }, ids.OrderBy(id => id));
 
         Id(Web.Call("SchoolService", "InsertRoleUser", ("RoleUserXML",
             $"<RoleIns CreatedBy='1'><RoleInfo RoleID='{role}'><UserInfo UserID='{ids[0]}' Mapped='false' /><UserInfo UserID='{ids[1]}' Mapped='false' /></RoleInfo></RoleIns>")));

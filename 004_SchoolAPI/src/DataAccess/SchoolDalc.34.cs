@@ -188,14 +188,11 @@ namespace School.API.DataAccess
                     {
                         sqlConnection.Open();
                         sqlCommand.CommandTimeout = cmdTimeout;
-                        // ExecuteScalar returns the first column of the first row. Convert.ToInt16
-                        // below throws OverflowException for ids outside -32768..32767, for
-                        // example 40000. That exception lands in the general catch and the caller
-                        // gets UnExpectedError, even though the row was already inserted.
+                        // ExecuteScalar returns the first column of the first row.
                         object returnObj = sqlCommand.ExecuteScalar();
                         if (returnObj != null)
                         {
-                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(returnObj));
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(returnObj));
                         }
                         else
                         {
@@ -318,10 +315,14 @@ namespace School.API.DataAccess
                         sqlConnection.Open();
                         sqlCommand.CommandTimeout = cmdTimeout;
                         object returnObj = sqlCommand.ExecuteScalar();
+                        if (sqlCommand.Parameters["@UserID"].Value != null && sqlCommand.Parameters["@UserID"].Value != DBNull.Value)
+                        {
+                            UserID = Convert.ToInt64(sqlCommand.Parameters["@UserID"].Value);
+                        }
                         if (returnObj != null)
                         {
-                            // The id placed in the message is the local variable, which this
-                            // method assigns only once, before the command runs.
+                            // The id placed in the message is the local variable, read from the
+                            // procedure's output parameter after the command runs.
                             result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, UserID);
                         }
                         else
@@ -459,10 +460,8 @@ namespace School.API.DataAccess
                         object returnObj = sqlCommand.ExecuteScalar();
                         if (returnObj != null)
                         {
-                            // The same Int16 limit applies to the value returned for the new
-                            // membership. A value of 32768 or more turns a completed insert into
-                            // UnExpectedError.
-                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(returnObj));
+                            // The value returned for the new membership is read as Int64.
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(returnObj));
                         }
                         else
                         {
@@ -529,9 +528,8 @@ namespace School.API.DataAccess
                         object returnObj = sqlCommand.ExecuteScalar();
                         if (returnObj != null)
                         {
-                            // The same Int16 limit applies to the returned rights id. Values
-                            // beyond 32767 come back as UnExpectedError after the insert has run.
-                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(returnObj));
+                            // The returned rights id is read as Int64.
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(returnObj));
                         }
                         else
                         {
