@@ -42,11 +42,11 @@ namespace School.API.DataAccess
                 // the procedure returns no rows at all.
                 object returnVal = cmd.ExecuteScalar(); 
                 if (returnVal != null) { 
-                  // The scalar is narrowed to Int16, so a returned key above 32767 throws
-                  // OverflowException. A DBNull result throws InvalidCastException. Either way the
+                  // The scalar is converted to Int64 to match the 64-bit key columns. A DBNull
+                  // result throws InvalidCastException. In that case the
                   // generic handler reports UnExpectedError even though the row may already have
                   // been written.
-                  result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful,Convert.ToInt16(returnVal)); 
+                  result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful,Convert.ToInt64(returnVal)); 
                 } 
                 else { 
                   // Reached only when the procedure produced no result row. A row holding NULL is
