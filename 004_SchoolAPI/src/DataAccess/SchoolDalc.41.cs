@@ -461,10 +461,10 @@ namespace School.API.DataAccess
                         // instead, which passes this check and then fails the conversion below.
                         if (returnValue != null)
                         {
-                            // The id must fit in Int16. A value such as 40000, or a DBNull, throws
-                            // inside Convert.ToInt16 and is reported through the generic catch as
-                            // UnExpectedError, even though the row may already have been written.
-                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt16(returnValue));
+                            // The id is read as Int64. A DBNull throws inside Convert.ToInt64 and
+                            // is reported through the generic catch as UnExpectedError, even though
+                            // the row may already have been written.
+                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(returnValue));
                         }
                         else
                         {
@@ -489,7 +489,7 @@ namespace School.API.DataAccess
                                             System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name,
                                             System.Reflection.MethodBase.GetCurrentMethod().Name,
                                             ex.Message);
-                        // Non-SQL failures, including the conversion overflow above, all collapse
+                        // Non-SQL failures, including a failed conversion above, all collapse
                         // into this single message. Only the log keeps the real cause.
                         Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.UnExpectedError);
                     }
@@ -545,9 +545,9 @@ namespace School.API.DataAccess
                         object returnValue = cmd.ExecuteScalar();
                         if (returnValue != null)
                         {
-                            // The returned value goes through the same Int16 conversion, so any
-                            // value outside -32768 to 32767 is reported as UnExpectedError.
-                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt16(returnValue));
+                            // The returned value goes through the same Int64 conversion as in
+                            // InsertSchoolYear.
+                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(returnValue));
                         }
                         else
                         {
