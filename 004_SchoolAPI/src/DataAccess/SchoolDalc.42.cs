@@ -35,14 +35,13 @@ namespace School.API.DataAccess
 
                 // ExecuteScalar returns null only when the procedure yields no rows; a row whose
                 // first column is NULL comes back as DBNull instead, passes this check and makes
-                // Convert.ToInt16 throw, which ends in the UnExpectedError message below.
+                // Convert.ToInt32 throw, which ends in the UnExpectedError message below.
                 object objRet = command.ExecuteScalar();
                 if (objRet != null)
                 {
-                    // The first column of the first row is narrowed to Int16, so an id above 32767
-                    // or below -32768 throws OverflowException and is reported as UnExpectedError,
-                    // even though the insert itself may already have been committed.
-                    returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objRet));
+                    // The first column of the first row is converted to Int32, so any int
+                    // identity value fits.
+                    returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objRet));
                 }
                 else
                 {
@@ -64,7 +63,7 @@ namespace School.API.DataAccess
             }
             catch (Exception excp)
             {
-                // Any non-SQL failure lands here, including the Int16 conversion errors raised
+                // Any non-SQL failure lands here, including the conversion errors raised
                 // above.
                 Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                 DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name,
@@ -85,8 +84,8 @@ namespace School.API.DataAccess
         }
 
         /// <summary>
-        /// Calls usp_sch_schoolyearboard_update. The scalar it returns goes through the same Int16
-        /// conversion and InsertSuccessful message as the inserts.
+        /// Calls usp_sch_schoolyearboard_update. The scalar it returns goes through the same Int32
+        /// conversion and InsertSuccessful message as InsertSchoolYearBoard.
         /// </summary>
         internal string UpdateSchoolYearBoard(int SchoolyearboardID, int SchoolyearID, int BoardID, int CreatedBy, int SequenceNo, string Tagfield, string Tagfield1, string Tagfield2, string Displayname)
         {
@@ -112,12 +111,12 @@ namespace School.API.DataAccess
                         conn.Open();
                         command.CommandTimeout = cmdTimeout;
 
-                        // The same null, DBNull and Int16 range rules apply here as in
+                        // The same null, DBNull and Int32 range rules apply here as in
                         // InsertSchoolYearBoard.
                         object objRet = command.ExecuteScalar();
                         if (objRet != null)
                         {
-                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objRet));
+                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objRet));
                         }
                         else
                         {
@@ -171,7 +170,7 @@ namespace School.API.DataAccess
                         object objRet = command.ExecuteScalar();
                         if (objRet != null)
                         {
-                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objRet));
+                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objRet));
                         }
                         else
                         {
@@ -249,7 +248,7 @@ namespace School.API.DataAccess
                         object objRet = command.ExecuteScalar();
                         if (objRet != null)
                         {
-                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objRet));
+                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objRet));
                         }
                         else
                         {
@@ -430,12 +429,11 @@ namespace School.API.DataAccess
                         conn.Open();
                         command.CommandTimeout = cmdTimeout;
 
-                        // A new row id above 32767 breaks the Int16 conversion here, as in the
-                        // other insert methods.
+                        // The new row id is converted to Int32, as in InsertSchoolYearBoard.
                         object objRet = command.ExecuteScalar();
                         if (objRet != null)
                         {
-                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objRet));
+                            returnValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objRet));
                         }
                         else
                         {
