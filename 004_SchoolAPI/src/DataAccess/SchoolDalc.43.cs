@@ -340,7 +340,7 @@ namespace School.API.DataAccess
 		internal DataSet GetFeegenerate(long AdmissionID, int SchoolyearID, int CreatedBy, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
 		{
 			// The dataset is created before the try, so the method returns a DataSet and never
-			// null, even when the query fails.
+			// null; a SQL failure is rethrown instead.
 			DataSet dsDataset = new DataSet();
 
 			SqlConnection sqlConn = SqlUtil.GetConnection(ConnectionString);
@@ -379,10 +379,10 @@ namespace School.API.DataAccess
 					catch (SqlException e)
 					{
 
-						// Errors are only logged. The dataset returned below may be empty or
-						// partly filled, so a caller cannot tell a failure from "no fees to
-						// generate".
+						// SQL errors are logged and rethrown, so a caller can tell a failure
+						// from "no fees to generate".
 						Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+						throw;
 
 					}
 					catch (Exception e)
@@ -438,7 +438,7 @@ namespace School.API.DataAccess
 					catch (SqlException e)
 					{
 
-						// As in GetFeegenerate, a failure is logged and an empty or partial
+						// Unlike GetFeegenerate, a failure is logged and an empty or partial
 						// dataset is returned instead of an error.
 						Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 
@@ -504,7 +504,7 @@ namespace School.API.DataAccess
 					catch (SqlException e)
 					{
 
-						// As in GetFeegenerate, a failure is logged and an empty or partial
+						// Unlike GetFeegenerate, a failure is logged and an empty or partial
 						// dataset is returned instead of an error.
 						Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
 
@@ -571,9 +571,10 @@ namespace School.API.DataAccess
 					catch (SqlException e)
 					{
 
-						// Errors are only logged. The caller's dataset is left unchanged or partly
-						// filled, and nothing tells the caller that the export data is incomplete.
+						// SQL errors are logged and rethrown, so the caller learns that the
+						// export data is incomplete.
 						Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, e.Message);
+						throw;
 					}
 					catch (Exception e)
 					{

@@ -10,8 +10,8 @@ namespace School.API.DataAccess
      {
           /// <summary>
           /// Fills the "Feecollectiondetail" table of the caller's DataSet with receipt detail rows
-          /// for the accounting export. Failures are only logged, so the caller cannot tell an
-          /// error from an empty result. On failure the table may be missing, unchanged or partly
+          /// for the accounting export. As in GetFeecollection, SQL errors are logged and rethrown;
+          /// other failures are only logged, and the table may then be missing, unchanged or partly
           /// filled.
           /// </summary>
           internal void GetFeecollectiondetail(DataSet dsFeecollection, int FeereceiptID, int SchoolyearID, System.DateTime FromReceiptDate, System.DateTime ToReceiptDate, string FromReceiptNumber, string ToReceiptNumber, bool Showcancelledentryonly, bool Shownoncancelledentryonly)
@@ -39,6 +39,7 @@ namespace School.API.DataAccess
                               // The "s" format writes the time in sortable form, so log lines
                               // order correctly as text.
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          catch (Exception e)
                          {
