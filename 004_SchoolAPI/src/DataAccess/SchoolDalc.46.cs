@@ -14,9 +14,9 @@ namespace School.API.DataAccess
     {
 
         /// <summary>
-        /// Fills the outstanding-fees report for one collection schedule as of Asondate. Errors are
-        /// logged, not thrown, so callers get an empty or partly filled data set instead of an
-        /// exception.
+        /// Fills the outstanding-fees report for one collection schedule as of Asondate. Database
+        /// errors are logged and rethrown. Other errors are logged, not thrown, so callers get an
+        /// empty or partly filled data set instead of an exception.
         /// </summary>
         internal DataSet Getstudent_os_rpt_list_schedulewise(int SchoolyearID, int SchoolyearboardID, int BoardclassID, short FeetypeID, int CollectionscheduleID, DateTime Asondate, bool ShowOptionalRegular, bool ShowOptional, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
@@ -70,11 +70,12 @@ namespace School.API.DataAccess
                     }
                     catch (SqlException objException)
                     {
-                        // Only the message is logged. The SQL error number and stack trace are
-                        // dropped, and the caller is not told that the query failed.
+                        // Only the message is logged. The exception is then rethrown, so the caller
+                        // is told that the query failed.
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                             DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, METHOD_NAME,
                             objException.Message);
+                        throw;
 
                     }
                     catch (Exception objException)
@@ -101,8 +102,7 @@ namespace School.API.DataAccess
 
         /// <summary>
         /// Fills the fee-receipt report, filtered by class, student, receipt type, date and amount
-        /// range, instrument type, month and week. Errors are handled the same way as in the
-        /// outstanding-fees report.
+        /// range, instrument type, month and week. Errors are logged and rethrown.
         /// </summary>
         internal DataSet GetFeereceipt_rpt_list(int SchoolyearID, int SchoolyearboardID, int BoardclassID, long AdmissionID, long StudentID, byte FeereceipttypeID, DateTime FromReceiptdate, DateTime ToReceiptdate, float Fromamount, float Toamount, byte InstrumenttypeID, bool ShowNormalInstrumentReceipt, bool ShowSpecialInstrumentReceipt, bool ShowOnlyCancelledReceipt, byte MonthID, byte WeekID, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
@@ -162,6 +162,7 @@ namespace School.API.DataAccess
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                             DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, METHOD_NAME,
                             objException.Message);
+                        throw;
 
                     }
                     catch (Exception objException)
@@ -169,6 +170,7 @@ namespace School.API.DataAccess
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                             DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, METHOD_NAME,
                             objException.Message);
+                        throw;
 
                     }
                     finally
@@ -177,7 +179,7 @@ namespace School.API.DataAccess
                     }
                 }
             }
-            // Reached only after a logged exception, so the result may hold no rows.
+            // Not reached: every error is logged and rethrown above.
             return objDataSet;
 
         }
