@@ -173,8 +173,8 @@ namespace School.API.DataAccess
 
 		/// <summary>
 		/// This returns a typed FeeReceipt DataSet filled into its FeeReceipt table. On any error
-		/// the same instance is returned empty or partly filled, so callers cannot tell a failure
-		/// from a search with no matches except through the log.
+		/// the error is logged and rethrown, so callers can tell a failure from a search with no
+		/// matches.
 		/// </summary>
 		internal DataSet Selectfeereceipt_rpt_list(long SchoolyearboardID,int BoardclassID,long BoardclassdivisionID,int FeereceiptID,long AdmissionID,long StudentID,int SchoolyearID,int ACsubdivisionID,int AccountID,int TypeID,string EnrollmentNo,string ApplicationNo,string Receiptnumber,DateTime FromReceiptdate,DateTime ToReceiptdate,int InstrumenttypeID,string Instrumentnumber,DateTime FromInstrumentdate,DateTime ToInstrumentdate,DateTime FromInstrumentclearancedate,DateTime ToInstrumentclearancedate,string Bankname,string Remark,string Referencenumber,string Adjustedfeereceiptnumber,bool Postedtotally,bool Shoallpostedtotally,bool Cancelledentry,bool Shoallcancelledentry,short FeetypeID,int CollectionscheduleID,DateTime Asondate,bool Showall,bool ShowOnlyBalancreFeecomponent,bool ShowOnlyAdvanceFeecomponent,DateTime FromCreateDate,DateTime ToCreateDate,int DivisionID,bool ShowOnlyNormalFee,bool ShowOnlyOptionalFee,string Firstname,string Lastname,string Fathername ,string Mothername,string GRnumber ,string OldGRnumber ,bool ShowActiveAdmRcpt,bool ShowNonActiveAdmRcpt,bool ShowChequeBounceRcpt,bool ShowNonChequeBounceRcpt,string UserType,string Search1,string Search2,string Search3,string Search4,string Search5)
 		{
@@ -261,13 +261,14 @@ namespace School.API.DataAccess
 				} 
 				catch (SqlException sqlex) 
 				{ 
-					// Errors are only logged. No message XML is built, and execution falls through
-					// to the return below.
+					// Errors are logged and rethrown. No message XML is built.
 					Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, sqlex.Message); 
+					throw;
 				} 
 				catch (Exception ex) 
 				{ 
 					Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message); 
+					throw;
 				} 
 				finally 
 				{ 
