@@ -20,10 +20,9 @@ namespace School.API.DataAccess
         int DivisionID, int FeereceiptID, Int64 AdmissionID, Int64 StudentID,
         DateTime FromReceiptdate, DateTime ToReceiptdate, bool ShowBounced, bool ShowCleared, bool ShowNotConciled, bool Showall, bool Cancelledentry, bool Shoallcancelledentry)
         {
-            // The typed dataset is created before the try so that every exit returns a non-null
-            // DataSet. When the procedure fails, callers get this instance with whatever rows were
-            // loaded before the error, which is often none. They cannot tell "no matching
-            // receipts" from "query failed" except through the log.
+            // The typed dataset is created before the try so that every normal exit returns a non-null
+            // DataSet. When the procedure fails, the error is logged and rethrown to the caller,
+            // so a failed query is not mistaken for "no matching receipts".
             DataSet ds = new FeeReceipt();
 
             using (SqlConnection cn = SqlUtil.GetConnection(ConnectionString))
@@ -72,15 +71,17 @@ namespace School.API.DataAccess
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                             DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name,
                             MethodBase.GetCurrentMethod().Name, ex.Message);
+                        throw;
                     }
                     catch (Exception ex)
                     {
                         // Any other failure, such as a bad connection string or a timeout surfaced
-                        // as a non-SQL error, is swallowed the same way. Execution then falls
-                        // through to the return below.
+                        // as a non-SQL error, is logged the same way and then rethrown to the
+                        // caller.
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}",
                             DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name,
                             MethodBase.GetCurrentMethod().Name, ex.Message);
+                        throw;
                     }
                     finally
                     {
@@ -91,7 +92,7 @@ namespace School.API.DataAccess
                     }
                 }
             }
-            // This line is reached only when an exception was caught. The successful path has
+            // This line is not reached: failures are rethrown, and the successful path has
             // already returned the same instance from inside the try.
             return ds;
         }
