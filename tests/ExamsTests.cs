@@ -372,6 +372,15 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
         string report = Page("DefaultRpt.aspx", $"reportname=CurriculumPlan&UserID=0&CurriculumPlanID={plan}&Boardclass=&Subject=&PlanName=&Description=&IsActive=true&CreatedBy=0&ModifiedBy=0&Showall=true");
         Assert.Contains("tblPlan (1 rows)", report);
         Assert.Contains("Plan " + school.Run, report);
+
+        // An update keeps every tag field it is given.
+        long verbs = (long)topics[1].Attribute("CurriculumTopicID");
+        Assert.Contains("code=\"3\"", Sc("UpdateCurriculumTopic", ("CurriculumPlanInfoXml", $"<CurriculumPlanInfo><CurriculumTopicInfo CurriculumTopicID='{verbs}' CurriculumPlanID='{plan}' " +
+            "TopicName='Verbs' SequenceNo='2' TopicLevel='1' IsActive='true' Type='2' Lectures='6' StartDate='2024-07-05T00:00:00' EndDate='2024-07-10T00:00:00' Tagfield3='Unit 2' Tagfield4='Grammar' /></CurriculumPlanInfo>")));
+        XElement updated = Rows(Sc("GetCurriculumTopic", Search(("CurriculumTopicID", 0), ("TopicName", "Verbs"), ("TopicLevel", 0), ("IsActive", true), ("Type", 0), ("Description", ""),
+            ("ModifiedBy", 0), ("Showall", true), ("strFromStartDate", ""), ("strToStartDate", ""), ("FromSequenceNo", 0), ("ToSequenceNo", 0), ("UserID", 0), ("Boardclass", ""),
+            ("Subject", ""), ("Planstr", plan.ToString())))).Single();
+        Assert.Equal(new[] { "Unit 2", "Grammar" }, new[] { (string)updated.Attribute("Tagfield3"), (string)updated.Attribute("Tagfield4") });
     }
 
     [Fact]

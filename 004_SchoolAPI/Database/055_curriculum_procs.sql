@@ -198,13 +198,12 @@ BEGIN
     RETURN newid;
 END $$;
 
--- (Tagfield3 and Tagfield4 are not sent on update: they keep their values.)
 CREATE FUNCTION usp_sch_curriculumtopic_update(curriculumtopicid integer, curriculumplanid integer,
     topicname text, sequenceno integer, topiclevel integer, isactive boolean, type tinyint, description text,
     modifiedby integer, startdate timestamp, enddate timestamp, lectures integer, eventid bigint,
     eventdetailid bigint, activeevent boolean, trackable text, display text, eventtag text, tagfield1 text,
-    tagfield2 text, tagfield5 text, tagfield6 text, tagfield7 text, tagfield8 bigint, tagfield9 bigint,
-    tagfield10 bigint, subjectlevelmerge text, lpno text, field2 text, field3 text, field4 text, field5 text,
+    tagfield2 text, tagfield3 text, tagfield4 text, tagfield5 text, tagfield6 text, tagfield7 text,
+    tagfield8 bigint, tagfield9 bigint, tagfield10 bigint, subjectlevelmerge text, lpno text, field2 text, field3 text, field4 text, field5 text,
     noofday integer, eventlevel text, topicprefix text)
 RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -215,7 +214,8 @@ BEGIN
         startdate = nullif(startdate, '1900-01-01'), enddate = nullif(enddate, '1900-01-01'),
         lectures = coalesce(lectures, 0), eventid = coalesce(eventid, 0), eventdetailid = coalesce(eventdetailid, 0),
         activeevent = coalesce(activeevent, false), trackable = trackable, display = display, eventtag = eventtag,
-        tagfield1 = tagfield1, tagfield2 = tagfield2, tagfield5 = tagfield5, tagfield6 = tagfield6,
+        tagfield1 = tagfield1, tagfield2 = tagfield2, tagfield3 = tagfield3, tagfield4 = tagfield4,
+        tagfield5 = tagfield5, tagfield6 = tagfield6,
         tagfield7 = tagfield7, tagfield8 = coalesce(tagfield8, 0), tagfield9 = coalesce(tagfield9, 0),
         tagfield10 = coalesce(tagfield10, 0), subjectlevelmerge = subjectlevelmerge, lpno = lpno, field2 = field2,
         field3 = field3, field4 = field4, field5 = field5, noofday = coalesce(noofday, 0), eventlevel = eventlevel,

@@ -55,6 +55,8 @@ namespace School.API.DataAccess
                                                School.API.Framework.SqlUtil.GetParameter("@EventTag", SqlDbType.VarChar, 500, EventTag),
                                                School.API.Framework.SqlUtil.GetParameter("@Tagfield1", SqlDbType.VarChar, 500, Tagfield1),
                                                School.API.Framework.SqlUtil.GetParameter("@Tagfield2", SqlDbType.VarChar, 500, Tagfield2),
+                                               School.API.Framework.SqlUtil.GetParameter("@Tagfield3", SqlDbType.VarChar, 500, Tagfield3),
+                                               School.API.Framework.SqlUtil.GetParameter("@Tagfield4", SqlDbType.VarChar, 500, Tagfield4),
                                                School.API.Framework.SqlUtil.GetParameter("@Tagfield5", SqlDbType.VarChar, 500, Tagfield5),
                                                School.API.Framework.SqlUtil.GetParameter("@Tagfield6", SqlDbType.VarChar, -1, Tagfield6),
                                                School.API.Framework.SqlUtil.GetParameter("@Tagfield7", SqlDbType.VarChar, -1, Tagfield7),
