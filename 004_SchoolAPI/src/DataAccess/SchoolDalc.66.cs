@@ -20,8 +20,8 @@ namespace School.API.DataAccess
         internal DataSet GetFeetypeWise_Student(int FeereceiptID, Int64 AdmissionID, Int64 StudentID, Int32 SchoolyearID, String EnrollmentNo, String ApplicationNo, String Firstname, String Lastname, Int32 FromReceiptNumber, Int32 ToReceiptNumber, DateTime FromReceiptdate, DateTime ToReceiptdate, String Instrumentnumber, DateTime FromInstrumentdate, DateTime ToInstrumentdate, DateTime FromInstrumentclearancedate, DateTime ToInstrumentclearancedate, String Bankname, String Remark, String Referencenumber, String Adjustedfeereceiptnumber, Boolean ClearedReceipts, Boolean ShowallClearedReceipts, Boolean ChequeBounced, Boolean ShowallChequeBounced, Boolean Postedtotally, Boolean Showallpostedtotally, Boolean Cancelledentry, Boolean Showallcancelledentry, DateTime FromEntryDate, DateTime ToEntryDate, Int64 UserID, string Boardclass, string  strDivision, string Admissionstatus, string Instrumenttype, string Receipttype, string Feetype, string Columns, string Area, string Address, DateTime FromModifyDate, DateTime ToModifyDate, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
             // The dataset is created before the connection so the same instance can be returned
-            // from the fallback return at the end. On a database error the caller gets it empty or
-            // partly filled, never null.
+            // from the fallback return at the end. A database error is rethrown; on other errors the
+            // caller gets it empty or partly filled, never null.
             DataSet dsStudentDetail = new StudentDetail();
 
             // The procedure takes @ACsubdivisionID and @AccountID, but this method always passes 0
@@ -45,9 +45,10 @@ namespace School.API.DataAccess
                 }
                 catch (SqlException iEx)
                 {
-                    // SqlException is caught and logged but not rethrown, so a timeout or
-                    // procedure error looks to callers like a report with no rows.
+                    // SqlException is logged and rethrown, so a timeout or procedure error
+                    // reaches callers instead of looking like a report with no rows.
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, iEx.Message);
+                    throw;
                 }
                 catch (Exception iEx)
                 {
@@ -70,7 +71,7 @@ namespace School.API.DataAccess
         internal DataSet GetStudentFee_Outstanding(Int32 SchoolyearID, Int64 AdmissionID, String EnrollmentNo, String OldEnrollmentNo, String Firstname, String Lastname, Byte StudentTypeID, Boolean Showall, DateTime Asondate, Int64 UserID, string Boardclass, string strDivision, string Admissionstatus, string Columns, DateTime Fromdate, DateTime Todate, Boolean ShowOnlyRegular, Boolean ShowOnlyOptional, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
             // Same pattern as the fee-receipt report: the dataset exists before the query so an
-            // empty one can be returned on failure.
+            // empty one can be returned on a non-database failure.
             DataSet dsStudentDetail = new StudentDetail();
 
             // StudentTypeID arrives as a Byte but is sent as SqlDbType.Int; every byte value 0 to
@@ -93,6 +94,7 @@ namespace School.API.DataAccess
                 catch (SqlException iEx)
                 {
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, iEx.Message);
+                    throw;
                 }
                 catch (Exception iEx)
                 {
