@@ -25,8 +25,8 @@ internal partial class SchoolDalc : BaseDalc
 	internal DataSet ActivitywiseStudentInfo_FeeReceipt(int FeereceiptID, long AdmissionID, long StudentID, int SchoolyearID, string EnrollmentNo, string ApplicationNo, string Firstname, string Lastname, int FromReceiptNumber, int ToReceiptNumber, DateTime FromReceiptdate, DateTime ToReceiptdate, string Instrumentnumber, DateTime FromInstrumentdate, DateTime ToInstrumentdate, DateTime FromInstrumentclearancedate, DateTime ToInstrumentclearancedate, string Bankname, string Remark, string Referencenumber, string Adjustedfeereceiptnumber, bool ClearedReceipts, bool ShowallClearedReceipts, bool ChequeBounced, bool ShowallChequeBounced, bool Postedtotally, bool Showallpostedtotally, bool Cancelledentry, bool Showallcancelledentry, DateTime FromEntryDate, DateTime ToEntryDate, long UserID, string Boardclass, string strDivision, string Admissionstatus, string Instrumenttype, string Receipttype, string Feetype, string Columns, string ColumnName
 						, string OrderByColumnName, string SortByColumnName, string GroupByColumnName, string Area, string Address, DateTime FromModifyDate, DateTime ToModifyDate, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
 	{
-		// A CustomDataset is created before the call, so callers always receive a dataset and
-		// never null, even when the query fails.
+		// A CustomDataset is created before the call, so callers receive a dataset and never
+		// null when the query succeeds.
 		DataSet dsDataSet = new CustomDataset();
 
 		SqlConnection cnn = SqlUtil.GetConnection(ConnectionString);
@@ -105,14 +105,15 @@ internal partial class SchoolDalc : BaseDalc
 				}
 				catch (SqlException ex)
 				{
-					// Failures are logged and not rethrown, so the caller gets back the dataset as
-					// it stood when the error occurred, possibly empty. An empty result therefore
-					// does not prove that no receipts matched.
+					// Failures are logged and rethrown, so an empty result returned to the caller
+					// means that no receipts matched.
 					Log.WriteError(" {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+					throw;
 				}
 				catch(Exception ex)
 				{
 					Log.WriteError(" {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+					throw;
 				}
 				finally
 				{
@@ -134,8 +135,8 @@ internal partial class SchoolDalc : BaseDalc
 	/// </summary>
 	internal DataSet GetFeetypeWise_FeeReceipt(int FeereceiptID,long AdmissionID,long StudentID,int SchoolyearID,string EnrollmentNo,string ApplicationNo,string Firstname,string Lastname,int FromReceiptNumber,int ToReceiptNumber,DateTime FromReceiptdate,DateTime ToReceiptdate,string Instrumentnumber,DateTime FromInstrumentdate,DateTime ToInstrumentdate,DateTime FromInstrumentclearancedate,DateTime ToInstrumentclearancedate,string Bankname,string Remark,string Referencenumber,string Adjustedfeereceiptnumber,bool ClearedReceipts,bool ShowallClearedReceipts,bool ChequeBounced,bool ShowallChequeBounced,bool Postedtotally,bool Showallpostedtotally,bool Cancelledentry,bool Showallcancelledentry,DateTime FromEntryDate,DateTime ToEntryDate,long UserID,string Boardclass,string strDivision,string Admissionstatus,string Instrumenttype,string Receipttype,string Feetype,string Columns,string Area,string Address,DateTime FromModifyDate,DateTime ToModifyDate,string UserType,string Search1,string Search2,string Search3,string Search4,string Search5)
 	{
-		// A FeeReceipt dataset is created before the call, so callers always receive a dataset and
-		// never null, even when the query fails.
+		// A FeeReceipt dataset is created before the call, so callers receive a dataset and never
+		// null when the query succeeds.
 		DataSet dsDataSet = new FeeReceipt();
 
 		SqlConnection cnn = SqlUtil.GetConnection(ConnectionString);
@@ -207,13 +208,15 @@ internal partial class SchoolDalc : BaseDalc
 				}
 				catch (SqlException ex)
 				{
-					// Failures are logged and not rethrown, so the caller gets back the dataset as
-					// it stood when the error occurred, possibly empty.
+					// Failures are logged and rethrown, so the caller never receives a partial or
+					// empty dataset in place of an error.
 					Log.WriteError(" {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+					throw;
 				}
 				catch(Exception ex)
 				{
 					Log.WriteError(" {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+					throw;
 				}
 				finally
 				{
