@@ -56,9 +56,8 @@ namespace School.API.DataAccess
         /// <returns>DataSet</returns>
         internal DataSet GetFeeRefundRequest_rpt(Int64 AdmissionID, Int64 StudentID, Int32 SchoolyearID, String EnrollmentNo, String ApplicationNo, String RefundType, Byte RefundRequeststatusID, String Feerequestnumber, String RequestReferencenumber, DateTime FromRequestdate, DateTime ToRequestdate, String Feerefundnumber, DateTime FromRefunddate, DateTime ToRefunddate, String RefundReferencenumber, Byte InstrumenttypeID, String Instrumentnumber, DateTime FromInstrumentdate, DateTime ToInstrumentdate, String Bankname, String RequestRemark, String RefundRemark, Boolean ShowCancelRequest, Boolean ShowNonCancelRequest, Boolean ShowCancelRefund, Boolean ShowNonCancelRefund, String Receiptnumber, Int64 UserID, String Boardclass, String strDivision, String Admissionstatus, String Infavorof, String Area, String Address, String UserType, String Search1, String Search2, String Search3, String Search4, String Search5)
         {
-            // Created before the connection so that every path returns this typed dataset. If the
-            // query fails, the caller gets it back empty rather than null, and an empty report
-            // looks the same as a failed one.
+            // Created before the connection so that a successful query returns this typed dataset.
+            // If the query fails, the exception is logged and rethrown to the caller.
             DataSet feerefundrequestdataset = new RefundRequest() ;
 
             using (SqlConnection connection = SqlUtil.GetConnection(ConnectionString))
@@ -111,7 +110,7 @@ namespace School.API.DataAccess
                                                                 ))
                 {
                     // Anything thrown while opening, executing or filling is caught below and only
-                    // logged. Nothing is rethrown, so callers never see the exception.
+                    // logged, then rethrown so callers can tell a failure from an empty report.
                     try
                     {
                         // The connection is opened here, so Fill finds it open and leaves it open.
@@ -140,14 +139,16 @@ namespace School.API.DataAccess
                         // current time in the sortable "s" pattern, the class and method name, and
                         // only the message, without a stack trace.
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                        throw;
                     }
                     catch (Exception e)
                     {
                         // This also covers values that cannot be converted for SQL Server before
                         // the command runs. For example, a DateTime filter left at
                         // DateTime.MinValue is below the SqlDbType.DateTime minimum (year 1753),
-                        // so it fails here and the empty dataset is returned.
+                        // so it fails here and the exception is rethrown.
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                        throw;
                     }
                     finally
                     {
@@ -157,8 +158,7 @@ namespace School.API.DataAccess
                     }
                 }
             }
-            // Only reached after an exception has been logged. The dataset may be empty or partly
-            // filled, depending on where Fill stopped.
+            // Not reached: every path above either returns the dataset or rethrows.
             return feerefundrequestdataset;
         }
 
@@ -219,8 +219,8 @@ namespace School.API.DataAccess
         /// <returns>DataSet</returns>
         internal DataSet GetFeeRefundRequest_rpt_Custom(Int64 AdmissionID, Int64 StudentID, Int32 SchoolyearID, String EnrollmentNo, String ApplicationNo, Int32 FeerefundrequestID, Byte RefundTypeID, Byte RefundRequeststatusID, String Feerequestnumber, String RequestReferencenumber, DateTime FromRequestdate, DateTime ToRequestdate, DateTime FromRequestEntrydate, DateTime ToRequestEntrydate, String Feerefundnumber, DateTime FromRefunddate, DateTime ToRefunddate, DateTime FromRefundEntrydate, DateTime ToRefundEntrydate, String RefundReferencenumber, Byte InstrumenttypeID, String Instrumentnumber, DateTime FromInstrumentdate, DateTime ToInstrumentdate, String Bankname, String RequestRemark, String RefundRemark, Boolean ShowCancelRequest, Boolean ShowNonCancelRequest, Boolean ShowCancelRefund, Boolean ShowNonCancelRefund, Int64 UserID, String Boardclass, String strDivision, String Admissionstatus, String Instrumenttype, String Infavorof, String ColumnName, String OrderByColumnName, String SortByColumnName, String GroupByColumnName, String Tagfield1, String Area, String Address, String ReportType, String UserType, String Search1, String Search2, String Search3, String Search4, String Search5)
         {
-            // Created before the connection so that every path returns this typed dataset. If the
-            // query fails, the caller gets it back empty rather than null.
+            // Created before the connection so that a successful query returns this typed dataset.
+            // If the query fails, the exception is logged and rethrown to the caller.
             DataSet reportdatared = new CustomDataset();
 
             using (SqlConnection connection = SqlUtil.GetConnection(ConnectionString))
@@ -284,7 +284,7 @@ namespace School.API.DataAccess
                                                                 ))
                 {
                     // Anything thrown while opening, executing or filling is caught below and only
-                    // logged. Nothing is rethrown.
+                    // logged, then rethrown.
                     try
                     {
                         // The connection is opened here, so Fill leaves it open. Closing it falls
@@ -310,12 +310,14 @@ namespace School.API.DataAccess
                         // the order. Both handlers log the timestamp, the class and method name,
                         // and the message only.
                         Log.WriteError(" {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                        throw;
                     }
                     catch (Exception e)
                     {
                         // This also covers parameter values that fail conversion before execution,
                         // such as a DateTime below the SqlDbType.DateTime minimum (year 1753).
                         Log.WriteError(" {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                        throw;
                     }
                     finally
                     {
@@ -325,8 +327,7 @@ namespace School.API.DataAccess
                     }
                 }
             }
-            // Only reached after an exception has been logged. The dataset may be empty or partly
-            // filled.
+            // Not reached: every path above either returns the dataset or rethrows.
             return reportdatared;
         }
 
