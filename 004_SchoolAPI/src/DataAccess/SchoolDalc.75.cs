@@ -489,11 +489,10 @@ namespace School.API.DataAccess
                         object result = cmd.ExecuteScalar();
                         if(result != null)
                         {
-                            // The scalar goes through Int16 before being widened to int. A
-                            // returned id outside the range -32768 to 32767, for example 40000,
+                            // The scalar is converted to Int32. A value that does not fit
                             // throws OverflowException. That exception is caught below as
                             // UnExpectedError, and Success becomes false.
-                            xml = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (int)Convert.ToInt16(result));
+                            xml = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(result));
                         }
                         else
                         {
