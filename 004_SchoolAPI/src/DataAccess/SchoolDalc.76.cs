@@ -327,11 +327,11 @@ namespace School.API.DataAccess
                     object result = sqlCmd.ExecuteScalar();
                     if (result != null)
                     {
-                        // Convert.ToInt16 accepts only -32768 to 32767. A returned ID of 40000
-                        // throws OverflowException, which the general catch reports as
+                        // Convert.ToInt32 matches the int out parameter. A value outside the Int32
+                        // range throws OverflowException, which the general catch reports as
                         // UnExpectedError with ID -1 and Success false, even though the row
                         // exists.
-                        ReportMaillistTemplateID = Convert.ToInt16(result);
+                        ReportMaillistTemplateID = Convert.ToInt32(result);
                         retVal = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, ReportMaillistTemplateID);
                     }
                     else
