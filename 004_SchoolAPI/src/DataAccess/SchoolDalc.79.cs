@@ -170,10 +170,10 @@ namespace School.API.DataAccess
                     if (objInserted != null)
                     {
                         // The scalar is read as the new row's id and converted with
-                        // Convert.ToInt16. A value above 32767 raises an OverflowException, which
+                        // Convert.ToInt32. A value outside the Int32 range raises an OverflowException, which
                         // is handled by the generic catch below: Success becomes false and
                         // UnExpectedError is returned, even though the row may already be written.
-                        strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objInserted));
+                        strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objInserted));
                     }
                     else
                     {
