@@ -57,9 +57,9 @@ namespace School.API.DataAccess
             // executes the command, so this order is enough.
             cmd.CommandTimeout = cmdTimeout;
             SqlDataAdapter da = new SqlDataAdapter(cmd);
-            // Any failure is only logged and the same DataSet is returned anyway. A caller cannot
-            // tell an error from a ledger with no rows, and may get a partly filled table if the
-            // failure came midway through reading.
+            // Any failure is logged and then rethrown, so a caller can tell an error from a
+            // ledger with no rows, and never receives a table left partly filled by a failure
+            // midway through reading.
             da.Fill(ds, "tblStudentledger");
             return ds;
             }
@@ -69,10 +69,12 @@ namespace School.API.DataAccess
                 // The class and method names are read through reflection at log time, so they
                 // follow renames.
                 Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, sqlex.Message);
+                throw;
             }
             catch (Exception ex)
             {
                 Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                throw;
             }
             finally
             {
@@ -128,18 +130,20 @@ namespace School.API.DataAccess
             conn.Open();
             cmd.CommandTimeout = cmdTimeout;
             SqlDataAdapter da = new SqlDataAdapter(cmd);
-            // On failure the empty or partly filled Deposit set is returned, just as in the ledger
-            // report. Callers receive no error text from this method.
+            // On failure the error is logged and rethrown, just as in the ledger
+            // report, so callers never receive an empty or partly filled Deposit set.
             da.Fill(ds, "Deposit");
             return ds;
             }
             catch (SqlException sqlex)
             {
                 Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, sqlex.Message);
+                throw;
             }
             catch (Exception ex)
             {
                 Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                throw;
             }
             finally
             {
