@@ -301,7 +301,7 @@ namespace School.API.DataAccess
 					{
 						// The message code used here is the one shown, so callers that test for a
 						// particular code should expect this value.
-						st_Ret = SqlUtil.GetMessageXML((int)SqlUtil.enMessag.Created,Convert.ToInt32(oret));
+						st_Ret = SqlUtil.GetMessageXML((int)SqlUtil.enMessag.Updated,Convert.ToInt32(oret));
 						Success = true;
 					}
 					else
