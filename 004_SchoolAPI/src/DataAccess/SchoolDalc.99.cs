@@ -304,9 +304,8 @@ namespace School.API.DataAccess
         /// </summary>
         internal DataSet GetStudent_ExcessAmt_rpt(int SchoolyearID, long StudentID, long AdmissionID, string ApplicationNo, string EnrollmentNo, string Firstname, string Lastname, string Fathername, string Mothername, DateTime AsOnDate, DateTime FeeReceivedTillDate, bool ConsiderDueDate, bool ConsiderDeEnrollDate, bool ShowOnlyRegular, bool ShowOnlyOptional, long UserID, string Boardclass, string strDivision, string Admissionstatus, string Instrumenttype, string Receipttype, string Feetype, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
         {
-            // The returned object is always this Receipt instance, whether the fill succeeds or
-            // fails. Callers get a DataSet either way and never get null. A failure can only be
-            // seen in the error log.
+            // The returned object is always this Receipt instance when the fill succeeds. A
+            // failure is logged and the exception is passed on to the caller.
             DataSet ds = new Receipt();
 
             using (SqlConnection sqlCon = SqlUtil.GetConnection(ConnectionString))
@@ -358,14 +357,15 @@ namespace School.API.DataAccess
                     }
                     catch (SqlException ex)
                     {
-                        // A database error is logged but not reported to the caller. Execution
-                        // falls through to the final return with whatever rows Fill loaded before
-                        // the error, so the result may be empty or partial.
+                        // A database error is logged and then passed on to the caller, so an
+                        // empty or partial result is never returned as a valid report.
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                        throw;
                     }
                     catch (Exception ex)
                     {
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                        throw;
                     }
                     finally
                     {
@@ -374,8 +374,8 @@ namespace School.API.DataAccess
                 }
             }
 
-            // Reached only after an exception, because the success path returns from inside the
-            // try. The finally block has already closed the connection by this point.
+            // Not reached, because the success path returns from inside the try and both catch
+            // blocks pass the exception on. The finally block closes the connection either way.
             return ds;
         }
         #endregion
