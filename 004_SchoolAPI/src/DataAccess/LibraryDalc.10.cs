@@ -134,15 +134,15 @@ namespace School.API.DataAccess
                         cmd.CommandTimeout = cmdTimeout;
                         object objResult = cmd.ExecuteScalar();
                         // ExecuteScalar gives null only when no row comes back; a returned DBNull
-                        // is not null and takes the success branch, where converting it to Int16
+                        // is not null and takes the success branch, where converting it to Int32
                         // throws and ends in the general catch.
                         if (objResult != null)
                         {
-                            // The scalar the insert procedure returns is converted to Int16 and
-                            // reported in the message; a returned value outside the Int16 range
+                            // The scalar the insert procedure returns is converted to Int32 and
+                            // reported in the message; a returned value outside the Int32 range
                             // throws OverflowException and is reported as an unexpected error with
                             // Success false.
-                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt16(objResult));
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(objResult));
                         }
                         else
                         {

@@ -54,9 +54,9 @@ namespace School.API.DataAccess
                 // that output and are not used afterwards.
                 result = rs.Render(format, devInfo, out extension, out mimeType, out encoding, out warnings, out streamIDs);
 
-                // File.OpenWrite writes from the start of an existing file without truncating it.
-                // Whatever lies past result.Length stays as it was.
-                using (FileStream stream = File.OpenWrite(filename))
+                // File.Create truncates an existing file, so nothing of an older file remains
+                // past result.Length.
+                using (FileStream stream = File.Create(filename))
                 {
                     stream.Write(result, 0, result.Length);
                 }
@@ -357,11 +357,9 @@ namespace School.API.DataAccess
 
                         if (result != null)
                         {
-                            // The returned ID is converted through Int16, so it must lie between
-                            // -32768 and 32767. For example, 40000 throws an OverflowException
-                            // that lands in the general catch and is reported as UnExpectedError,
-                            // even though the procedure has already run.
-                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt16(result));
+                            // The returned ID is converted through Int64, so any integer ID the
+                            // procedure returns is reported as it is.
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(result));
                         }
                         else
                             strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.NullReturned);
