@@ -12,6 +12,30 @@ namespace School.API.DataAccess
     {
     internal partial class SchoolDalc : BaseDalc
         {
+        /// <summary>
+        /// Joins the first column of every row of the first result set, so FOR XML output that
+        /// the server splits across rows comes back whole. Gives null when there is no row.
+        /// </summary>
+        private static Object ReadJoinedFirstColumn(SqlCommand cmd)
+            {
+            System.Text.StringBuilder sb = null;
+            using (SqlDataReader rdr = cmd.ExecuteReader())
+                {
+                while (rdr.Read())
+                    {
+                    if (sb == null)
+                        {
+                        sb = new System.Text.StringBuilder();
+                        }
+                    if (!rdr.IsDBNull(0))
+                        {
+                        sb.Append(Convert.ToString(rdr.GetValue(0)));
+                        }
+                    }
+                }
+            return sb == null ? null : sb.ToString();
+            }
+
         #region FeeRefund
 
         /// <summary>
@@ -48,13 +72,11 @@ namespace School.API.DataAccess
                         // A fixed 1500 second timeout, unlike the shared cmdTimeout used by the
                         // other calls, allows for long reconcile queries over wide date ranges.
                         cmd.CommandTimeout = 1500;
-                        // ExecuteScalar reads only the first column of the first row. SQL Server
-                        // splits large FOR XML output across several rows, so only the first chunk
-                        // would be returned here.
-                        Object RetVal = cmd.ExecuteScalar();
-                        // ExecuteScalar gives null when there is no row, but DBNull when the row
-                        // holds NULL; DBNull converts to an empty string rather than the
-                        // RecordNotFound message.
+                        // SQL Server splits large FOR XML output across several rows, so the first
+                        // column of every row is joined to return the whole XML.
+                        Object RetVal = ReadJoinedFirstColumn(cmd);
+                        // The read gives null when there is no row, but a row holding NULL
+                        // gives an empty string rather than the RecordNotFound message.
                         if (RetVal != null)
                             {
                             xmlData = Convert.ToString(RetVal);
@@ -156,8 +178,8 @@ namespace School.API.DataAccess
 
         /// <summary>
         /// Same contract as the refund reconcile lookup: the procedure's XML, or a message XML for
-        /// no record or an error, with the same 1500 second timeout and the same first-chunk limit
-        /// of ExecuteScalar.
+        /// no record or an error, with the same 1500 second timeout and the same joining of the
+        /// XML chunks.
         /// </summary>
         internal string GetFeeReceiptReconcile(int FeereceiptID, long AdmissionID, long StudentID, int SchoolyearID, DateTime FromReceiptdate, DateTime ToReceiptdate, bool Cleared, bool Showall, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
             {
@@ -186,7 +208,7 @@ namespace School.API.DataAccess
                         {
                         cnn.Open();
                         cmd.CommandTimeout = 1500;
-                        Object RetVal = cmd.ExecuteScalar();
+                        Object RetVal = ReadJoinedFirstColumn(cmd);
                         if (RetVal != null)
                             {
                             xmlData = Convert.ToString(RetVal);
