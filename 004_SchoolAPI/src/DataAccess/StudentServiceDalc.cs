@@ -93,7 +93,7 @@ namespace School.API.DataAccess
                         "usp_sch_studentmarksheet_insert",
                         SqlUtil.GetParameter("@AdmissionID", SqlDbType.BigInt, AdmissionID),
                         SqlUtil.GetParameter("@TermID", SqlDbType.Int, TermID),
-                        SqlUtil.GetParameter("@MarksheetURL", SqlDbType.VarChar, 25, MarksheetURL),
+                        SqlUtil.GetParameter("@MarksheetURL", SqlDbType.VarChar, MarksheetURL),
                         SqlUtil.GetParameter("@CreatedBy", SqlDbType.Int, CreatedBy)))
                     {
                         myConnection.Open();
@@ -143,7 +143,7 @@ namespace School.API.DataAccess
                         SqlUtil.GetParameter("@StudentmarksID", SqlDbType.BigInt, StudentmarksID),
                         SqlUtil.GetParameter("@AdmissionID", SqlDbType.BigInt, AdmissionID),
                         SqlUtil.GetParameter("@TermID", SqlDbType.Int, TermID),
-                        SqlUtil.GetParameter("@MarksheetURL", SqlDbType.VarChar, 25, MarksheetURL),
+                        SqlUtil.GetParameter("@MarksheetURL", SqlDbType.VarChar, MarksheetURL),
                         SqlUtil.GetParameter("@CreatedBy", SqlDbType.Int, CreatedBy)))
                     {
                         myConnection.Open();
