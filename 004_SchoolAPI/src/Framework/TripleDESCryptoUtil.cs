@@ -36,7 +36,7 @@ namespace School.API.Framework
         public String Encrypt(String planText)
         {
             String encrypted;
-            Byte[] originalStringAsBytes = ASCIIEncoding.ASCII.GetBytes(planText);
+            Byte[] originalStringAsBytes = Encoding.UTF8.GetBytes(planText);
             encrypted = System.Convert.ToBase64String(this.desCrypto.CreateEncryptor().TransformFinalBlock(originalStringAsBytes, 0, originalStringAsBytes.Length));
             return encrypted;
         }
@@ -45,7 +45,7 @@ namespace School.API.Framework
         {
             String decrypted;
             Byte[] encryptedTextAsBytes = System.Convert.FromBase64String(encryptedText);
-            decrypted = System.Text.ASCIIEncoding.ASCII.GetString(this.desCrypto.CreateDecryptor().TransformFinalBlock(encryptedTextAsBytes, 0, encryptedTextAsBytes.Length));
+            decrypted = System.Text.Encoding.UTF8.GetString(this.desCrypto.CreateDecryptor().TransformFinalBlock(encryptedTextAsBytes, 0, encryptedTextAsBytes.Length));
             return decrypted;
         }
     }
