@@ -304,15 +304,15 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
     [Fact]
     public void Marksheets_AreGeneratedRecordedAndListedForThePortal()
     {
-        // Asha's marksheet is made (FinalMarksheet3) and recorded; Vikram's file is only recorded.
+        // In one call, Asha's marksheet is made (FinalMarksheet3) and recorded; Vikram's file is only recorded.
         string student(long admission, bool generate, string file) => $"<StudentOSXmlInfo CreatedBy='1' BoardclassID='{school.BoardClass}'><Student " +
             $"BoardclassID='{school.BoardClass}' BoardclassdivisionID='{school.BcdA}' SchoolyearboardID='{school.YearBoard}' DivisionID='{school.DivisionA}' " +
             $"AdmissionID='{admission}' TermID='{school.Term1}' ReqSubjectID='0' ExaminationName='First term' ReportDate='2024-10-31T00:00:00' Description='Term 1' " +
             $"MarksheetURL='{file}' isAvailable='true' Tag1='' Tag2='' Tag3='' Tag4='' Tag5='false' Tag6='0' Tag7='0' Tag8='0' blupload='false' " +
             $"blgenerate='{(generate ? "true" : "false")}' ReportFormat='FinalMarksheet3' EnrollmentNo='M{school.Run}' AppSub='' RPTFID='T1' Term='1' UseRptType='1' " +
             "StudentID='0' Year='2024' OldIDs='' /></StudentOSXmlInfo>";
-        Assert.Contains("Message='Created'", Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[0], true, "")}</XMLRootClass>")));
-        Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{student(school.Students[1], false, "vikram.pdf")}</XMLRootClass>"));
+        Assert.Contains("Message='Created'", Sc("GenerateMarksheet2", ("MarkSheetXml",
+            $"<XMLRootClass>{student(school.Students[0], true, "")}{student(school.Students[1], false, "vikram.pdf")}</XMLRootClass>")));
 
         string file = $"M{school.Run}_T1_1.pdf";
         Assert.True(new FileInfo(Path.Combine(Web.RunDir, "files", "marksheet", file)).Length > 0);
@@ -372,6 +372,15 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
         string report = Page("DefaultRpt.aspx", $"reportname=CurriculumPlan&UserID=0&CurriculumPlanID={plan}&Boardclass=&Subject=&PlanName=&Description=&IsActive=true&CreatedBy=0&ModifiedBy=0&Showall=true");
         Assert.Contains("tblPlan (1 rows)", report);
         Assert.Contains("Plan " + school.Run, report);
+
+        // An update keeps every tag field it is given.
+        long verbs = (long)topics[1].Attribute("CurriculumTopicID");
+        Assert.Contains("code=\"3\"", Sc("UpdateCurriculumTopic", ("CurriculumPlanInfoXml", $"<CurriculumPlanInfo><CurriculumTopicInfo CurriculumTopicID='{verbs}' CurriculumPlanID='{plan}' " +
+            "TopicName='Verbs' SequenceNo='2' TopicLevel='1' IsActive='true' Type='2' Lectures='6' StartDate='2024-07-05T00:00:00' EndDate='2024-07-10T00:00:00' Tagfield3='Unit 2' Tagfield4='Grammar' /></CurriculumPlanInfo>")));
+        XElement updated = Rows(Sc("GetCurriculumTopic", Search(("CurriculumTopicID", 0), ("TopicName", "Verbs"), ("TopicLevel", 0), ("IsActive", true), ("Type", 0), ("Description", ""),
+            ("ModifiedBy", 0), ("Showall", true), ("strFromStartDate", ""), ("strToStartDate", ""), ("FromSequenceNo", 0), ("ToSequenceNo", 0), ("UserID", 0), ("Boardclass", ""),
+            ("Subject", ""), ("Planstr", plan.ToString())))).Single();
+        Assert.Equal(new[] { "Unit 2", "Grammar" }, new[] { (string)updated.Attribute("Tagfield3"), (string)updated.Attribute("Tagfield4") });
     }
 
     [Fact]

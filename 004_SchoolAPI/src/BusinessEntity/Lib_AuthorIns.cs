@@ -29,6 +29,9 @@ namespace School.API.BusinessEntity
 		public override void ReadXml(XmlReader reader)
 		{
 			ReadAttributes(reader);
+			reader.MoveToElement();
+			if (reader.IsEmptyElement)
+				return;
 			reader.Read();
 
 			while (reader.MoveToContent() == XmlNodeType.Element)
@@ -48,6 +51,10 @@ namespace School.API.BusinessEntity
 					item.ReadXml(reader);
 					Items.Add(item);
 					reader.Read();
+				}
+				else if (reader.NodeType == XmlNodeType.Element && reader.LocalName != typeof(Lib_AuthorInfo).Name)
+				{
+					reader.Skip();
 				}
 			}
 		}
