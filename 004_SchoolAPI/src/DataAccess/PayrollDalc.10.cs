@@ -123,9 +123,9 @@ namespace School.API.DataAccess
 					// matching id, meaning the passed record was written again, gets code 3. For
 					// example, passing 0 and getting back 57 yields code 2 with id 57.
 					if (PayrequestID != result_id)
-                        strReturn = SqlUtil.GetMessageXML(2, Convert.ToInt64(objRet), "Output", Payrequestnumber);
+                        strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(objRet), "Output", Payrequestnumber);
 					else
-						strReturn = SqlUtil.GetMessageXML(3, result_id, "Output", Payrequestnumber);
+						strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, result_id, "Output", Payrequestnumber);
 				}
 
 				else
@@ -290,9 +290,9 @@ namespace School.API.DataAccess
 					// Code 2 is used when the returned id differs from StaffRequestID, and code 3
 					// when it matches.
 					if (StaffRequestID != result_id)
-                        strReturn = SqlUtil.GetMessageXML(2, Convert.ToInt64(objRet), "Output", StaffRequestNumber);
+                        strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(objRet), "Output", StaffRequestNumber);
 					else
-						strReturn = SqlUtil.GetMessageXML(3, result_id, "Output", StaffRequestNumber);
+						strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, result_id, "Output", StaffRequestNumber);
 				}
 
 				else
@@ -456,7 +456,7 @@ namespace School.API.DataAccess
 
 					// This method always uses message code 2 on success, because it has no update
 					// branch.
-					strReturn = SqlUtil.GetMessageXML(2, (long)lngFeeReceiptID, "Output", Receiptnumber);
+					strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)lngFeeReceiptID, "Output", Receiptnumber);
 				}
 
 				else

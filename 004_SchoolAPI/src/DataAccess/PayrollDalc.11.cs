@@ -176,9 +176,9 @@ namespace School.API.DataAccess
                                 // yields message 2 with 57; passing 57 and getting back 57 yields
                                 // message 3.
                                 if (StaffreceiptdetailID != retID)
-                                    strXML = SqlUtil.GetMessageXML(2, Convert.ToInt64(obj));
+                                    strXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(obj));
                                 else
-                                    strXML = SqlUtil.GetMessageXML(3, retID);
+                                    strXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, retID);
                             }
                             else
                             {

@@ -99,7 +99,7 @@ namespace School.API.DataAccess
                        // The new key is widened to long for the message, while intID above holds
                        // it as int. A key beyond int range makes the conversion above throw before
                        // this line runs, so the caller gets -1 and an error message, not the ID.
-                       message = SqlUtil.GetMessageXML(2, Convert.ToInt64(ID));
+                       message = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(ID));
                    }
                    else
                        message = SqlUtil.GetMessageXML(SqlUtil.enMessag.NullReturned);

@@ -198,7 +198,7 @@ namespace School.API.DataAccess
                         {
                             // The first argument is 2 here and 3 in UpdateStudent. Keep each value
                             // with its own method so the caller's message lookup stays as it is.
-                            result = SqlUtil.GetMessageXML(2, Convert.ToInt64(objRet), "Output", strMessage);
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(objRet), "Output", strMessage);
                         }
                         else
                         {
@@ -348,7 +348,7 @@ namespace School.API.DataAccess
                         {
                             // The first argument is 3 for updates. It must stay distinct from the
                             // 2 that InsertStudent uses.
-                            result = SqlUtil.GetMessageXML(3, Convert.ToInt64(objRet), "Output", strMessage);
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, Convert.ToInt64(objRet), "Output", strMessage);
                         }
                         else
                         {

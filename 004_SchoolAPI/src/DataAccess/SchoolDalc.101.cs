@@ -323,7 +323,7 @@ namespace School.API.DataAccess
                             // message with code 3. A DBNull result throws InvalidCastException
                             // here and is reported as UnExpectedError, not NullReturned. A value
                             // beyond Int32 range does the same through OverflowException.
-                            returnString = SqlUtil.GetMessageXML(3, (long) Convert.ToInt32(objReturn));
+                            returnString = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, (long) Convert.ToInt32(objReturn));
                         }
                         else {
                             returnString = SqlUtil.GetMessageXML(SqlUtil.enMessag.NullReturned);

@@ -336,7 +336,7 @@ namespace School.API.DataAccess
                             // Convert.ToInt32 throws on DBNull, so a row whose first column is
                             // NULL ends in the general catch with Result -1. It does not take the
                             // NullReturned branch.
-                            resultXML = SqlUtil.GetMessageXML(3, (long)Convert.ToInt32(result));
+                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, (long)Convert.ToInt32(result));
                             // The second conversion reads the same scalar again. It cannot fail
                             // once the conversion above has succeeded.
                             Result = Convert.ToInt32(result);

@@ -251,9 +251,7 @@ namespace School.API.DataAccess
                         }
                         else if (Search2 == "2" && output == 1)
                         {
-                            // Message code 4 is passed as a plain number rather than an enMessag
-                            // member.
-                            strResult = SqlUtil.GetMessageXML(4);
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.DeleteSuccessful);
                         }
                         else
                         {

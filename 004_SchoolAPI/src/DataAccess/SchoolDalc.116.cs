@@ -134,9 +134,9 @@ namespace School.API.DataAccess
                         // or echoed id goes into the message as a 64-bit value, and name is always
                         // empty here.
                         if (ResignationLeftID == id)
-                            Message = SqlUtil.GetMessageXML(3, Convert.ToInt64(outPut), "Output", name);
+                            Message = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, Convert.ToInt64(outPut), "Output", name);
                         else
-                            Message = SqlUtil.GetMessageXML(2, Convert.ToInt64(outPut), "Output", name);
+                            Message = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(outPut), "Output", name);
 
                     }
                     else
@@ -473,11 +473,11 @@ namespace School.API.DataAccess
                         // code 2. Unlike the resignation save, the passed DocumentID takes no part
                         // in choosing the code.
                         if (id == 0)
-                            Message = SqlUtil.GetMessageXML(3, Convert.ToInt64(outPut), "Output", name);
+                            Message = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, Convert.ToInt64(outPut), "Output", name);
                         else if (id == 1)
-                            Message = SqlUtil.GetMessageXML(3, Convert.ToInt64(outPut), "Output", name);
+                            Message = SqlUtil.GetMessageXML(SqlUtil.enMessag.UpdateSuccessful, Convert.ToInt64(outPut), "Output", name);
                         else
-                            Message = SqlUtil.GetMessageXML(2, Convert.ToInt64(outPut), "Output", name);
+                            Message = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(outPut), "Output", name);
                     }
                     else
                         Message = SqlUtil.GetMessageXML(SqlUtil.enMessag.NullReturned);

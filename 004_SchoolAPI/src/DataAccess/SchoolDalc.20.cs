@@ -138,7 +138,7 @@ namespace School.API.DataAccess
                             lngFeeReceiptID = Convert.ToInt32(result);
                             // The message carries both the new id and the assigned receipt number,
                             // so callers need not run a second query.
-                            strXML = SqlUtil.GetMessageXML(2, lngFeeReceiptID, "Output", Receiptnumber);
+                            strXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, lngFeeReceiptID, "Output", Receiptnumber);
                         }
                         else
                         {

@@ -185,7 +185,7 @@ namespace School.API.DataAccess
                             intFeerefundrequestID = Convert.ToInt32(result);
                             // Message code 2 with an "Output" tag carries both the new ID and the
                             // request number back to the caller in one XML reply.
-                            strReturn = SqlUtil.GetMessageXML(2, intFeerefundrequestID, "Output", Requestnumber);
+                            strReturn = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, intFeerefundrequestID, "Output", Requestnumber);
                         }
                         else
                         {

@@ -85,7 +85,7 @@ namespace School.API.DataAccess
                         InquiryID = Convert.ToInt64(objInquiryID);
                         // The message carries the new ID together with the generated inquiry
                         // number, so a caller gets both in one response.
-                        strRetValue = SqlUtil.GetMessageXML(2, InquiryID, "Output", strInquiryNo);
+                        strRetValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, InquiryID, "Output", strInquiryNo);
                     }
                     else
                     {
@@ -170,7 +170,7 @@ namespace School.API.DataAccess
                 lngStudentsiblingID = Convert.ToInt64(objStudentsiblingID);
                 // The trailing argument is empty because this procedure returns no inquiry number,
                 // unlike the insert path.
-                strRetValue = SqlUtil.GetMessageXML(2, lngStudentsiblingID, "Output", "");
+                strRetValue = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, lngStudentsiblingID, "Output", "");
                 }
             else
                 {

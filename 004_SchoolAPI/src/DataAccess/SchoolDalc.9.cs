@@ -50,7 +50,7 @@ namespace School.API.DataAccess
                             // DBNull in the first cell is not null, so Convert.ToInt64 throws
                             // InvalidCastException, and the general catch below turns it into the
                             // UnExpectedError message instead of NullReturned.
-                            Result = SqlUtil.GetMessageXML(2, Convert.ToInt64(_Result));
+                            Result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(_Result));
                             // ResultID lets callers branch without parsing the XML: 1 means the
                             // procedure returned a value, -1 means an empty result or any caught
                             // error. Every path must assign it because it is an out parameter.
@@ -144,7 +144,7 @@ namespace School.API.DataAccess
                             // Convert.ToInt64 throw, which ends in UnExpectedError, not
                             // NullReturned. Only an empty result set reaches the NullReturned
                             // branch.
-                            Result = SqlUtil.GetMessageXML(2, Convert.ToInt64(_Result));
+                            Result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(_Result));
                         }
                         else
                         {

@@ -76,7 +76,7 @@ namespace School.API.DataAccess
                             // The scalar result is passed on as the code for a type-2 message. A
                             // result that is not numeric throws here and is reported as an
                             // unexpected error.
-                            strResult = SqlUtil.GetMessageXML(2, Convert.ToInt32(result));
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(result));
 
                             Success = true;
                         }
@@ -182,7 +182,7 @@ namespace School.API.DataAccess
                         {
                             // A numeric first cell becomes a type-2 message code, the same as for
                             // the insert.
-                            strResult = SqlUtil.GetMessageXML(2, Convert.ToInt32(result));
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(result));
 
                             Success = true;
                         }
@@ -482,7 +482,7 @@ namespace School.API.DataAccess
                         {
                             // A numeric scalar becomes the code of a type-2 message. A failure to
                             // convert it goes to the general catch.
-                            strResult = SqlUtil.GetMessageXML(2, Convert.ToInt32(result));
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt32(result));
 
                             Success = true;
                         }

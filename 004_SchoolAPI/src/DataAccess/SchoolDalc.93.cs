@@ -45,7 +45,7 @@ namespace School.API.DataAccess
 							// Any non-null scalar counts as success. The value is passed to
 							// GetMessageXML as an integer, so the procedure must return something
 							// convertible to Int32.
-							strMessage = SqlUtil.GetMessageXML(2,Convert.ToInt32(objRsult));
+							strMessage = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful,Convert.ToInt32(objRsult));
 							Success = true;
 						}
 						else

@@ -290,7 +290,7 @@ namespace School.API.DataAccess
 					// If the procedure returns DBNull, Convert.ToInt32 throws
 					// InvalidCastException. The general catch handles it, so the caller gets
 					// UnExpectedError with Success false, not a NullReturned message.
-					strRetMessage = SqlUtil.GetMessageXML(2, System.Convert.ToInt32(result));
+					strRetMessage = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, System.Convert.ToInt32(result));
                     Success = true;
 				}
 				else

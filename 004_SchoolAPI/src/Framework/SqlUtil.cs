@@ -13,8 +13,8 @@ namespace School.API.Framework
     public static class SqlUtil
     {
         /// <summary>
-        /// Message codes. Inserts answer 2 and updates 3 (the literals the data layer passes);
-        /// the names that mean the same outcome share its value. A SqlException number cast to
+        /// Message codes. Inserts answer 2 and updates 3; the names that mean the same outcome
+        /// share its value. A SqlException number cast to
         /// this type is written as it is.
         /// </summary>
         public enum enMessag
