@@ -366,10 +366,10 @@ namespace School.API.DataAccess
 						sqlConn.Open();
 						sqlComm.CommandTimeout = cmdTimeout;
 
-						SqlDataAdapter otbdpFeegenerateDA = new SqlDataAdapter(sqlComm);
+						SqlDataAdapter feegenerateDA = new SqlDataAdapter(sqlComm);
 						// Rows go into a table named "Feegenerate". Callers that read the result
 						// by table name depend on this exact name.
-						otbdpFeegenerateDA.Fill(dsDataset, "Feegenerate");
+						feegenerateDA.Fill(dsDataset, "Feegenerate");
 
 						// Returning inside the try still runs the finally block, so the connection
 						// is closed before the caller gets the data.
@@ -427,10 +427,10 @@ namespace School.API.DataAccess
 						sqlConn.Open();
 						sqlComm.CommandTimeout = cmdTimeout;
 
-						SqlDataAdapter otbdpFeegenerateDA = new SqlDataAdapter(sqlComm);
+						SqlDataAdapter feegenerateDA = new SqlDataAdapter(sqlComm);
 						// The table is also named "Feegenerate", so code that consumes
 						// GetFeegenerate can read this result the same way.
-						otbdpFeegenerateDA.Fill(dsDataset, "Feegenerate");
+						feegenerateDA.Fill(dsDataset, "Feegenerate");
 
 						return dsDataset;
 
@@ -495,8 +495,8 @@ namespace School.API.DataAccess
 						sqlConn.Open();
 						sqlComm.CommandTimeout = cmdTimeout;
 
-						SqlDataAdapter otbdpFeegenerateDA = new SqlDataAdapter(sqlComm);
-						otbdpFeegenerateDA.Fill(dsDataset, "Feegenerate");
+						SqlDataAdapter feegenerateDA = new SqlDataAdapter(sqlComm);
+						feegenerateDA.Fill(dsDataset, "Feegenerate");
 
 						return dsDataset;
 
@@ -562,11 +562,11 @@ namespace School.API.DataAccess
 						// CommandTimeout is not set here, so this command uses SqlCommand's own
 						// default rather than cmdTimeout like the other methods.
 						sqlConn.Open();
-						SqlDataAdapter otbdpFeecollectionDA = new SqlDataAdapter(sqlComm);
+						SqlDataAdapter feecollectionDA = new SqlDataAdapter(sqlComm);
 						// Fill adds rows to any "Feecollection" table already in the caller's
 						// dataset, so calling this twice with the same dataset can duplicate rows
 						// unless the table has a primary key.
-						otbdpFeecollectionDA.Fill(dsFeecollection, "Feecollection");
+						feecollectionDA.Fill(dsFeecollection, "Feecollection");
 					}
 					catch (SqlException e)
 					{
