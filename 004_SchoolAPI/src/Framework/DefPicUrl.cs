@@ -12,10 +12,9 @@ namespace School.API.Framework
 
         public string ReplaceDefUrl(string url)
         {
-            var curl = url;
             // Slashes are flipped first, so fsPath must use forward slashes to match; a null url
             // throws.
-            var replaceUrl = curl.Replace(@"\", "/");
+            var replaceUrl = url.Replace(@"\", "/");
             var replacePath = ConfigurationManager.AppSettings[@"PicUrl"].ToString();
             var replaceLocPath = ConfigurationManager.AppSettings[@"fsPath"].ToString();
             var returnUrl = replaceUrl.Replace(replaceLocPath, replacePath);
