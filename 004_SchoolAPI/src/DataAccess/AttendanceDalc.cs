@@ -768,7 +768,7 @@ SqlUtil.GetParameter("@Tag5",SqlDbType.VarChar,-1,Tag5)}))
                         {
                             // The scalar is converted with Convert.ToInt64. DBNull throws, which
                             // the general catch turns into an UnExpectedError message.
-                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(o));
+                            result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(o));
                         }
                         else
                         {

@@ -66,7 +66,7 @@ namespace School.API.DataAccess
                         // The id in the success message is the scalar the procedure returned,
                         // converted to long. A SQL NULL scalar falls back to the InquiryFollowupID
                         // passed in.
-                        strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (objRes is DBNull) ? (long)InquiryFollowupID : Convert.ToInt64(objRes));
+                        strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (objRes is DBNull) ? InquiryFollowupID : Convert.ToInt64(objRes));
                     }
                     else
                     {

@@ -279,7 +279,7 @@ namespace School.API.DataAccess
                         }
                         else
                         {
-                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, ((long)Convert.ToUInt32(result)));
+                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToUInt32(result));
                         }
                     }
                     catch (SqlException se)
@@ -421,7 +421,7 @@ namespace School.API.DataAccess
                         }
                         else
                         {
-                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, ((long)Convert.ToUInt32(result)));
+                            resultXML = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToUInt32(result));
                         }
                     }
                     catch (SqlException se)

@@ -464,7 +464,7 @@ namespace School.API.DataAccess
                             // The id is read as Int64. A DBNull throws inside Convert.ToInt64 and
                             // is reported through the generic catch as UnExpectedError, even though
                             // the row may already have been written.
-                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(returnValue));
+                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(returnValue));
                         }
                         else
                         {
@@ -547,7 +547,7 @@ namespace School.API.DataAccess
                         {
                             // The returned value goes through the same Int64 conversion as in
                             // InsertSchoolYear.
-                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(returnValue));
+                            Ret = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(returnValue));
                         }
                         else
                         {

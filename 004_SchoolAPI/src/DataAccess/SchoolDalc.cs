@@ -359,7 +359,7 @@ namespace School.API.DataAccess
                         {
                             // The returned ID is converted through Int64, so any integer ID the
                             // procedure returns is reported as it is.
-                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, (long)Convert.ToInt64(result));
+                            strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(result));
                         }
                         else
                             strResult = SqlUtil.GetMessageXML(SqlUtil.enMessag.NullReturned);
