@@ -208,7 +208,6 @@ namespace School.API.BusinessService
         /// </summary>
         public string UpdateCurriculumPlanUser(CurriculumPlanInfo objCurriculumPlanInfo)
         {
-            string XmlOut = "";
             string XmlOutSub = "";
             // Starts at 1, so an item whose Action is neither "insert" nor "update" makes no call
             // and does not trigger the -1 return.
