@@ -6,7 +6,7 @@
 -- to; report procedures return the columns of their LibraryDS table. Updates and deletes return the key of the
 -- row they changed, or no row when none matched (the data layer then answers "No value returned").
 
--- ===== Lookups (LibraryDalc.cs, LibraryDalc.9.cs) =====
+-- ===== Lookups (LibraryDalc.cs, LibraryDalc.ItemSearch.cs) =====
 
 -- LibraryDalc.cs:GetTitlestatus
 CREATE FUNCTION usp_sch_lib_titlestatus_select(titlestatusid tinyint, titlestatus text) RETURNS text
@@ -32,28 +32,28 @@ BEGIN
         ORDER BY t.TitletypeID) x));
 END $$;
 
--- LibraryDalc.9.cs:GetRackNumber: the rack numbers the copies stand on.
+-- LibraryDalc.ItemSearch.cs:GetRackNumber: the rack numbers the copies stand on.
 CREATE FUNCTION usp_sch_lib_racknumber_select() RETURNS text LANGUAGE sql AS $$
     SELECT sch_xml('Racks', 'Rack', (SELECT json_agg(x) FROM (
         SELECT DISTINCT d.Racknumber AS "Racknumber" FROM lib_titledetail d
         WHERE coalesce(d.Racknumber, '') <> '' ORDER BY 1) x))
 $$;
 
--- LibraryDalc.9.cs:GetPublisher: the publishers of the titles.
+-- LibraryDalc.ItemSearch.cs:GetPublisher: the publishers of the titles.
 CREATE FUNCTION usp_sch_lib_publisher_select() RETURNS text LANGUAGE sql AS $$
     SELECT sch_xml('Publishers', 'Publisher', (SELECT json_agg(x) FROM (
         SELECT DISTINCT t.Publisher AS "Publisher" FROM lib_title t
         WHERE coalesce(t.Publisher, '') <> '' ORDER BY 1) x))
 $$;
 
--- LibraryDalc.9.cs:GetVendor: the vendors the copies were bought from.
+-- LibraryDalc.ItemSearch.cs:GetVendor: the vendors the copies were bought from.
 CREATE FUNCTION usp_sch_lib_vendor_select() RETURNS text LANGUAGE sql AS $$
     SELECT sch_xml('Vendors', 'Vendor', (SELECT json_agg(x) FROM (
         SELECT DISTINCT d.Vendor AS "Vendor" FROM lib_titledetail d
         WHERE coalesce(d.Vendor, '') <> '' ORDER BY 1) x))
 $$;
 
--- LibraryDalc.9.cs:GetKeywords: the single keywords of the titles' keyword lists (split at commas, semicolons and
+-- LibraryDalc.ItemSearch.cs:GetKeywords: the single keywords of the titles' keyword lists (split at commas, semicolons and
 -- spaces), those starting with the text given unless showall.
 CREATE FUNCTION usp_sch_lib_title_singlekeyword_select(keywords text, showall boolean) RETURNS text
 LANGUAGE plpgsql AS $$
@@ -66,7 +66,7 @@ BEGIN
         ORDER BY 1) x));
 END $$;
 
--- LibraryDalc.9.cs:GetLanguages: the languages of the titles, those starting with the text given unless showall.
+-- LibraryDalc.ItemSearch.cs:GetLanguages: the languages of the titles, those starting with the text given unless showall.
 CREATE FUNCTION usp_sch_lib_title_language_select(language text, showall boolean) RETURNS text
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -77,7 +77,7 @@ BEGIN
         ORDER BY 1) x));
 END $$;
 
--- ===== Subjects (LibraryDalc.cs, LibraryDalc.10.cs; ModifySubject) =====
+-- ===== Subjects (LibraryDalc.cs, LibraryDalc.SubjectsTitleStatusReport.cs; ModifySubject) =====
 
 -- LibraryDalc.cs:GetSubject
 CREATE FUNCTION usp_sch_lib_subject_select(subjectid integer, subject text) RETURNS text LANGUAGE plpgsql AS $$
@@ -90,7 +90,7 @@ BEGIN
         ORDER BY s.Subject) x));
 END $$;
 
--- LibraryDalc.10.cs:InsertSubject: a subject name is kept once (a second one gives 2627).
+-- LibraryDalc.SubjectsTitleStatusReport.cs:InsertSubject: a subject name is kept once (a second one gives 2627).
 CREATE FUNCTION usp_sch_lib_subject_insert(subject text, createdby integer) RETURNS integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE newid integer;
@@ -99,7 +99,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- LibraryDalc.10.cs:UpdateSubject
+-- LibraryDalc.SubjectsTitleStatusReport.cs:UpdateSubject
 CREATE FUNCTION usp_sch_lib_subject_update(subjectid integer, subject text, createdby integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -108,14 +108,14 @@ BEGIN
         WHERE s.SubjectID = subjectid RETURNING s.SubjectID;
 END $$;
 
--- LibraryDalc.10.cs:DeleteSubject (a subject its titles use gives 547)
+-- LibraryDalc.SubjectsTitleStatusReport.cs:DeleteSubject (a subject its titles use gives 547)
 CREATE FUNCTION usp_sch_lib_subject_delete(subjectid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM lib_subject s WHERE s.SubjectID = subjectid RETURNING s.SubjectID;
 END $$;
 
--- ===== Authors (LibraryDalc.cs, LibraryDalc.7.cs) =====
+-- ===== Authors (LibraryDalc.cs, LibraryDalc.MembersCatalogueReports.cs) =====
 
 -- LibraryDalc.cs:GetAuthor
 CREATE FUNCTION usp_sch_lib_author_select(authorid integer, author text, gender text) RETURNS text
@@ -157,7 +157,7 @@ BEGIN
     RETURN QUERY DELETE FROM lib_author a WHERE a.AuthorID = authorid RETURNING a.AuthorID;
 END $$;
 
--- LibraryDalc.7.cs:Author_rpt (tblAuthor; DefaultRpt SetAuthorList)
+-- LibraryDalc.MembersCatalogueReports.cs:Author_rpt (tblAuthor; DefaultRpt SetAuthorList)
 CREATE FUNCTION usp_sch_lib_author_rpt_select(authorid integer, author text, gender text)
 RETURNS TABLE ("AuthorID" integer, "Author" varchar, "Gender" varchar, "CreatedBy" integer, "CreateDate" timestamp)
 LANGUAGE plpgsql AS $$
@@ -170,7 +170,7 @@ BEGIN
         ORDER BY a.Author;
 END $$;
 
--- ===== Titles (LibraryDalc.cs, LibraryDalc.2.cs, LibraryDalc.4.cs) =====
+-- ===== Titles (LibraryDalc.cs, LibraryDalc.TitlesTitleDetails.cs, LibraryDalc.TitleIssues.cs) =====
 
 -- LibraryDalc.cs:GetTitle: titles with their type, subject, authors and member types.
 CREATE FUNCTION usp_sch_lib_title_select(titleid integer, title text, titlenumber text, isbn text, titletypeid tinyint,
@@ -212,7 +212,7 @@ BEGIN
                                     0, '', '', '', false, true, '');
 END $$;
 
--- LibraryDalc.2.cs:InsertTitle: the new title with its generated Titlenumber (output parameters).
+-- LibraryDalc.TitlesTitleDetails.cs:InsertTitle: the new title with its generated Titlenumber (output parameters).
 CREATE FUNCTION usp_sch_lib_title_insert(title text, isbn text, titletypeid tinyint, subjecttypeid integer,
     publisher text, language text, keywords text, isperiodical boolean, fineamount numeric, finepercentage numeric,
     fineinterval smallint, issuedays smallint, abbreviation text, schoolyearid integer, createdby integer,
@@ -230,7 +230,7 @@ BEGIN
     UPDATE lib_title t SET Titlenumber = titlenumber WHERE t.TitleID = titleid;
 END $$;
 
--- LibraryDalc.2.cs:UpdateTitle
+-- LibraryDalc.TitlesTitleDetails.cs:UpdateTitle
 CREATE FUNCTION usp_sch_lib_title_update(titleid integer, title text, isbn text, titletypeid tinyint,
     subjecttypeid integer, publisher text, language text, keywords text, isperiodical boolean, fineamount numeric,
     finepercentage numeric, fineinterval smallint, issuedays smallint, abbreviation text, createdby integer)
@@ -245,7 +245,7 @@ BEGIN
         WHERE t.TitleID = titleid RETURNING t.TitleID;
 END $$;
 
--- LibraryDalc.2.cs:DeleteTitle: the title with its copies, links and subscriptions (a copy ever issued or a
+-- LibraryDalc.TitlesTitleDetails.cs:DeleteTitle: the title with its copies, links and subscriptions (a copy ever issued or a
 -- reservation of the title gives 547).
 CREATE FUNCTION usp_sch_lib_title_delete(titleid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -253,7 +253,7 @@ BEGIN
     RETURN QUERY DELETE FROM lib_title t WHERE t.TitleID = titleid RETURNING t.TitleID;
 END $$;
 
--- LibraryDalc.4.cs:GetTitleAuthor
+-- LibraryDalc.TitleIssues.cs:GetTitleAuthor
 CREATE FUNCTION usp_sch_lib_titleauthor_select(titleid integer) RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
@@ -265,7 +265,7 @@ BEGIN
         ORDER BY ta.TitleID, a.Author) x));
 END $$;
 
--- LibraryDalc.4.cs:ModifyTitleAuthor: links the author to the title (kept once), or removes the link when
+-- LibraryDalc.TitleIssues.cs:ModifyTitleAuthor: links the author to the title (kept once), or removes the link when
 -- fordelete; returns the link's key (0 when there was no link to remove).
 CREATE FUNCTION usp_sch_lib_titleauthor_modify(titleid integer, authorid integer, createdby integer, fordelete boolean)
 RETURNS integer LANGUAGE plpgsql AS $$
@@ -282,7 +282,7 @@ BEGIN
     RETURN coalesce(linkid, 0);
 END $$;
 
--- LibraryDalc.3.cs:GetTitleMembertype
+-- LibraryDalc.Periodicals.cs:GetTitleMembertype
 CREATE FUNCTION usp_sch_lib_titlemembertype_select(titleid integer) RETURNS text LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
@@ -294,7 +294,7 @@ BEGIN
         ORDER BY tm.TitleID, tm.MembertypeID) x));
 END $$;
 
--- LibraryDalc.4.cs:ModifyTitleMembertype: as ModifyTitleAuthor, for the member types allowed the title.
+-- LibraryDalc.TitleIssues.cs:ModifyTitleMembertype: as ModifyTitleAuthor, for the member types allowed the title.
 CREATE FUNCTION usp_sch_lib_titlemembertype_modify(titleid integer, membertypeid tinyint, createdby integer,
     fordelete boolean) RETURNS integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -311,9 +311,9 @@ BEGIN
     RETURN coalesce(linkid, 0);
 END $$;
 
--- ===== Copies (LibraryDalc.2.cs, LibraryDalc.3.cs, LibraryDalc.7.cs, LibraryDalc.9.cs) =====
+-- ===== Copies (LibraryDalc.TitlesTitleDetails.cs, LibraryDalc.Periodicals.cs, LibraryDalc.MembersCatalogueReports.cs, LibraryDalc.ItemSearch.cs) =====
 
--- LibraryDalc.2.cs:GetTitleDetail: copies with their title's catalogue data.
+-- LibraryDalc.TitlesTitleDetails.cs:GetTitleDetail: copies with their title's catalogue data.
 CREATE FUNCTION usp_sch_lib_titledetail_select(titledetailid integer, titleid integer, titledetailnumber text,
     volume text, edition text, vendor text, racknumber text, titlestatusid tinyint, billnumber text,
     referenceonly boolean, showallreference boolean, donated boolean, showalldonated boolean, remarks text,
@@ -351,7 +351,7 @@ BEGIN
         ORDER BY v.Title, v.Titledetailnumber) x));
 END $$;
 
--- LibraryDalc.2.cs:InsertTitleDetail: a new copy of the title (TitleID comes as text), Available unless a status
+-- LibraryDalc.TitlesTitleDetails.cs:InsertTitleDetail: a new copy of the title (TitleID comes as text), Available unless a status
 -- is given; returns its key, and its number <Titlenumber>/<n> as the output parameter.
 CREATE FUNCTION usp_sch_lib_titledetail_insert(titleid text, volume text, edition text, price numeric, vendor text,
     racknumber text, titlestatusid tinyint, billnumber text, billamount numeric, referenceonly boolean,
@@ -377,7 +377,7 @@ BEGIN
     RETURNING lib_titledetail.TitledetailID INTO titledetailid;
 END $$;
 
--- LibraryDalc.3.cs:UpdateTitleDetail (TitledetailID comes as text)
+-- LibraryDalc.Periodicals.cs:UpdateTitleDetail (TitledetailID comes as text)
 CREATE FUNCTION usp_sch_lib_titledetail_update(titledetailid text, volume text, edition text, price numeric,
     vendor text, racknumber text, titlestatusid tinyint, billnumber text, billamount numeric, referenceonly boolean,
     donated boolean, remarks text, lyceumaccessno text, placeofpublication text, yearofpublication text,
@@ -395,7 +395,7 @@ BEGIN
         WHERE d.TitledetailID = titledetailid::integer RETURNING d.TitledetailID;
 END $$;
 
--- LibraryDalc.3.cs:DeleteTitleDetail: the copy, or with TitledetailID 0 every copy of the title (a copy ever
+-- LibraryDalc.Periodicals.cs:DeleteTitleDetail: the copy, or with TitledetailID 0 every copy of the title (a copy ever
 -- issued gives 547); returns the number of copies deleted.
 CREATE FUNCTION usp_sch_lib_titledetail_delete(titledetailid integer, titleid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
@@ -413,7 +413,7 @@ BEGIN
     END IF;
 END $$;
 
--- LibraryDalc.7.cs:Titledetail_rpt_list: the copies for the item list report (DefaultRpt SetLibraryItemList), with
+-- LibraryDalc.MembersCatalogueReports.cs:Titledetail_rpt_list: the copies for the item list report (DefaultRpt SetLibraryItemList), with
 -- the columns of LibraryDS tblTitledetail.
 CREATE FUNCTION usp_sch_lib_titledetail_rpt_list(titledetailid integer, titleid integer, titledetailnumber text,
     volume text, edition text, vendor text, racknumber text, titlestatusid tinyint, billnumber text,
@@ -450,7 +450,7 @@ BEGIN
         ORDER BY v.Title, v.Titledetailnumber;
 END $$;
 
--- LibraryDalc.7.cs:Titledetail_rpt_detail: one copy (DefaultRpt SetLibraryItemDetail).
+-- LibraryDalc.MembersCatalogueReports.cs:Titledetail_rpt_detail: one copy (DefaultRpt SetLibraryItemDetail).
 CREATE FUNCTION usp_sch_lib_titledetail_rpt_detail(titledetailid integer)
 RETURNS TABLE ("TitledetailID" integer, "TitleID" integer, "Titledetailnumber" varchar, "Volume" varchar,
     "Edition" varchar, "Price" numeric, "Vendor" varchar, "Racknumber" varchar, "TitlestatusID" smallint,
@@ -464,7 +464,7 @@ LANGUAGE sql AS $$
         false, true, '', '', '', 0::smallint, 0, '', '', '', '', '', '')
 $$;
 
--- LibraryDalc.9.cs:ItemSearch: copies found by any of the catalogue's data, with their status.
+-- LibraryDalc.ItemSearch.cs:ItemSearch: copies found by any of the catalogue's data, with their status.
 CREATE FUNCTION usp_sch_lib_item_search(titledetailid integer, titleid integer, titledetailnumber text,
     titlenumber text, lyceumaccessno text, title text, titletypeid tinyint, subjecttypeid integer, isbn text,
     racknumber text, keywords text, author text, language text, publisher text, titlestatusid tinyint,
@@ -497,9 +497,9 @@ BEGIN
         ORDER BY v.Title, v.Titledetailnumber) x));
 END $$;
 
--- ===== Periodical subscriptions (LibraryDalc.3.cs, LibraryDalc.7.cs, LibraryDalc.8.cs) =====
+-- ===== Periodical subscriptions (LibraryDalc.Periodicals.cs, LibraryDalc.MembersCatalogueReports.cs, LibraryDalc.CirculationReports.cs) =====
 
--- LibraryDalc.3.cs:GetPeriodical: subscriptions; Subscriptiondate picks those running on that day.
+-- LibraryDalc.Periodicals.cs:GetPeriodical: subscriptions; Subscriptiondate picks those running on that day.
 CREATE FUNCTION usp_sch_lib_periodical_select(periodicalid integer, titleid integer, subscriptionnumber text,
     subscribewith text, billnumber text, subscriptiondate timestamp, fullsubscriptionpaid boolean,
     showallsubscriptionpaid boolean, periodindays smallint) RETURNS text
@@ -511,7 +511,7 @@ BEGIN
             billnumber, subscriptiondate, fullsubscriptionpaid, showallsubscriptionpaid, periodindays) r) x));
 END $$;
 
--- LibraryDalc.3.cs:InsertPeriodical
+-- LibraryDalc.Periodicals.cs:InsertPeriodical
 CREATE FUNCTION usp_sch_lib_periodical_insert(titleid integer, subscriptionnumber text, subscribewith text,
     billnumber text, subscriptioncharge numeric, fromdate timestamp, todate timestamp, amountpervolume numeric,
     fullsubscriptionpaid boolean, periodindays smallint, createdby integer) RETURNS integer
@@ -527,7 +527,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- LibraryDalc.3.cs:UpdatePeriodical (PeriodicalID comes as text)
+-- LibraryDalc.Periodicals.cs:UpdatePeriodical (PeriodicalID comes as text)
 CREATE FUNCTION usp_sch_lib_periodical_update(periodicalid text, subscriptionnumber text, subscribewith text,
     billnumber text, subscriptioncharge numeric, fromdate timestamp, todate timestamp, amountpervolume numeric,
     fullsubscriptionpaid boolean, periodindays smallint, createdby integer) RETURNS SETOF integer
@@ -542,7 +542,7 @@ BEGIN
         WHERE p.PeriodicalID = periodicalid::integer RETURNING p.PeriodicalID;
 END $$;
 
--- LibraryDalc.3.cs:DeletePeriodical (PeriodicalID, TitleID): the subscription, or with PeriodicalID 0 every
+-- LibraryDalc.Periodicals.cs:DeletePeriodical (PeriodicalID, TitleID): the subscription, or with PeriodicalID 0 every
 -- subscription of the title; returns the number deleted.
 CREATE FUNCTION usp_sch_lib_periodical_delete(periodicalid integer, titleid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
@@ -560,7 +560,7 @@ BEGIN
     END IF;
 END $$;
 
--- LibraryDalc.4.cs:DeleteTitleissue: deletes the issue (one with a receipt gives 547) and puts its copy back to
+-- LibraryDalc.TitleIssues.cs:DeleteTitleissue: deletes the issue (one with a receipt gives 547) and puts its copy back to
 -- Available when it was still out.
 CREATE FUNCTION usp_sch_lib_titleissue_delete(titleissueid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
@@ -573,7 +573,7 @@ BEGIN
     RETURN QUERY DELETE FROM lib_titleissue i WHERE i.TitleissueID = titleissueid RETURNING i.TitleissueID;
 END $$;
 
--- LibraryDalc.4.cs:CancelTitleissue: the issue is kept, marked cancelled, and its copy goes back to Available when
+-- LibraryDalc.TitleIssues.cs:CancelTitleissue: the issue is kept, marked cancelled, and its copy goes back to Available when
 -- it was still out.
 CREATE FUNCTION usp_sch_lib_titleissue_cancel(titleissueid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
@@ -587,7 +587,7 @@ BEGIN
         WHERE i.TitleissueID = titleissueid RETURNING i.TitleissueID;
 END $$;
 
--- LibraryDalc.7.cs:Periodical_Subscription_rpt_list: subscriptions for the list report (DefaultRpt
+-- LibraryDalc.MembersCatalogueReports.cs:Periodical_Subscription_rpt_list: subscriptions for the list report (DefaultRpt
 -- SetPeriodicalSubscriptionList) and GetPeriodical, with the columns of LibraryDS tblPeriodical.
 CREATE FUNCTION usp_sch_lib_periodical_rpt_list(periodicalid integer, titleid integer, subscriptionnumber text,
     subscribewith text, billnumber text, subscriptiondate timestamp, fullsubscriptionpaid boolean,
@@ -613,7 +613,7 @@ BEGIN
         ORDER BY t.Title, p.Fromdate, p.PeriodicalID;
 END $$;
 
--- LibraryDalc.8.cs:Periodical_Subscription_rpt_detail: one subscription (DefaultRpt SetPeriodicalSubscriptionDetail).
+-- LibraryDalc.CirculationReports.cs:Periodical_Subscription_rpt_detail: one subscription (DefaultRpt SetPeriodicalSubscriptionDetail).
 CREATE FUNCTION usp_sch_lib_periodical_rpt_detail(periodicalid integer)
 RETURNS TABLE ("PeriodicalID" integer, "TitleID" integer, "Subscriptionnumber" varchar, "Subscribewith" varchar,
     "Billnumber" varchar, "Subscriptioncharge" numeric, "Fromdate" timestamp, "Todate" timestamp,

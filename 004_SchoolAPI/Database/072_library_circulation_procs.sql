@@ -68,9 +68,9 @@ LEFT JOIN lib_titlereceipt rc ON rc.TitleissueID = i.TitleissueID AND NOT rc.Can
 -- A copy is out on one issue at a time (a second issue of it gives 2627).
 CREATE UNIQUE INDEX lib_titleissue_open ON lib_titleissue (TitledetailID) WHERE NOT Titlereceived AND NOT Cancelledentry;
 
--- ===== Members (LibraryDalc.7.cs; GetMembers, GetMembers_BoardClassDiv, ModifyMember) =====
+-- ===== Members (LibraryDalc.MembersCatalogueReports.cs; GetMembers, GetMembers_BoardClassDiv, ModifyMember) =====
 
--- LibraryDalc.7.cs:GetMembers: the users (with Showonlymembers, only the library's members) with their membership,
+-- LibraryDalc.MembersCatalogueReports.cs:GetMembers: the users (with Showonlymembers, only the library's members) with their membership,
 -- block and the books they hold now. A student's board, class and division are those of SchoolyearID (0: the
 -- latest year), and the class filters pick students placed there; Blocked is a filter unless Showblockunblock.
 -- UserType and Search1-5 are not used.
@@ -111,7 +111,7 @@ BEGIN
         ORDER BY u.Username) x));
 END $$;
 
--- LibraryDalc.7.cs:ModifyMember: MemberID 0 makes the user a member (a user is a member once: 2627), another
+-- LibraryDalc.MembersCatalogueReports.cs:ModifyMember: MemberID 0 makes the user a member (a user is a member once: 2627), another
 -- MemberID changes that membership, Fordelete deactivates it; returns the MemberID.
 CREATE FUNCTION usp_sch_lib_member_modify(memberid integer, userid integer, membertypeid tinyint,
     maxbooksallowed tinyint, maxbooksamountallowed numeric, createdby integer, fordelete boolean) RETURNS integer
@@ -136,7 +136,7 @@ BEGIN
     RETURN id;
 END $$;
 
--- LibraryDalc.10.cs:GetMemberNonReturned_bookscount: the copies the member holds now (output @Result).
+-- LibraryDalc.SubjectsTitleStatusReport.cs:GetMemberNonReturned_bookscount: the copies the member holds now (output @Result).
 CREATE FUNCTION usp_sch_lib_getmembernonreturned_bookscount(memberid integer, OUT result smallint)
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -145,9 +145,9 @@ BEGIN
     WHERE i.MemberID = memberid AND NOT i.Titlereceived AND NOT i.Cancelledentry;
 END $$;
 
--- ===== Member blocks (LibraryDalc.5.cs, LibraryDalc.6.cs) =====
+-- ===== Member blocks (LibraryDalc.TitleReceipts.cs, LibraryDalc.MemberBlocksReservations.cs) =====
 
--- LibraryDalc.5.cs:GetMemberblock: Fromdate/Todate pick the blocks whose period meets that span.
+-- LibraryDalc.TitleReceipts.cs:GetMemberblock: Fromdate/Todate pick the blocks whose period meets that span.
 CREATE FUNCTION usp_sch_lib_memberblock_select(memberblockid integer, memberid integer, fromdate timestamp,
     todate timestamp, isblock boolean, showallblock boolean, blockremark text, unblockdate timestamp,
     unblockremark text) RETURNS text
@@ -169,7 +169,7 @@ BEGIN
         ORDER BY b.Fromdate DESC, b.MemberblockID DESC) x));
 END $$;
 
--- LibraryDalc.5.cs:InsertMemberblock
+-- LibraryDalc.TitleReceipts.cs:InsertMemberblock
 CREATE FUNCTION usp_sch_lib_memberblock_insert(memberid integer, fromdate timestamp, todate timestamp,
     isblock boolean, blockremark text, createdby integer) RETURNS integer
 LANGUAGE plpgsql AS $$
@@ -182,7 +182,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- LibraryDalc.6.cs:UpdateMemberblock
+-- LibraryDalc.MemberBlocksReservations.cs:UpdateMemberblock
 CREATE FUNCTION usp_sch_lib_memberblock_update(memberblockid integer, memberid integer, fromdate timestamp,
     todate timestamp, isblock boolean, blockremark text, createdby integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
@@ -193,14 +193,14 @@ BEGIN
         WHERE b.MemberblockID = memberblockid RETURNING b.MemberblockID;
 END $$;
 
--- LibraryDalc.6.cs:DeleteMemberblock
+-- LibraryDalc.MemberBlocksReservations.cs:DeleteMemberblock
 CREATE FUNCTION usp_sch_lib_memberblock_delete(memberblockid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM lib_memberblock b WHERE b.MemberblockID = memberblockid RETURNING b.MemberblockID;
 END $$;
 
--- LibraryDalc.6.cs:UnblockMemberblock: lifts the block today, with the remark.
+-- LibraryDalc.MemberBlocksReservations.cs:UnblockMemberblock: lifts the block today, with the remark.
 CREATE FUNCTION usp_sch_lib_memberblock_unblock(memberblockid integer, unblockremark text, createdby integer)
 RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -210,9 +210,9 @@ BEGIN
         WHERE b.MemberblockID = memberblockid RETURNING b.MemberblockID;
 END $$;
 
--- ===== Reservations (LibraryDalc.6.cs, LibraryDalc.9.cs) =====
+-- ===== Reservations (LibraryDalc.MemberBlocksReservations.cs, LibraryDalc.ItemSearch.cs) =====
 
--- LibraryDalc.6.cs:GetTitlereservation: Fromdate/Todate pick the reservations whose period meets that span;
+-- LibraryDalc.MemberBlocksReservations.cs:GetTitlereservation: Fromdate/Todate pick the reservations whose period meets that span;
 -- Issued tells whether a copy was issued against the reservation.
 CREATE FUNCTION usp_sch_lib_titlereservation_select(titlereservationid integer, reservationnumber text,
     titleid integer, memberid integer, fromdate timestamp, todate timestamp, isreserve boolean,
@@ -243,7 +243,7 @@ BEGIN
         ORDER BY r.Fromdate DESC, r.TitlereservationID DESC) x));
 END $$;
 
--- LibraryDalc.6.cs:InsertTitlereservation: returns the key, and the Reservationnumber as the output parameter.
+-- LibraryDalc.MemberBlocksReservations.cs:InsertTitlereservation: returns the key, and the Reservationnumber as the output parameter.
 CREATE FUNCTION usp_sch_lib_titlereservation_insert(schoolyearid integer, titleid integer, memberid integer,
     fromdate timestamp, todate timestamp, isreserve boolean, reserveremark text, createdby integer,
     OUT titlereservationid integer, OUT reservationnumber text)
@@ -260,7 +260,7 @@ BEGIN
     WHERE r.TitlereservationID = titlereservationid;
 END $$;
 
--- LibraryDalc.6.cs:UpdateTitlereservation
+-- LibraryDalc.MemberBlocksReservations.cs:UpdateTitlereservation
 CREATE FUNCTION usp_sch_lib_titlereservation_update(titlereservationid integer, titleid integer, memberid integer,
     fromdate timestamp, todate timestamp, isreserve boolean, reserveremark text, createdby integer)
 RETURNS SETOF integer LANGUAGE plpgsql AS $$
@@ -272,7 +272,7 @@ BEGIN
         WHERE r.TitlereservationID = titlereservationid RETURNING r.TitlereservationID;
 END $$;
 
--- LibraryDalc.6.cs:DeleteTitlereservation (one a copy was issued against gives 547)
+-- LibraryDalc.MemberBlocksReservations.cs:DeleteTitlereservation (one a copy was issued against gives 547)
 CREATE FUNCTION usp_sch_lib_titlereservation_delete(titlereservationid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -281,7 +281,7 @@ BEGIN
         RETURNING r.TitlereservationID;
 END $$;
 
--- LibraryDalc.6.cs:ReleaseTitlereservation: ends the reservation today, with the remark.
+-- LibraryDalc.MemberBlocksReservations.cs:ReleaseTitlereservation: ends the reservation today, with the remark.
 CREATE FUNCTION usp_sch_lib_titlereservation_release(titlereservationid integer, releaseremark text,
     createdby integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
@@ -292,7 +292,7 @@ BEGIN
         WHERE r.TitlereservationID = titlereservationid RETURNING r.TitlereservationID;
 END $$;
 
--- LibraryDalc.9.cs:IsItemReserve: "Y" when the title (or the copy's title) is reserved for another member on the
+-- LibraryDalc.ItemSearch.cs:IsItemReserve: "Y" when the title (or the copy's title) is reserved for another member on the
 -- issue day by a reservation no copy was issued against yet, else "N" (output @Isreserve).
 CREATE FUNCTION usp_sch_lib_isitemreserve(titleid integer, titledetailid integer, memberid integer,
     issuedate timestamp, OUT isreserve text)
@@ -312,9 +312,9 @@ BEGIN
                             AND NOT i.Cancelledentry)) THEN 'Y' ELSE 'N' END;
 END $$;
 
--- ===== Issues (LibraryDalc.4.cs, LibraryDalc.7.cs, LibraryDalc.8.cs; delete and cancel: 071, periodical_*) =====
+-- ===== Issues (LibraryDalc.TitleIssues.cs, LibraryDalc.MembersCatalogueReports.cs, LibraryDalc.CirculationReports.cs; delete and cancel: 071, periodical_*) =====
 
--- LibraryDalc.4.cs:GetTitleissue: Showonlyreceived picks the returned issues, Showonlynonreceived those still out.
+-- LibraryDalc.TitleIssues.cs:GetTitleissue: Showonlyreceived picks the returned issues, Showonlynonreceived those still out.
 CREATE FUNCTION usp_sch_lib_titleissue_select(titleissueid integer, titleissuenumber text, memberid integer,
     titledetailid integer, fromissuedate timestamp, toissuedate timestamp, fromschedulereturndate timestamp,
     toschedulereturndate timestamp, reservationid integer, remark text, titledetailnumber text,
@@ -346,7 +346,7 @@ BEGIN
         ORDER BY v.Issuedate DESC, v.TitleissueID DESC) x));
 END $$;
 
--- LibraryDalc.4.cs:InsertTitleissue: lends the copy (it becomes Issued); returns the key, and the
+-- LibraryDalc.TitleIssues.cs:InsertTitleissue: lends the copy (it becomes Issued); returns the key, and the
 -- Titleissuenumber as the output parameter.
 CREATE FUNCTION usp_sch_lib_titleissue_insert(schoolyearid integer, memberid integer, titledetailid integer,
     issuedate timestamp, schedulereturndate timestamp, remark text, reservationid integer, createdby integer,
@@ -364,7 +364,7 @@ BEGIN
     UPDATE lib_titledetail d SET TitlestatusID = 2, ModifyDate = now() WHERE d.TitledetailID = titledetailid;
 END $$;
 
--- LibraryDalc.4.cs:UpdateTitleissue: when an issue still out moves to another copy, the old copy is Available
+-- LibraryDalc.TitleIssues.cs:UpdateTitleissue: when an issue still out moves to another copy, the old copy is Available
 -- again and the new one Issued.
 CREATE FUNCTION usp_sch_lib_titleissue_update(titleissueid integer, memberid integer, titledetailid integer,
     issuedate timestamp, schedulereturndate timestamp, remark text, reservationid integer, createdby integer)
@@ -386,7 +386,7 @@ BEGIN
         WHERE i.TitleissueID = titleissueid RETURNING i.TitleissueID;
 END $$;
 
--- LibraryDalc.7.cs:ExistTitleissueReceipt: whether the issue was returned (output @Titlereceiptexist).
+-- LibraryDalc.MembersCatalogueReports.cs:ExistTitleissueReceipt: whether the issue was returned (output @Titlereceiptexist).
 CREATE FUNCTION usp_sch_titleissue_receipt_exist(titleissueid integer, OUT titlereceiptexist boolean)
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -395,7 +395,7 @@ BEGIN
                                  WHERE rc.TitleissueID = titleissueid AND NOT rc.Cancelledentry);
 END $$;
 
--- LibraryDalc.7.cs:ExistTitleReceiptIssue: whether the returned copy was issued again after the receipt's issue
+-- LibraryDalc.MembersCatalogueReports.cs:ExistTitleReceiptIssue: whether the returned copy was issued again after the receipt's issue
 -- (its reissue included), so that the return can no longer be undone (output @Titleissueexist).
 CREATE FUNCTION usp_sch_titlereceipt_issue_exist(titlereceiptid integer, OUT titleissueexist boolean)
 LANGUAGE plpgsql AS $$
@@ -408,7 +408,7 @@ BEGIN
         WHERE rc.TitlereceiptID = titlereceiptid AND NOT i.Cancelledentry);
 END $$;
 
--- LibraryDalc.8.cs:Titleissue_rpt: issues for the issue list and issue slip (DefaultRpt SetTitleIssueList,
+-- LibraryDalc.CirculationReports.cs:Titleissue_rpt: issues for the issue list and issue slip (DefaultRpt SetTitleIssueList,
 -- SetTitleIssueDetail), with the columns of LibraryDS tblTitleissue; Grade is the student's class-division.
 CREATE FUNCTION usp_sch_lib_titleissue_rpt(titleissueid integer, titleissuenumber text, memberid integer,
     titledetailid integer, fromissuedate timestamp, toissuedate timestamp, fromschedulereturndate timestamp,
@@ -441,7 +441,7 @@ BEGIN
         ORDER BY v.Issuedate, v.TitleissueID;
 END $$;
 
--- ===== Returns (receipts) and fines (LibraryDalc.5.cs, LibraryDalc.8.cs, SchoolDalc.45.cs) =====
+-- ===== Returns (receipts) and fines (LibraryDalc.TitleReceipts.cs, LibraryDalc.CirculationReports.cs, SchoolDalc.RoleUserReportsFeeSummary.cs) =====
 
 -- A return with its issue, copy, title and member.
 CREATE VIEW lib_titlereceipt_v AS
@@ -453,7 +453,7 @@ JOIN lib_titleissue_v v ON v.TitleissueID = rc.TitleissueID
 LEFT JOIN lib_titlestatus st ON st.TitlestatusID = rc.TitlestatusID
 LEFT JOIN lib_titleissue ri ON ri.TitleissueID = rc.ReissueID;
 
--- LibraryDalc.5.cs:GetTitlereceipt: the ShowallX flags lift their X filters (Isfined, Finepaid, Reissue).
+-- LibraryDalc.TitleReceipts.cs:GetTitlereceipt: the ShowallX flags lift their X filters (Isfined, Finepaid, Reissue).
 CREATE FUNCTION usp_sch_lib_titlereceipt_select(titlereceiptid integer, titlereceiptnumber text,
     titleissueid integer, fromtitlereceiptdate timestamp, totitlereceiptdate timestamp, fromissuedate timestamp,
     toissuedate timestamp, titlestatusid tinyint, isfined boolean, showallfined boolean, finepaid boolean,
@@ -488,7 +488,7 @@ BEGIN
         ORDER BY r.Titlereceiptdate DESC, r.TitlereceiptID DESC) x));
 END $$;
 
--- LibraryDalc.5.cs:InsertTitlereceipt: the return of an issue (an issue is returned once: 2627); the copy takes
+-- LibraryDalc.TitleReceipts.cs:InsertTitlereceipt: the return of an issue (an issue is returned once: 2627); the copy takes
 -- the status given (Available when none). With Reissue the copy is lent to the member again at once, due on
 -- Schedulereturndate. Returns the key, and the Titlereceiptnumber and the reissue's Titleissuenumber as output
 -- parameters.
@@ -523,7 +523,7 @@ BEGIN
     WHERE rc.TitlereceiptID = titlereceiptid;
 END $$;
 
--- LibraryDalc.5.cs:UpdateTitlereceipt
+-- LibraryDalc.TitleReceipts.cs:UpdateTitlereceipt
 CREATE FUNCTION usp_sch_lib_titlereceipt_update(titlereceiptid integer, titleissueid integer,
     titlereceiptdate timestamp, titlestatusid tinyint, isfined boolean, fineamount numeric, finepaid boolean,
     receiptid integer, remark text, reissue boolean, createdby integer) RETURNS SETOF integer
@@ -552,7 +552,7 @@ BEGIN
     WHERE rc.TitlereceiptID = titlereceiptid AND d.TitledetailID = i.TitledetailID AND NOT i.Cancelledentry;
 END $$;
 
--- LibraryDalc.5.cs:DeleteTitlereceipt
+-- LibraryDalc.TitleReceipts.cs:DeleteTitlereceipt
 CREATE FUNCTION usp_sch_lib_titlereceipt_delete(titlereceiptid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -561,7 +561,7 @@ BEGIN
     RETURN QUERY DELETE FROM lib_titlereceipt rc WHERE rc.TitlereceiptID = titlereceiptid RETURNING rc.TitlereceiptID;
 END $$;
 
--- LibraryDalc.5.cs:CancelTitlereceipt: the receipt is kept, marked cancelled.
+-- LibraryDalc.TitleReceipts.cs:CancelTitlereceipt: the receipt is kept, marked cancelled.
 CREATE FUNCTION usp_sch_lib_titlereceipt_cancel(titlereceiptid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -571,7 +571,7 @@ BEGIN
         WHERE rc.TitlereceiptID = titlereceiptid RETURNING rc.TitlereceiptID;
 END $$;
 
--- LibraryDalc.8.cs:Titlereceipt_rpt: returns for the receipt list and receipt slip (DefaultRpt SetTitleReceiptList,
+-- LibraryDalc.CirculationReports.cs:Titlereceipt_rpt: returns for the receipt list and receipt slip (DefaultRpt SetTitleReceiptList,
 -- SetTitleReceiptDetail), with the columns of LibraryDS tblLibraryreceipt; Fineamountpaid is the fine when paid.
 CREATE FUNCTION usp_sch_lib_titlereceipt_rpt(titlereceiptid integer, titlereceiptnumber text, titleissueid integer,
     fromtitlereceiptdate timestamp, totitlereceiptdate timestamp, fromissuedate timestamp, toissuedate timestamp,
@@ -608,7 +608,7 @@ BEGIN
         ORDER BY r.Titlereceiptdate, r.TitlereceiptID;
 END $$;
 
--- SchoolDalc.45.cs:GetStudentLibraryFine (SchoolService, fee collection): the library fines charged on a user's
+-- SchoolDalc.RoleUserReportsFeeSummary.cs:GetStudentLibraryFine (SchoolService, fee collection): the library fines charged on a user's
 -- returns (cancelled ones left out), to be collected. UserType and Search1-5 are not used.
 CREATE FUNCTION usp_sch_studentlibraryfine_select(schoolyearid integer, userid bigint, username text,
     titlereceiptid integer, titlereceiptnumber text, usertype text, search1 text, search2 text, search3 text,

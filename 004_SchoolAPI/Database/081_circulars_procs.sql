@@ -117,9 +117,9 @@ RETURNS TABLE (studentname text, enrollmentno text, classname text, divisionname
     WHERE a.admissionid = ecm_admission_names.admissionid
 $$;
 
--- ===== General files (SchoolDalc.73.cs; SchoolService.GetFile, InsertFile, UpdateFile) =====
+-- ===== General files (SchoolDalc.DenominationsFiles.cs; SchoolService.GetFile, InsertFile, UpdateFile) =====
 
--- SchoolDalc.73.cs:GetFile
+-- SchoolDalc.DenominationsFiles.cs:GetFile
 CREATE FUNCTION usp_sch_files_select(fileid integer, name text, description text, tagfield text, tagfield1 text,
     tagfield2 text)
 RETURNS text LANGUAGE plpgsql AS $$
@@ -136,7 +136,7 @@ BEGIN
         ORDER BY f.fileid) x));
 END $$;
 
--- SchoolDalc.73.cs:InsertFile: a name is kept once per tag (a second one gives 2627).
+-- SchoolDalc.DenominationsFiles.cs:InsertFile: a name is kept once per tag (a second one gives 2627).
 CREATE FUNCTION usp_sch_files_insert(name text, description text, filepath text, tagfield text, tagfield1 text,
     tagfield2 text, createdby integer)
 RETURNS integer LANGUAGE plpgsql AS $$
@@ -148,7 +148,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.73.cs:UpdateFile
+-- SchoolDalc.DenominationsFiles.cs:UpdateFile
 CREATE FUNCTION usp_sch_files_update(fileid integer, name text, description text, filepath text, tagfield text,
     tagfield1 text, tagfield2 text, createdby integer)
 RETURNS SETOF integer LANGUAGE plpgsql AS $$
@@ -424,7 +424,7 @@ BEGIN
     RETURN copyid;
 END $$;
 
--- SchoolDalc.40.cs:SelectCircular_rpt (CircularService.CreateCircularPDF): the circulars to print ("tblcircular"),
+-- SchoolDalc.MasterReports.cs:SelectCircular_rpt (CircularService.CreateCircularPDF): the circulars to print ("tblcircular"),
 -- filtered as GetCircular; with ShowMultiple one copy per student the circular reaches (its applications), for
 -- its sending SentCircularID.
 CREATE FUNCTION usp_sch_circular_rpt_select(circularid integer, circularname text, circularno text,
@@ -462,10 +462,10 @@ BEGIN
     ORDER BY c.circularid, n.classname, n.divisionname, n.studentname;
 END $$;
 
--- ===== Circular attachments (SchoolDalc.74.cs; SchoolService.GetCircularAttachment, InsertCircularAttachment,
+-- ===== Circular attachments (SchoolDalc.CircularAttachments.cs; SchoolService.GetCircularAttachment, InsertCircularAttachment,
 -- DeleteCircularAttachment) =====
 
--- SchoolDalc.74.cs:GetCircularAttachment: the files attached to circulars.
+-- SchoolDalc.CircularAttachments.cs:GetCircularAttachment: the files attached to circulars.
 CREATE FUNCTION usp_sch_circularattachment_select(circularid integer, attachmentid integer) RETURNS text
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -480,7 +480,7 @@ BEGIN
         ORDER BY a.circularid, a.circularattachmentid) x));
 END $$;
 
--- SchoolDalc.74.cs:InsertCircularAttachment: a file is attached to a circular once (again: 2627).
+-- SchoolDalc.CircularAttachments.cs:InsertCircularAttachment: a file is attached to a circular once (again: 2627).
 CREATE FUNCTION usp_sch_circularattachment_insert(circularid integer, attachmentid integer) RETURNS integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -491,7 +491,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.74.cs:DeleteCircularAttachment
+-- SchoolDalc.CircularAttachments.cs:DeleteCircularAttachment
 CREATE FUNCTION usp_sch_circularattachment_delete(circularattachmentid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable

@@ -1,10 +1,10 @@
 -- Messaging: mail and SMS messages, their recipients (message users), groups and templates, the message board
 -- (kept broadcast messages and the messages posted from them) and the import of recipients (SchoolService's
--- messaging web methods over SchoolDalc.78-82 and .88). Conventions as in 081_circulars_procs.sql.
+-- messaging web methods over SchoolDalc). Conventions as in 081_circulars_procs.sql.
 
--- ===== Groups (SchoolDalc.81.cs; SchoolService.ModifyGroup, GetMessageGroup) =====
+-- ===== Groups (SchoolDalc.MessageTemplatesGroups.cs; SchoolService.ModifyGroup, GetMessageGroup) =====
 
--- SchoolDalc.81.cs:GetMessageGroup
+-- SchoolDalc.MessageTemplatesGroups.cs:GetMessageGroup
 CREATE FUNCTION usp_sch_messagegroup_select(messagegroupid integer, groupname text, description text, isactive boolean,
     tag1 text, showall boolean)
 RETURNS text LANGUAGE plpgsql AS $$
@@ -21,7 +21,7 @@ BEGIN
         ORDER BY g.groupname) x));
 END $$;
 
--- SchoolDalc.81.cs:InsertMessageGroup: a group name is kept once (a second one gives 2627).
+-- SchoolDalc.MessageTemplatesGroups.cs:InsertMessageGroup: a group name is kept once (a second one gives 2627).
 CREATE FUNCTION usp_sch_messagegroup_insert(groupname text, description text, isactive boolean, createdby integer,
     tag1 text)
 RETURNS integer LANGUAGE plpgsql AS $$
@@ -33,7 +33,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.81.cs:UpdateMessageGroup
+-- SchoolDalc.MessageTemplatesGroups.cs:UpdateMessageGroup
 CREATE FUNCTION usp_sch_messagegroup_update(messagegroupid integer, groupname text, description text, isactive boolean,
     modifyby integer, tag1 text)
 RETURNS SETOF integer LANGUAGE plpgsql AS $$
@@ -44,16 +44,16 @@ BEGIN
         WHERE g.messagegroupid = messagegroupid RETURNING g.messagegroupid;
 END $$;
 
--- SchoolDalc.81.cs:DeleteMessageGroup: its users stay, out of any group.
+-- SchoolDalc.MessageTemplatesGroups.cs:DeleteMessageGroup: its users stay, out of any group.
 CREATE FUNCTION usp_sch_messagegroup_delete(messagegroupid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM messagegroup g WHERE g.messagegroupid = messagegroupid RETURNING g.messagegroupid;
 END $$;
 
--- ===== Recipients (SchoolDalc.79.cs, SchoolDalc.80.cs; SchoolService.ModifyMessageuser, GetMessageuser) =====
+-- ===== Recipients (SchoolDalc.DailyMailList.cs, SchoolDalc.MessagesMessageUsers.cs; SchoolService.ModifyMessageuser, GetMessageuser) =====
 
--- SchoolDalc.80.cs:GetMessageuser: Groups lists group ids (comma-separated); Createdby and UserID: the user who
+-- SchoolDalc.MessagesMessageUsers.cs:GetMessageuser: Groups lists group ids (comma-separated); Createdby and UserID: the user who
 -- entered them.
 CREATE FUNCTION usp_sch_messageuser_select(messageuserid integer, firstname text, lastname text, fathername text,
     displayname text, mobileno text, email text, isactive boolean, remarks text, createdby integer, groups text,
@@ -81,7 +81,7 @@ BEGIN
         ORDER BY u.firstname, u.lastname, u.messageuserid) x));
 END $$;
 
--- SchoolDalc.79.cs:InsertMessageuser
+-- SchoolDalc.DailyMailList.cs:InsertMessageuser
 CREATE FUNCTION usp_sch_messageuser_insert(firstname text, lastname text, fathername text, displayname text,
     mobileno text, email text, isactive boolean, remarks text, createdby integer, groupid integer, search1 text,
     search2 text, search3 text, tag2 integer, tag3 text, tag4 text)
@@ -97,7 +97,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.80.cs:UpdateMessageuser (MessageUserID arrives as text)
+-- SchoolDalc.MessagesMessageUsers.cs:UpdateMessageuser (MessageUserID arrives as text)
 CREATE FUNCTION usp_sch_messageuser_update(messageuserid text, firstname text, lastname text, fathername text,
     displayname text, mobileno text, email text, isactive boolean, remarks text, createdby integer, groupid integer,
     search1 text, search2 text, search3 text, tag2 integer, tag3 text, tag4 text)
@@ -111,14 +111,14 @@ BEGIN
         WHERE u.messageuserid = messageuserid::integer RETURNING u.messageuserid;
 END $$;
 
--- SchoolDalc.80.cs:DeleteMessageuser
+-- SchoolDalc.MessagesMessageUsers.cs:DeleteMessageuser
 CREATE FUNCTION usp_sch_messageuser_delete(messageuserid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM messageuser u WHERE u.messageuserid = messageuserid RETURNING u.messageuserid;
 END $$;
 
--- SchoolDalc.88.cs:ImportUserdata_ForSMSEmail: takes recipients in from the data file FileName (comma-separated,
+-- SchoolDalc.YearEndTagsSync.cs:ImportUserdata_ForSMSEmail: takes recipients in from the data file FileName (comma-separated,
 -- with a header, as the sync files are written: Firstname, Lastname, Fathername, DisplayName, Mobileno, Email,
 -- GroupName), making the groups it names; returns how many were taken in.
 CREATE FUNCTION "usp_sch_importuserdata_forsms&email"(excelversion text, masterfilename text, filename text,
@@ -146,7 +146,7 @@ BEGIN
     RETURN n;
 END $$;
 
--- ===== Mails (SchoolDalc.80.cs, SchoolDalc.82.cs; SchoolService.ModifyMessage, GetMessages) =====
+-- ===== Mails (SchoolDalc.MessagesMessageUsers.cs, SchoolDalc.SmsMessages.cs; SchoolService.ModifyMessage, GetMessages) =====
 
 -- The message ids of a list of recipients (MessageUserID, comma-separated) and of the recipients in groups.
 CREATE FUNCTION ecm_recipients(messageuserid text, groups text) RETURNS bigint[] LANGUAGE sql STABLE AS $$
@@ -154,7 +154,7 @@ CREATE FUNCTION ecm_recipients(messageuserid text, groups text) RETURNS bigint[]
                                                WHERE u.groupid = ANY (ecm_ids(groups))), '{}')
 $$;
 
--- SchoolDalc.82.cs:GetMessages: mails by id (MessageID: a comma-separated list), recipient (MessageUserID) or
+-- SchoolDalc.SmsMessages.cs:GetMessages: mails by id (MessageID: a comma-separated list), recipient (MessageUserID) or
 -- recipients' group (Groups), sender (UserID), date sent (FDate to TDate) and the texts given.
 CREATE FUNCTION usp_sch_message_select(messageid text, messageuserid text, message text, name text, emailid text,
     attachment text, signature text, isactive boolean, remark text, modifyby integer, tag1 integer, tag2 text,
@@ -183,7 +183,7 @@ BEGIN
         ORDER BY m.createdate DESC, m.messageid DESC) x));
 END $$;
 
--- SchoolDalc.80.cs:InsertMessage (a mail being sent; Tag4 and Tag5 carry its Cc and Bcc)
+-- SchoolDalc.MessagesMessageUsers.cs:InsertMessage (a mail being sent; Tag4 and Tag5 carry its Cc and Bcc)
 CREATE FUNCTION usp_sch_message_insert(messageuserid text, message text, name text, emailid text, attachment text,
     signature text, isactive boolean, remark text, createdby integer, tag1 integer, tag2 text, tag3 text, tag4 text,
     tag5 text, tag6 text, tag7 text, tag8 text, tag9 text, tag10 text)
@@ -199,7 +199,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.80.cs:UpdateMessage
+-- SchoolDalc.MessagesMessageUsers.cs:UpdateMessage
 CREATE FUNCTION usp_sch_message_update(messageid integer, messageuserid text, message text, name text, emailid text,
     attachment text, signature text, isactive boolean, remark text, modifyby integer, tag1 integer, tag2 text,
     tag3 text)
@@ -212,16 +212,16 @@ BEGIN
         WHERE m.messageid = messageid RETURNING m.messageid;
 END $$;
 
--- SchoolDalc.80.cs:DeleteMessage
+-- SchoolDalc.MessagesMessageUsers.cs:DeleteMessage
 CREATE FUNCTION usp_sch_message_delete(messageid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM message m WHERE m.messageid = messageid RETURNING m.messageid;
 END $$;
 
--- ===== SMS (SchoolDalc.82.cs; SchoolService.ModifyMessageSMS, GetMessagesSMS) =====
+-- ===== SMS (SchoolDalc.SmsMessages.cs; SchoolService.ModifyMessageSMS, GetMessagesSMS) =====
 
--- SchoolDalc.82.cs:GetMessagesSMS: as GetMessages; an SMS has no subject, attachment or signature, so Name,
+-- SchoolDalc.SmsMessages.cs:GetMessagesSMS: as GetMessages; an SMS has no subject, attachment or signature, so Name,
 -- Attachment and Signature find nothing to filter.
 CREATE FUNCTION usp_sch_messagesms_select(messageid text, messageuserid text, message text, name text, mobilenos text,
     attachment text, signature text, isactive boolean, remark text, modifyby integer, tag1 integer, tag2 text,
@@ -248,7 +248,7 @@ BEGIN
         ORDER BY m.createdate DESC, m.messageid DESC) x));
 END $$;
 
--- SchoolDalc.82.cs:InsertMessageSms (an SMS the gateway took: Remark its answer, Tag3 the request)
+-- SchoolDalc.SmsMessages.cs:InsertMessageSms (an SMS the gateway took: Remark its answer, Tag3 the request)
 CREATE FUNCTION usp_sch_messagesms_insert(messageuserid text, message text, mobilenos text, isactive boolean,
     remark text, createdby integer, tag1 integer, tag2 text, tag3 text)
 RETURNS integer LANGUAGE plpgsql AS $$
@@ -261,7 +261,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.82.cs:UpdateMessageSms
+-- SchoolDalc.SmsMessages.cs:UpdateMessageSms
 CREATE FUNCTION usp_sch_messagesms_update(messageid integer, messageuserid text, message text, mobilenos text,
     isactive boolean, remark text, modifyby integer, tag1 integer, tag2 text, tag3 text)
 RETURNS SETOF integer LANGUAGE plpgsql AS $$
@@ -273,16 +273,16 @@ BEGIN
         WHERE m.messageid = messageid RETURNING m.messageid;
 END $$;
 
--- SchoolDalc.82.cs:DeleteMessageSms
+-- SchoolDalc.SmsMessages.cs:DeleteMessageSms
 CREATE FUNCTION usp_sch_messagesms_delete(messageid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM messagesms m WHERE m.messageid = messageid RETURNING m.messageid;
 END $$;
 
--- ===== Templates (SchoolDalc.81.cs; SchoolService.ModifyMessageTemplate, GetMessageTemplate) =====
+-- ===== Templates (SchoolDalc.MessageTemplatesGroups.cs; SchoolService.ModifyMessageTemplate, GetMessageTemplate) =====
 
--- SchoolDalc.81.cs:GetMessageTemplate: Tag1 arrives as text ('0': no filter); UserID: the user who made them.
+-- SchoolDalc.MessageTemplatesGroups.cs:GetMessageTemplate: Tag1 arrives as text ('0': no filter); UserID: the user who made them.
 CREATE FUNCTION usp_sch_messagetemplate_select(messagetemplateid integer, message text, templatename text,
     templatetype text, description text, isactive boolean, modifyby integer, tag1 text, showall boolean,
     userid integer)
@@ -304,7 +304,7 @@ BEGIN
         ORDER BY t.templatetype, t.templatename) x));
 END $$;
 
--- SchoolDalc.81.cs:InsertMessageTemplate: a template name is kept once per type (again: 2627).
+-- SchoolDalc.MessageTemplatesGroups.cs:InsertMessageTemplate: a template name is kept once per type (again: 2627).
 CREATE FUNCTION usp_sch_messagetemplate_insert(message text, templatename text, templatetype text, description text,
     isactive boolean, createdby integer, tag1 text)
 RETURNS integer LANGUAGE plpgsql AS $$
@@ -317,7 +317,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.81.cs:UpdateMessageTemplate
+-- SchoolDalc.MessageTemplatesGroups.cs:UpdateMessageTemplate
 CREATE FUNCTION usp_sch_messagetemplate_update(messagetemplateid integer, message text, templatename text,
     templatetype text, description text, isactive boolean, modifyby integer, tag1 text)
 RETURNS SETOF integer LANGUAGE plpgsql AS $$
@@ -329,7 +329,7 @@ BEGIN
         WHERE t.messagetemplateid = messagetemplateid RETURNING t.messagetemplateid;
 END $$;
 
--- SchoolDalc.81.cs:DeleteMessageTemplate
+-- SchoolDalc.MessageTemplatesGroups.cs:DeleteMessageTemplate
 CREATE FUNCTION usp_sch_messagetemplate_delete(messagetemplateid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
@@ -337,10 +337,10 @@ BEGIN
         RETURNING t.messagetemplateid;
 END $$;
 
--- ===== The message board: kept messages (SchoolDalc.77.cs, SchoolDalc.78.cs; SchoolService.InsertMessageBroadcast,
+-- ===== The message board: kept messages (SchoolDalc.ReportMailLists.cs, SchoolDalc.MessageBroadcastsBackups.cs; SchoolService.InsertMessageBroadcast,
 -- GetMessageBroadcast) =====
 
--- SchoolDalc.78.cs:GetMessageBroadcast
+-- SchoolDalc.MessageBroadcastsBackups.cs:GetMessageBroadcast
 CREATE FUNCTION usp_sch_messagebroadcast_select(messagebroadcastid integer, messagename text, message text,
     displayname text, isactive boolean, remark text, tagfield text, tagfield1 integer, showall boolean,
     tagfield2 text, tagfield3 text, tagfield4 text, tagfield5 text)
@@ -364,7 +364,7 @@ BEGIN
         ORDER BY b.sequenceno, b.messagename) x));
 END $$;
 
--- SchoolDalc.77.cs:InsertMessageBroadcast
+-- SchoolDalc.ReportMailLists.cs:InsertMessageBroadcast
 CREATE FUNCTION usp_sch_messagebroadcast_insert(messagename text, message text, displayname text, isactive boolean,
     sequenceno integer, remark text, tagfield text, tagfield1 integer, createdby integer, tagfield2 text,
     tagfield3 text, tagfield4 text, tagfield5 text)
@@ -380,7 +380,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.77.cs:UpdateMessageBroadcast
+-- SchoolDalc.ReportMailLists.cs:UpdateMessageBroadcast
 CREATE FUNCTION usp_sch_messagebroadcast_update(messagebroadcastid integer, messagename text, message text,
     displayname text, isactive boolean, sequenceno integer, remark text, tagfield text, tagfield1 integer,
     createdby integer, tagfield2 text, tagfield3 text, tagfield4 text, tagfield5 text)
@@ -394,7 +394,7 @@ BEGIN
         WHERE b.messagebroadcastid = messagebroadcastid RETURNING b.messagebroadcastid;
 END $$;
 
--- SchoolDalc.78.cs:DeleteMessageBroadcast: the messages posted from it stay.
+-- SchoolDalc.MessageBroadcastsBackups.cs:DeleteMessageBroadcast: the messages posted from it stay.
 CREATE FUNCTION usp_sch_messagebroadcast_delete(messagebroadcastid bigint) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
@@ -402,10 +402,10 @@ BEGIN
         RETURNING b.messagebroadcastid;
 END $$;
 
--- ===== The message board: posted messages (SchoolDalc.78.cs, SchoolDalc.79.cs; SchoolService.InsertMessageBroadcastuser,
+-- ===== The message board: posted messages (SchoolDalc.MessageBroadcastsBackups.cs, SchoolDalc.DailyMailList.cs; SchoolService.InsertMessageBroadcastuser,
 -- GetMessageBroadcastuser, GetTodaysMsgList) =====
 
--- SchoolDalc.79.cs:GetMessageBroadcastuser: the posted messages with the kept message they came from. The
+-- SchoolDalc.DailyMailList.cs:GetMessageBroadcastuser: the posted messages with the kept message they came from. The
 -- plain filters (MessageBroadCast, Messagename, Message, Displayname, IsActive/Showall, Remark) are on the kept
 -- message, the User ones (and ForAll/ShowAllForAll, IsActiveUserMessage/ShowallUserMessage, the tag fields) on
 -- the posted one; Startdatetime/Enddatetime: shown at some time between them; CurrentMSG: shown now.
@@ -448,7 +448,7 @@ BEGIN
         ORDER BY u.startdatetime DESC, u.sequenceno, u.messagebroadcastuserid) x));
 END $$;
 
--- SchoolDalc.78.cs:InsertMessageBroadcastuser
+-- SchoolDalc.MessageBroadcastsBackups.cs:InsertMessageBroadcastuser
 CREATE FUNCTION usp_sch_messagebroadcastuser_insert(messagebroadcastid integer, messagename text, message text,
     displayname text, fromuser text, toid bigint, forall boolean, startdatetime timestamp, enddatetime timestamp,
     isactive boolean, sequenceno integer, remark text, tagfield text, tagfield1 integer, createdby integer,
@@ -467,7 +467,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.78.cs:UpdateMessageBroadcastuser
+-- SchoolDalc.MessageBroadcastsBackups.cs:UpdateMessageBroadcastuser
 CREATE FUNCTION usp_sch_messagebroadcastuser_update(messagebroadcastuserid integer, messagebroadcastid integer,
     messagename text, message text, displayname text, fromuser text, toid bigint, forall boolean,
     startdatetime timestamp, enddatetime timestamp, isactive boolean, sequenceno integer, remark text, tagfield text,
@@ -484,7 +484,7 @@ BEGIN
         WHERE u.messagebroadcastuserid = messagebroadcastuserid RETURNING u.messagebroadcastuserid;
 END $$;
 
--- SchoolDalc.78.cs:DeleteMessageBroadcastuser
+-- SchoolDalc.MessageBroadcastsBackups.cs:DeleteMessageBroadcastuser
 CREATE FUNCTION usp_sch_messagebroadcastuser_delete(messagebroadcastuserid bigint) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -493,7 +493,7 @@ BEGIN
         RETURNING u.messagebroadcastuserid;
 END $$;
 
--- SchoolDalc.79.cs:GetTodaysMsgList: the messages on the board on Date (none given: today; ShowAll: any day)
+-- SchoolDalc.DailyMailList.cs:GetTodaysMsgList: the messages on the board on Date (none given: today; ShowAll: any day)
 -- for a role user (posted to everyone, to that role user, or to a role user of RoleID; neither given: to
 -- anyone); IsActive/ShowAllMSG is on the kept message, IsUserActiveMSG/ShowAllUserMSG on the posted one.
 CREATE FUNCTION usp_sch_gettodaysmsglist_select(date timestamp, showall boolean, messagebroadcastid integer,

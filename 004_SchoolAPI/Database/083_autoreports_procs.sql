@@ -1,11 +1,11 @@
 -- Auto-reports: the reports run unattended with their fields, the mail lists they are mailed to, the day's mail
 -- list for the scheduler and the mails it reports sent (SchoolService.InsertAutoreport, GetAutoreport,
 -- GetReportTemplate, InsertReportMailList, GetAutoReportMaillist, getReportMaillistData, updateMailList over
--- SchoolDalc.74-79). Conventions as in 081_circulars_procs.sql.
+-- SchoolDalc). Conventions as in 081_circulars_procs.sql.
 
--- ===== Auto-reports and their fields (SchoolDalc.74.cs, SchoolDalc.75.cs) =====
+-- ===== Auto-reports and their fields (SchoolDalc.CircularAttachments.cs, SchoolDalc.Autoreports.cs) =====
 
--- SchoolDalc.75.cs:GetAutoreport: each report with its fields nested (<Autoreport ..><AutoreportDetail ../>..).
+-- SchoolDalc.Autoreports.cs:GetAutoreport: each report with its fields nested (<Autoreport ..><AutoreportDetail ../>..).
 CREATE FUNCTION usp_sch_autoreport_select(autoreportid integer, name text, dispalyname text, isactive boolean,
     tagfield text, tagfield1 text, tagfield2 integer, tagfield3 integer, showall boolean)
 RETURNS text LANGUAGE plpgsql AS $$
@@ -32,7 +32,7 @@ BEGIN
           AND (coalesce(tagfield3, 0) = 0 OR r.tagfield3 = tagfield3)), '') || '</AutoreportInfo>';
 END $$;
 
--- SchoolDalc.74.cs:InsertAutoreport: a report name is kept once (a second one gives 2627).
+-- SchoolDalc.CircularAttachments.cs:InsertAutoreport: a report name is kept once (a second one gives 2627).
 CREATE FUNCTION usp_sch_autoreport_insert(name text, parameters text, url text, filepath text, dispalyname text,
     isactive boolean, sequenceno integer, tagfield text, tagfield1 text, tagfield2 integer, tagfield3 integer,
     createdby integer)
@@ -48,7 +48,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.75.cs:UpdateAutoreport
+-- SchoolDalc.Autoreports.cs:UpdateAutoreport
 CREATE FUNCTION usp_sch_autoreport_update(autoreportid integer, name text, parameters text, url text, filepath text,
     dispalyname text, isactive boolean, sequenceno integer, tagfield text, tagfield1 text, tagfield2 integer,
     tagfield3 integer, createdby integer)
@@ -61,14 +61,14 @@ BEGIN
         WHERE r.autoreportid = autoreportid RETURNING r.autoreportid;
 END $$;
 
--- SchoolDalc.75.cs:DeleteAutoreport: with its fields and the mails of it.
+-- SchoolDalc.Autoreports.cs:DeleteAutoreport: with its fields and the mails of it.
 CREATE FUNCTION usp_sch_autoreport_delete(autoreportid integer) RETURNS SETOF integer LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM autoreport r WHERE r.autoreportid = autoreportid RETURNING r.autoreportid;
 END $$;
 
--- SchoolDalc.75.cs:InsertAutoreportDetail (FieldRangeID 0: no range)
+-- SchoolDalc.Autoreports.cs:InsertAutoreportDetail (FieldRangeID 0: no range)
 CREATE FUNCTION usp_sch_autoreportdetail_insert(autoreportid integer, field text, defaultvalue timestamp,
     defaultvalue1 text, fieldrangeid integer, fieldrange text, active boolean, lastvalue text, createdby integer)
 RETURNS integer LANGUAGE plpgsql AS $$
@@ -83,7 +83,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.75.cs:UpdateAutoreportDetail
+-- SchoolDalc.Autoreports.cs:UpdateAutoreportDetail
 CREATE FUNCTION usp_sch_autoreportdetail_update(autoreportdetailid integer, autoreportid integer, field text,
     defaultvalue timestamp, defaultvalue1 text, fieldrangeid integer, fieldrange text, active boolean,
     lastvalue text, modifyby integer)
@@ -96,9 +96,9 @@ BEGIN
         WHERE t.autoreportdetailid = autoreportdetailid RETURNING t.autoreportdetailid;
 END $$;
 
--- ===== Mail lists (SchoolDalc.76.cs) =====
+-- ===== Mail lists (SchoolDalc.ReportMailTemplates.cs) =====
 
--- SchoolDalc.76.cs:GetReportTemplate: FromAutoReportMailTime and ToAutoReportMailTime bound the time of day the
+-- SchoolDalc.ReportMailTemplates.cs:GetReportTemplate: FromAutoReportMailTime and ToAutoReportMailTime bound the time of day the
 -- list is mailed at.
 CREATE FUNCTION usp_sch_reportmaillisttemplate_select(reportmaillisttemplateid integer, name text, dispalyname text,
     isactive boolean, fromautoreportmailtime timestamp, toautoreportmailtime timestamp, reportingtypeid integer,
@@ -128,7 +128,7 @@ BEGIN
         ORDER BY t.sequenceno, t.name) x));
 END $$;
 
--- SchoolDalc.76.cs:InsertReportMaillistTemplate: a list name is kept once (again: 2627).
+-- SchoolDalc.ReportMailTemplates.cs:InsertReportMaillistTemplate: a list name is kept once (again: 2627).
 CREATE FUNCTION usp_sch_reportmaillisttemplate_insert(name text, dispalyname text, isactive boolean,
     autoreportmailtime timestamp, reportingtypeid tinyint, day text, date text, count integer, sequenceno integer,
     tagfield text, tagfield1 text, tagfield2 integer, createdby integer)
@@ -144,7 +144,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.76.cs:UpdateReportMaillistTemplate
+-- SchoolDalc.ReportMailTemplates.cs:UpdateReportMaillistTemplate
 CREATE FUNCTION usp_sch_reportmaillisttemplate_update(reportmaillisttemplateid integer, name text, dispalyname text,
     isactive boolean, autoreportmailtime timestamp, reportingtypeid tinyint, day text, date text, count integer,
     sequenceno integer, tagfield text, tagfield1 text, tagfield2 integer, createdby integer)
@@ -159,7 +159,7 @@ BEGIN
         WHERE t.reportmaillisttemplateid = reportmaillisttemplateid RETURNING t.reportmaillisttemplateid;
 END $$;
 
--- SchoolDalc.76.cs:DeleteReportMaillistTemplate: with its mails.
+-- SchoolDalc.ReportMailTemplates.cs:DeleteReportMaillistTemplate: with its mails.
 CREATE FUNCTION usp_sch_reportmaillisttemplate_delete(reportmaillisttemplateid integer) RETURNS SETOF integer
 LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
@@ -168,9 +168,9 @@ BEGIN
         RETURNING t.reportmaillisttemplateid;
 END $$;
 
--- ===== The mails of the lists (SchoolDalc.77.cs) =====
+-- ===== The mails of the lists (SchoolDalc.ReportMailLists.cs) =====
 
--- SchoolDalc.77.cs:GetAutoReportMaillist: the mails with their list and report; the plain filters are on the
+-- SchoolDalc.ReportMailLists.cs:GetAutoReportMaillist: the mails with their list and report; the plain filters are on the
 -- mail, the Autoreport ones on the report, the ARTemp ones on the list; UserID: the user mailed to.
 CREATE FUNCTION usp_sch_autoreportmaillist_select(autoreportmailid bigint, autoreportuserid bigint,
     reportmaillisttemplateid integer, reportmaillisttemplate text, autoreportid integer, autoreport text,
@@ -215,7 +215,7 @@ BEGIN
         ORDER BY t.sequenceno, t.name, m.sequenceno, m.autoreportmailid) x));
 END $$;
 
--- SchoolDalc.77.cs:InsertReportMailList (a mail of the list ReportMaillistTemplateID)
+-- SchoolDalc.ReportMailLists.cs:InsertReportMailList (a mail of the list ReportMaillistTemplateID)
 CREATE FUNCTION usp_sch_autoreportmaillist_insert(autoreportuserid bigint, reportmaillisttemplateid integer,
     autoreportid integer, autoreportmailtime timestamp, reportingtypeid tinyint, day text, date text, count integer,
     emailaddress text, isactive boolean, sequenceno integer, tagfield text, tagfield1 integer, createdby integer)
@@ -232,7 +232,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.77.cs:UpdateReportMailList
+-- SchoolDalc.ReportMailLists.cs:UpdateReportMailList
 CREATE FUNCTION usp_sch_autoreportmaillist_update(autoreportmailid bigint, autoreportuserid bigint,
     reportmaillisttemplateid integer, autoreportid integer, autoreportmailtime timestamp, reportingtypeid tinyint,
     day text, date text, count integer, emailaddress text, isactive boolean, sequenceno integer, tagfield text,
@@ -248,14 +248,14 @@ BEGIN
         WHERE m.autoreportmailid = autoreportmailid RETURNING m.autoreportmailid;
 END $$;
 
--- SchoolDalc.77.cs:DeleteReportMailList
+-- SchoolDalc.ReportMailLists.cs:DeleteReportMailList
 CREATE FUNCTION usp_sch_autoreportmaillist_delete(autoreportmailid bigint) RETURNS SETOF bigint LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     RETURN QUERY DELETE FROM autoreportmaillist m WHERE m.autoreportmailid = autoreportmailid RETURNING m.autoreportmailid;
 END $$;
 
--- ===== The scheduler's day (SchoolDalc.79.cs) =====
+-- ===== The scheduler's day (SchoolDalc.DailyMailList.cs) =====
 
 -- Whether a mail of reporting type (1 daily, 2 weekly, 3 monthly, 4 yearly) with its Day and Date is due on a
 -- day: Day lists weekday names, Date days of the month (monthly) or dd-mm (yearly), comma-separated.
@@ -270,7 +270,7 @@ LANGUAGE sql IMMUTABLE AS $$
     END
 $$;
 
--- SchoolDalc.79.cs:getReportMaillistData ("tblReportMaillist"): the mails due on Date (none given: today) of the
+-- SchoolDalc.DailyMailList.cs:getReportMaillistData ("tblReportMaillist"): the mails due on Date (none given: today) of the
 -- active mails, lists and reports, on the mail's own schedule or else its list's, not yet sent that day (reported
 -- sent for an AutoReportMailTime on that day); with ShowAll every active mail, MailSent telling which went out.
 -- ReportingTypeID/ReportingType and UserID (the user mailed to) narrow it. updateMailList hands the rows back
@@ -311,7 +311,7 @@ BEGIN
     ORDER BY s.mailtime, s.listseq, s.mailseq, s.autoreportmailid;
 END $$;
 
--- SchoolDalc.79.cs:updateMailList: one mail of the day's list as the scheduler reports it (MailSent: it went
+-- SchoolDalc.DailyMailList.cs:updateMailList: one mail of the day's list as the scheduler reports it (MailSent: it went
 -- out, at MailCurDatetime). Returns the record's id.
 CREATE FUNCTION usp_sch_mailsent_insert(autoreportmailid bigint, mailsent boolean, autoreportmailtime timestamp,
     mailcurdatetime timestamp, autoreportid integer, reportingtypeid tinyint, day text, date text, emailaddress text,

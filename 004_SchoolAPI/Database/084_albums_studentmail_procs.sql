@@ -1,6 +1,6 @@
--- Image albums (SchoolService.GetImgAlbum, InsertUpdateImgAlbum, GetImgAlbumDetail over SchoolDalc.96-97) and the
+-- Image albums (SchoolService.GetImgAlbum, InsertUpdateImgAlbum, GetImgAlbumDetail over SchoolDalc) and the
 -- students' mail addresses (SchoolService.GetStudentMail, InsertStudentMail, DeleteStudentMail over
--- SchoolDalc.11-12). Conventions as in 081_circulars_procs.sql.
+-- SchoolDalc). Conventions as in 081_circulars_procs.sql.
 
 -- ===== Image albums =====
 
@@ -9,7 +9,7 @@ CREATE FUNCTION ecm_inrange(value numeric, low numeric, high numeric) RETURNS bo
     SELECT (coalesce(low, 0) = 0 OR value >= low) AND (coalesce(high, 0) = 0 OR value <= high)
 $$;
 
--- SchoolDalc.96.cs:GetImgAlbum: each flag filters unless its _All flag is set; From/To pairs bound dates,
+-- SchoolDalc.LedgerReportImageAlbums.cs:GetImgAlbum: each flag filters unless its _All flag is set; From/To pairs bound dates,
 -- prices and sequence numbers (unset: 1900-01-01 or 0).
 CREATE FUNCTION usp_sch_img_album_select(albumid integer, album text, displayname text, description text,
     fromalbumdate timestamp, toalbumdate timestamp, showtoallgrades boolean, showtoallgrades_all boolean,
@@ -46,7 +46,7 @@ BEGIN
         ORDER BY a.sequencenumber, a.albumdate DESC, a.album) x));
 END $$;
 
--- SchoolDalc.96.cs:InsertImgAlbum: an album (folder) name is kept once (a second one gives 2627).
+-- SchoolDalc.LedgerReportImageAlbums.cs:InsertImgAlbum: an album (folder) name is kept once (a second one gives 2627).
 CREATE FUNCTION usp_sch_img_album_insert(album text, displayname text, description text, albumdate timestamp,
     showtoallgrades boolean, isactive boolean, islocked boolean, sequencenumber integer, albumprice numeric,
     albumxml text, tag text, tag1 text, tag2 text, tag3 text, tag4 text, createdby integer, thumbnail text,
@@ -64,7 +64,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.97.cs:UpdateImgAlbum
+-- SchoolDalc.ImageAlbumDetails.cs:UpdateImgAlbum
 CREATE FUNCTION usp_sch_img_album_update(albumid integer, album text, displayname text, description text,
     albumdate timestamp, showtoallgrades boolean, isactive boolean, islocked boolean, sequencenumber integer,
     albumprice numeric, albumxml text, tag text, tag1 text, tag2 text, tag3 text, tag4 text, modifyby integer)
@@ -79,7 +79,7 @@ BEGIN
         WHERE a.albumid = albumid RETURNING a.albumid;
 END $$;
 
--- SchoolDalc.97.cs:GetImgAlbumDetail: the images of albums as <AlbumImages><AlbumImage ImagePath=".." ../>, the
+-- SchoolDalc.ImageAlbumDetails.cs:GetImgAlbumDetail: the images of albums as <AlbumImages><AlbumImage ImagePath=".." ../>, the
 -- shape SchoolService.RefreshImgAlbumDetailXML merges the album folder's files into.
 CREATE FUNCTION usp_sch_img_album_image_select(imageid integer, albumid integer, imagename text, displayname text,
     imagepath text, isthumbnail boolean, isthumbnail_all boolean, isactive boolean, isactive_all boolean,
@@ -117,7 +117,7 @@ END $$;
 
 -- ===== A student's mail addresses =====
 
--- SchoolDalc.11.cs:GetStudentMail: InformationtypeID 0 and an empty Email do not filter; Preferred filters unless
+-- SchoolDalc.StudentAddressesContacts.cs:GetStudentMail: InformationtypeID 0 and an empty Email do not filter; Preferred filters unless
 -- Showall.
 CREATE FUNCTION usp_sch_studentmail_select(studentid bigint, informationtypeid tinyint, email text, preferred boolean,
     showall boolean, usertype text, search1 text, search2 text, search3 text, search4 text, search5 text)
@@ -135,7 +135,7 @@ BEGIN
         ORDER BY m.studentid, m.informationtypeid) x));
 END $$;
 
--- SchoolDalc.12.cs:InsertStudentMail: one address of each type per student (a second one gives 2627).
+-- SchoolDalc.StudentMailOtherInfoPhotos.cs:InsertStudentMail: one address of each type per student (a second one gives 2627).
 CREATE FUNCTION usp_sch_studentmail_insert(informationtypeid tinyint, studentid bigint, email text, preferred boolean,
     createdby integer)
 RETURNS bigint LANGUAGE plpgsql AS $$
@@ -148,7 +148,7 @@ BEGIN
     RETURN newid;
 END $$;
 
--- SchoolDalc.12.cs:DeleteStudentMail (and DeleteStudentOtherInformation, which calls it too): the student's
+-- SchoolDalc.StudentMailOtherInfoPhotos.cs:DeleteStudentMail (and DeleteStudentOtherInformation, which calls it too): the student's
 -- address of that type; returns how many were removed (0 when there was none).
 CREATE FUNCTION usp_sch_studentmail_delete(informationtypeid tinyint, studentid bigint) RETURNS integer
 LANGUAGE plpgsql AS $$

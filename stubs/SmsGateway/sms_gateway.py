@@ -3,7 +3,7 @@
 
 A plain replacement for the outside gateway this machine lacks. ModifyMessageSMS builds a GET
 URL from the settings smsapi + apit1 & apit2 & apit3 & apit4<mobile numbers> & apit5<text> & apit6
-(School.API BusinessService/SchoolService.13.cs) and sends it with SchoolDalc.SendHttp; it counts
+(School.API BusinessService/SchoolService.MessagesPDC.cs) and sends it with SchoolDalc.SendHttp; it counts
 the message as sent when the answer's body contains "success". This gateway takes such a GET
 on any path but the delivery report's: it needs the query parameters "to" (comma-separated mobile
 numbers) and "message"; every such call is appended to the record file as one JSON line (time, path,
