@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds the program and starts it on 127.0.0.1: PostgreSQL with 004_SchoolAPI/Database loaded, the SQL Server
+# Builds the program and starts it on 127.0.0.1: PostgreSQL with School.API/Database loaded, the SQL Server
 # stand-in, the outside-service stand-ins and the web host (nginx in front of fastcgi-mono-server4). Prints the URL
 # and stops everything it started on Ctrl-C.
 #   ./start.sh                 serves on http://127.0.0.1:8080/
@@ -64,10 +64,10 @@ fi
 runuser -u postgres -- "$PG_BIN/pg_ctl" -D "$RUN_DIR/pg" -l "$RUN_DIR/pg/postgres.log" \
     -o "-p $PG_PORT -k '' -c listen_addresses=127.0.0.1" -w start >/dev/null
 echo postgres >"$RUN_DIR/pids/postgres"
-# the database is made and 004_SchoolAPI/Database loaded (in name order) when this run folder first starts
+# the database is made and School.API/Database loaded (in name order) when this run folder first starts
 if ! psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qtc "SELECT 1 FROM pg_database WHERE datname='school'" | grep -q 1; then
     psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qc "CREATE DATABASE school"
-    for f in 004_SchoolAPI/Database/*.sql; do
+    for f in School.API/Database/*.sql; do
         psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d school -q -v ON_ERROR_STOP=1 -f "$f" >>"$RUN_DIR/logs/database.log"
     done
     # the backup job (ExecuteJob) writes into the folder whose .bak files ExecuteJob uploads: LocalDataFilePath

@@ -6,7 +6,7 @@ namespace School.Tests;
 
 public class WebServicesTests
 {
-    /// <summary>Each .asmx answers ?WSDL with an operation for every [WebMethod] of its class in 001_part.</summary>
+    /// <summary>Each .asmx answers ?WSDL with an operation for every [WebMethod] of its class in web/.</summary>
     [Theory]
     [InlineData("SchoolService", "SchoolService")]
     [InlineData("AttendanceService", "AttendanceService")]
@@ -86,7 +86,7 @@ public class WebServicesTests
 
     static List<string> WebMethodsOf(string className)
     {
-        string src = Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "001_part", "src");
+        string src = Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "..", "web");
         var names = new List<string>();
         foreach (string file in Directory.GetFiles(src, "*.cs"))
         {

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server: a small TDS 7.4 server on 127.0.0.1 that serves the stored-procedure calls of
-// Mono's SqlClient (the data layer, 004_SchoolAPI/src/DataAccess) and hands each one on to PostgreSQL via Npgsql.
+// Mono's SqlClient (the data layer, School.API/src/DataAccess) and hands each one on to PostgreSQL via Npgsql.
 //
 // Start:
 //   dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll --port 14330
