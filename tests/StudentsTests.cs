@@ -215,6 +215,11 @@ public class StudentsTests : IClassFixture<StudentsTests.School>
         Assert.Equal(new[] { "Hoarding" }, Values(Rows(Sc("GetInquirySourcemap", ("InquiryID", bina))), "Sourcename"));
         Assert.Equal(new[] { "Ravi" }, Values(Rows(Sc("GetSiblingDetails", ("InquiryID", asha))), "Siblingname"));
         Assert.Equal(new[] { "2" }, Values(Rows(Sc("GetContactModeDetails", ("InquiryID", asha))), "ContactModeId"));
+
+        // A contact mode that cannot be written (its row is gone) fails the insert and the update.
+        string gone = "<ContactModeInfo MOdeofContactDetailID='2147483000' ContactModeId='1' IsActive='true' CreatedBy='1' />";
+        Assert.Equal("-1", (string)XElement.Parse(Sc("InsertInquiry", ("InquiryInfoXml", InquiryXml(school.SchoolYear, first + "c", 0, gone)))).Attribute("code"));
+        Assert.Equal("-1", (string)XElement.Parse(Sc("UpdateInquiry", ("InquiryInfoXml", InquiryXml(school.SchoolYear, first + "b", bina, gone)))).Attribute("code"));
     }
 
     [Fact]

@@ -493,7 +493,7 @@ namespace School.API.BusinessService
                         // Convert.ToInt32 throws OverflowException if the Int64 id exceeds
                         // Int32.MaxValue (2,147,483,647). The exception leaves the scope
                         // uncompleted, so the whole inquiry rolls back.
-                        ResultValue1 = scDalc.InsertUpdateInquiryContactModeInfo(objContactModeInfo.MOdeofContactDetailID, objContactModeInfo.ContactModeId, Convert.ToInt32(InquiryID), objContactModeInfo.IsActive, objContactModeInfo.CreatedBy, objContactModeInfo.Tag1, objContactModeInfo.Tag2, objContactModeInfo.Tag3, objContactModeInfo.Tag4, objContactModeInfo.Tag5, boolResult);
+                        ResultValue1 = scDalc.InsertUpdateInquiryContactModeInfo(objContactModeInfo.MOdeofContactDetailID, objContactModeInfo.ContactModeId, Convert.ToInt32(InquiryID), objContactModeInfo.IsActive, objContactModeInfo.CreatedBy, objContactModeInfo.Tag1, objContactModeInfo.Tag2, objContactModeInfo.Tag3, objContactModeInfo.Tag4, objContactModeInfo.Tag5, boolResult, out NumericResult);
 
                         if (NumericResult == -1)
                         {
@@ -524,8 +524,8 @@ namespace School.API.BusinessService
             Int16 NumericResult = 1;
             Int64 NumericResult1 = 1;
             Int64 InquiryID = 1;
-            // This receives the result of each source-map change. A -1 stops the loop and discards
-            // the whole transaction.
+            // This receives the result of each source-map and contact-mode change. A -1 stops the
+            // loop and discards the whole transaction.
             Int16 SourceDeleteResult = 1;
             bool boolResult = true;
 
@@ -582,7 +582,7 @@ namespace School.API.BusinessService
                         ContactModeInfo objContactModeInfo = (ContactModeInfo)objInquiryInfo.Items[i];
                         // If the Int64 id does not fit in Int32, the conversion throws and the
                         // transaction rolls back.
-                        ResultValue1 = scDalc.InsertUpdateInquiryContactModeInfo(objContactModeInfo.MOdeofContactDetailID, objContactModeInfo.ContactModeId, Convert.ToInt32(InquiryID), objContactModeInfo.IsActive, objContactModeInfo.CreatedBy, objContactModeInfo.Tag1, objContactModeInfo.Tag2, objContactModeInfo.Tag3, objContactModeInfo.Tag4, objContactModeInfo.Tag5, boolResult);
+                        ResultValue1 = scDalc.InsertUpdateInquiryContactModeInfo(objContactModeInfo.MOdeofContactDetailID, objContactModeInfo.ContactModeId, Convert.ToInt32(InquiryID), objContactModeInfo.IsActive, objContactModeInfo.CreatedBy, objContactModeInfo.Tag1, objContactModeInfo.Tag2, objContactModeInfo.Tag3, objContactModeInfo.Tag4, objContactModeInfo.Tag5, boolResult, out SourceDeleteResult);
 
                         if (SourceDeleteResult == -1)
                         {

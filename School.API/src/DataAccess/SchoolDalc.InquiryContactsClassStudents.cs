@@ -96,7 +96,7 @@ namespace School.API.DataAccess
         /// Inserts or updates one contact mode row for an inquiry through
         /// usp_sch_InquiryModeOfContact_insert_update. The procedure is called the same way
         /// whatever isUpdate holds, because that argument is never sent. Errors are logged and
-        /// returned as XML, never thrown.
+        /// returned as XML, never thrown. ResultID is 1 on success or -1 otherwise.
         /// </summary>
         internal string InsertUpdateInquiryContactModeInfo(
                                         int MOdeofContactDetailID,
@@ -109,7 +109,8 @@ namespace School.API.DataAccess
                                         string Tag3,
                                         string Tag4,
                                         string Tag5,
-                                        bool isUpdate
+                                        bool isUpdate,
+                                        out Int16 ResultID
                                         )
         {
             string Result = "";
@@ -145,21 +146,25 @@ namespace School.API.DataAccess
                             // NullReturned. Only an empty result set reaches the NullReturned
                             // branch.
                             Result = SqlUtil.GetMessageXML(SqlUtil.enMessag.InsertSuccessful, Convert.ToInt64(_Result));
+                            ResultID = 1;
                         }
                         else
                         {
                             Result = SqlUtil.GetMessageXML(SqlUtil.enMessag.NullReturned);
+                            ResultID = -1;
                         }
                     }
                     catch (SqlException sqlexp)
                     {
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, sqlexp.Message);
                         Result = SqlUtil.GetMessageXML(sqlexp.Number);
+                        ResultID = -1;
                     }
                     catch (Exception exp)
                     {
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, exp.Message);
                         Result = SqlUtil.GetMessageXML(SqlUtil.enMessag.UnExpectedError);
+                        ResultID = -1;
                     }
                     finally
                     {
