@@ -436,6 +436,15 @@ public class EventsMessagingTests : IClassFixture<EventsMessagingTests.Pupils>
             ("UserType", ""), ("Search1", ""), ("Search2", ""), ("Search3", ""), ("Search4", ""), ("Search5", "")));
         Assert.Contains("Rain " + Run, Values(today, "Messagename"));
         Assert.DoesNotContain("Meeting " + Run, Values(today, "Messagename"));
+
+        // A message carrying an item, its element named by the short class name as WriteXml writes it, is read and saved.
+        Id(Sch("InsertMessageBroadcast", ("XMLRootClassXml", "<XMLRootClass>" +
+            $"<MessageBroadcastInfo MessageBroadCastID=\"0\" Messagename=\"Sports {Run}\" Message=\"Sports day on Friday.\" Displayname=\"Sports\" IsActive=\"true\" SequenceNo=\"3\" Remark=\"\" Tagfield=\"\" Tagfield1=\"0\" CreatedBy=\"1\" MoveNext=\"true\">" +
+            $"<MessageBroadcastuserInfo MessageBroadCastUserID=\"0\" MessageBroadCastID=\"0\" ToID=\"{roleuser}\" ForAll=\"false\" IsActive=\"true\" /></MessageBroadcastInfo>" +
+            "</XMLRootClass>")));
+        Assert.Single(Rows(Sch("GetMessageBroadcast", ("MessageBroadCastID", 0), ("Messagename", "Sports " + Run), ("Message", ""), ("Displayname", ""),
+            ("IsActive", true), ("Remark", ""), ("Tagfield", ""), ("Tagfield1", 0), ("Showall", false), ("Tagfield2", ""), ("Tagfield3", ""),
+            ("Tagfield4", ""), ("Tagfield5", ""))));
     }
 
     // ----- Auto-reports and their mail lists -----

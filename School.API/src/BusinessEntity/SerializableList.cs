@@ -71,10 +71,11 @@ namespace School.API.BusinessEntity
         /// </returns>
         protected virtual bool IsItemSerializableObject(string type)
         {
-            // Type.GetType resolves only names it can find (namespace-qualified, in this assembly
-            // or mscorlib), while WriteXml names elements by the short class name. XMLRootClass
-            // replaces ReadXml and matches short names itself.
-            return System.Type.GetType(type).IsSubclassOf(typeof(SerializableObject));
+            // WriteXml names elements by the short class name, so the name is looked up as a class
+            // of this namespace in this assembly. A name that matches no class is not an item.
+            // XMLRootClass replaces ReadXml and matches short names itself.
+            System.Type itemType = typeof(SerializableList).Assembly.GetType(typeof(SerializableList).Namespace + "." + type);
+            return itemType != null && itemType.IsSubclassOf(typeof(SerializableObject));
         }
 
         /// <summary>
@@ -84,7 +85,7 @@ namespace School.API.BusinessEntity
         /// <returns>New instance of given type</returns>
         protected virtual SerializableObject CreateItem(string type)
         {
-            return (SerializableObject)(System.Type.GetType(type).Assembly.CreateInstance(type));
+            return (SerializableObject)(typeof(SerializableList).Assembly.CreateInstance(typeof(SerializableList).Namespace + "." + type));
         }
 
         /// <summary>
