@@ -136,6 +136,13 @@ public class PayrollTests
         string report = Report("PrlsalTemplateDetail", ("Templatename", tag), ("ShowAllFix", true), ("ShowAllActive", true));
         Assert.Contains("Teachers" + tag, report);
         Assert.Contains("Clerks" + tag, report);
+
+        // A root written while its MoveNext was false (MoveNext="false") still has every template read.
+        Id(PR("InsertUpdatePrlTemplate", ("XMLRootClassXml", "<XMLRootClass CreatedBy=\"1\" ModifyBy=\"1\" MoveNext=\"false\">" + string.Concat(new[] { "Drivers" + tag, "Guards" + tag }.Select(name =>
+            $"<PrlsalTemplateInfo PrlTemplateId=\"0\" Templatename=\"{name}\" IsActive=\"true\"><PrlsalTemplateDetailInfo HeadID=\"{basic}\" Amount=\"15000\" Fix=\"true\" IsActive=\"true\" /></PrlsalTemplateInfo>")) +
+            "</XMLRootClass>")));
+        Assert.Equal(new[] { "Clerks" + tag, "Drivers" + tag, "Guards" + tag, "Teachers" + tag },
+            Rows(PR("GetPrlsalTemplate", ("Templatename", tag), ("ShowAllFix", true), ("ShowAllActive", true))).Select(t => (string)t.Attribute("Templatename")).OrderBy(t => t));
     }
 
     [Fact]

@@ -178,7 +178,8 @@ namespace School.API.BusinessEntity
         /// </summary>		
         public bool MoveNext
         {
-            // Also a public property, so it round-trips as an attribute of the root element.
+            // Also a public property, so WriteXml writes it as an attribute of the root element.
+            // ReadXml reads that attribute but sets the flag to true again before the items.
             get
             {
                 return moveNext;
@@ -208,12 +209,12 @@ namespace School.API.BusinessEntity
         /// <param name="reader">The <see cref="T:System.Xml.XmlReader"/> stream from which the object is deserialized.</param>
         public override void ReadXml(System.Xml.XmlReader reader)
         {
-            // Set as a default before the attributes are read, so a MoveNext attribute on the root
-            // element overrides it.
-            MoveNext = true;
             // Attributes come first so that Allowcontinuouseread already holds the root element's
             // value by the time a ModuleInfo child is reached.
             ReadAttributes(reader);
+            // Set as a default after the attributes are read, so a MoveNext attribute on the root
+            // element (WriteXml writes one) does not stop the read after the first item.
+            MoveNext = true;
             reader.Read();
             // Children are matched by the short class name that SerializableList.WriteXml writes.
             // The loop ends at the root's end tag.
@@ -239,8 +240,8 @@ namespace School.API.BusinessEntity
                     Items.Add(item);
                     MoveNext = item.MoveNext;
                 }
-                // No MoveNext copy here. The flag keeps whatever the root attribute or an earlier
-                // item set.
+                // No MoveNext copy here. The flag keeps whatever an earlier item set (true when
+                // none did).
                 if (reader.LocalName == typeof(StudentOSXmlInfo).Name)
                 {
                     StudentOSXmlInfo item = new StudentOSXmlInfo();
