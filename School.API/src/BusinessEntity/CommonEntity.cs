@@ -389,7 +389,7 @@ namespace School.API.BusinessEntity
 		private bool postedtotally;
 		private System.DateTime approveDate;
 		private float approvedamount;
-		private float amount;
+		private decimal amount;
 		private string tagfield1;
 		private string tagfield2;
 		private string tagfield3;
@@ -536,9 +536,9 @@ namespace School.API.BusinessEntity
 			set {todate = value;}
 		}
 		/// <summary>
-		/// The amounts are single-precision float, which holds about seven significant digits. For
-		/// example, 123456.78 is stored as 123456.78125, so totals over many amounts can drift by
-		/// cents.
+		/// Requestedamount and Approvedamount are single-precision float, which holds about seven
+		/// significant digits. For example, 123456.78 is stored as 123456.78125, so totals over many
+		/// amounts can drift by cents. Amount is decimal and keeps the cents as given.
 		/// </summary>
 		public float Requestedamount
 		{
@@ -550,7 +550,7 @@ namespace School.API.BusinessEntity
 			get {return approvedamount;}
 			set {approvedamount = value;}
 		}
-		public float Amount
+		public decimal Amount
 		{
 			get {return amount;}
 			set {amount = value;}

@@ -25,7 +25,7 @@ namespace School.API.DataAccess
 				string Referencenumber,
 				int StaffRequestID,
 				int SchoolyearID,
-				float Amount,
+				decimal Amount,
 				int InstrumenttypeID,
 				string Instrumentnumber,
 				DateTime Instrumentdate,
