@@ -21,11 +21,11 @@ namespace School.API.BusinessEntity
 		private int studentfeeinfoID;
 		private int feereceiptID;
 		/// <summary>
-		/// These amounts are float, while DiscountAmount is decimal. C# has no implicit conversion
-		/// between the two, so combining them needs an explicit cast. That cast keeps at most seven
-		/// significant digits: (decimal)1234567.89f gives 1234568.
+		/// Amounttopay is decimal, while the three amounts after it are float. C# has no implicit
+		/// conversion between the two, so combining them needs an explicit cast. That cast keeps at
+		/// most seven significant digits: (decimal)1234567.89f gives 1234568.
 		/// </summary>
-		private float amounttopay;
+		private decimal amounttopay;
 		private float finetopay;
 		private float feeamount;
 		private float fineamount;
@@ -57,9 +57,9 @@ namespace School.API.BusinessEntity
         private long referenceUsertemplatedetailID;
         private int headID;
         private string headname;
-        private float amount;
-        private float interesttopay;
-        private float interestamount;
+        private decimal amount;
+        private decimal interesttopay;
+        private decimal interestamount;
         private bool isActive;
         /// <summary>
         /// The Tagfield and Tag members are generic slots, and this class fixes no meaning for any
@@ -76,8 +76,8 @@ namespace School.API.BusinessEntity
 		private string tagfield8;
         private int sequenceNo;
         /// <summary>
-        /// DiscountAmount is the only decimal amount in the record. It holds base-10 values such as
-        /// 0.1 exactly, which float does not.
+        /// DiscountAmount is decimal, as are Amounttopay, Amount, Interesttopay and Interestamount.
+        /// They hold base-10 values such as 0.1 exactly, which float does not.
         /// </summary>
         private decimal discountAmount;
         private bool includeInDiscountReceipt;
@@ -175,17 +175,17 @@ namespace School.API.BusinessEntity
             get { return headname; }
             set { headname = value; }
         }
-        public float Amount
+        public decimal Amount
         {
             get { return amount; }
             set { amount = value; }
         }
-        public float Interesttopay
+        public decimal Interesttopay
         {
             get { return interesttopay; }
             set { interesttopay = value; }
         }
-        public float Interestamount
+        public decimal Interestamount
         {
             get { return interestamount; }
             set { interestamount = value; }
@@ -273,8 +273,8 @@ namespace School.API.BusinessEntity
 		/// <summary>
 		/// Gets or sets the Amounttopay.
 		/// </summary>
-		/// <value>Parameter value of type <see cref="float"/> .</value>
-		public float Amounttopay
+		/// <value>Parameter value of type <see cref="decimal"/> .</value>
+		public decimal Amounttopay
 		{
 			get { return amounttopay; }
 			set { amounttopay = value; }

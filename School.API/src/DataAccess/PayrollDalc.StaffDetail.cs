@@ -25,7 +25,7 @@ namespace School.API.DataAccess
         /// message XML; lngID receives the row ID, or -1 when nothing came back or an error was
         /// caught.
         /// </summary>
-        internal string InsertUpdateStaffDetail(int StaffreceiptdetailID,int FeereceiptID, long UsertemplatedetailID,int HeadID, string Headname,float Amounttopay,float Amount,float Interesttopay,float Interestamount,DateTime SalaryPeriodDate,string Entrytype,bool IsActive,string Remark,int SequenceNo, string Tagfield1,string Tagfield2,string Tagfield3,string Tagfield4,string Tagfield5,string Tagfield6,string Tagfield7,string Tagfield8, int CreatedBy,out int lngID,long ReferenceUsertemplatedetailID)
+        internal string InsertUpdateStaffDetail(int StaffreceiptdetailID,int FeereceiptID, long UsertemplatedetailID,int HeadID, string Headname,decimal Amounttopay,decimal Amount,decimal Interesttopay,decimal Interestamount,DateTime SalaryPeriodDate,string Entrytype,bool IsActive,string Remark,int SequenceNo, string Tagfield1,string Tagfield2,string Tagfield3,string Tagfield4,string Tagfield5,string Tagfield6,string Tagfield7,string Tagfield8, int CreatedBy,out int lngID,long ReferenceUsertemplatedetailID)
         {
             int iReturn = 0;
             string sXML = "";
