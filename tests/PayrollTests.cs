@@ -487,5 +487,15 @@ public class PayrollTests
 
         Assert.Equal(2, Rows(PR("GetStaffReceipt", ("AdmissionID", s.Staff), ("Shoallpostedtotally", true), ("Shoallcancelledentry", true))).Count);
         Assert.Equal(2000m, decimal.Parse(due().Single().Attribute("Amounttopay").Value));
+
+        // Amounts of more than seven digits keep their cents: 1234567.89 more paid out, 1234567.88 of it paid back.
+        Id(Save("InsertUpdatePayrequest", $"<PrlStaffPayReqRctInfo PayrequestID=\"0\" Paydate=\"2024-06-05T00:00:00\" StaffID=\"{s.Staff}\" " +
+            $"StaffRequestID=\"{request}\" Amount=\"1234567.89\" InstrumenttypeID=\"1\" Instrumentdate=\"{NoDate}\" Instrumentclearancedate=\"{NoDate}\" />"));
+        Assert.Equal(1236567.89m, decimal.Parse(due().Single().Attribute("Amounttopay").Value));
+        Id(PR("InsertUpdateStaffReceipt", ("FeeReceiptInfoXml", $"<FeeReceiptInfo FeereceiptID=\"0\" AdmissionID=\"{s.Staff}\" SchoolyearID=\"{s.SchoolYear}\" " +
+            "TypeID=\"4\" Receiptdate=\"2024-09-01T00:00:00\" Amountreceived=\"1234567.88\" InstrumenttypeID=\"2\" Instrumentnumber=\"Q2024-09-01\" " +
+            $"Instrumentdate=\"2024-09-01T00:00:00\" Instrumentclearancedate=\"{NoDate}\" CreatedBy=\"1\"><FeeReceiptdetailInfo StaffreceiptdetailID=\"0\" " +
+            $"HeadID=\"{advance}\" Amounttopay=\"1236567.89\" Amount=\"1234567.88\" IsActive=\"true\" SalaryPeriodDate=\"{NoDate}\" /></FeeReceiptInfo>")));
+        Assert.Equal(2000.01m, decimal.Parse(due().Single().Attribute("Amounttopay").Value));
     }
 }
