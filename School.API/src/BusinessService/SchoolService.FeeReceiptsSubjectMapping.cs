@@ -48,7 +48,7 @@ namespace School.API.BusinessService
                         // overwrites whatever the caller put on the line.
                         objFeeReceiptdetailInfo.FeereceiptID = intFeeReceiptID;
                         objFeeReceiptdetailInfo.CreatedBy = objFeeReceiptInfo.CreatedBy;
-                        strOutputString = scDalc.InsertFeeReceiptDetail(objFeeReceiptdetailInfo.FeereceiptID, objFeeReceiptdetailInfo.StudentfeeinfoID, objFeeReceiptdetailInfo.FeetypeID, objFeeReceiptdetailInfo.CollectionscheduleID, objFeeReceiptdetailInfo.Feetype, objFeeReceiptdetailInfo.Collectionschedule, (float)objFeeReceiptdetailInfo.Amounttopay, objFeeReceiptdetailInfo.Finetopay, objFeeReceiptdetailInfo.Feeamount, objFeeReceiptdetailInfo.Fineamount, objFeeReceiptdetailInfo.Remark, objFeeReceiptdetailInfo.Entrytype, objFeeReceiptdetailInfo.CreatedBy, out intscopeerror);
+                        strOutputString = scDalc.InsertFeeReceiptDetail(objFeeReceiptdetailInfo.FeereceiptID, objFeeReceiptdetailInfo.StudentfeeinfoID, objFeeReceiptdetailInfo.FeetypeID, objFeeReceiptdetailInfo.CollectionscheduleID, objFeeReceiptdetailInfo.Feetype, objFeeReceiptdetailInfo.Collectionschedule, objFeeReceiptdetailInfo.Amounttopay, objFeeReceiptdetailInfo.Finetopay, objFeeReceiptdetailInfo.Feeamount, objFeeReceiptdetailInfo.Fineamount, objFeeReceiptdetailInfo.Remark, objFeeReceiptdetailInfo.Entrytype, objFeeReceiptdetailInfo.CreatedBy, out intscopeerror);
                         // When a detail insert fails, the method returns that detail's message,
                         // not the header result, and the scope rolls back without Complete().
                         if (intscopeerror == -1)

@@ -134,7 +134,7 @@ namespace School.API.DataAccess
         /// <param name="CreatedBy"></param>
         /// <param name="lngFeeReceiptDetailID"></param>
         /// <returns></returns>
-        internal string InsertFeeReceiptDetail(Int32 FeereceiptID, Int32 StudentfeeinfoID, Int16 FeetypeID, Int32 CollectionscheduleID, string Feetype, string Collectionschedule, float Amounttopay, float Finetopay, float Feeamount, float Fineamount, string Remark, string Entrytype, Int32 CreatedBy, out Int32 lngFeeReceiptDetailID)
+        internal string InsertFeeReceiptDetail(Int32 FeereceiptID, Int32 StudentfeeinfoID, Int16 FeetypeID, Int32 CollectionscheduleID, string Feetype, string Collectionschedule, decimal Amounttopay, float Finetopay, float Feeamount, float Fineamount, string Remark, string Entrytype, Int32 CreatedBy, out Int32 lngFeeReceiptDetailID)
         {
             string strXml = "";
             using (SqlConnection cn = SqlUtil.GetConnection(ConnectionString))
