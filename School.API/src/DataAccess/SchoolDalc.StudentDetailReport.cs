@@ -9,8 +9,7 @@ namespace School.API.DataAccess
 {
     /// <summary>
     /// Data access for the school report queries. Calls go through SqlUtil against
-    /// BaseDalc.ConnectionString, and errors are logged through Log instead of being returned to
-    /// the caller.
+    /// BaseDalc.ConnectionString, and errors are logged through Log.
     /// </summary>
     internal partial class SchoolDalc : BaseDalc
     {
@@ -42,8 +41,7 @@ namespace School.API.DataAccess
         bool ShowUpdatedNonSyncRecord, bool ShowUpdatedNonSyncRecord_All
         )
         {
-            // The result is created before the query runs, so the method never returns null. On
-            // failure it returns whatever rows Fill had already added.
+            // The result is created before the query runs, so the method never returns null.
             DataSet dt = new StudentDetail();
             // The parameters for the staff report come at the end of the list. Arguments that are
             // int but sent as TinyInt (NationalityID, ReligionID, StudentTypeID, HouseID,
@@ -160,6 +158,7 @@ namespace School.API.DataAccess
                             MethodBase.GetCurrentMethod().Name,
                             sqlEx.Message
                         );
+                    throw;
                 }
                 catch (Exception ex)
                 {
@@ -169,6 +168,7 @@ namespace School.API.DataAccess
                             MethodBase.GetCurrentMethod().Name,
                             ex.Message
                         );
+                    throw;
                 }
                 finally
                 {
