@@ -12,7 +12,7 @@ namespace School.API.DataAccess
 		/// <summary>
 		/// Every DateTime argument must fall within the SQL Server datetime range, which starts in
 		/// the year 1753. DateTime.MinValue is outside that range, so a filter left at its default
-		/// makes the command fail, and the method then returns an empty set. The TinyInt IDs must
+		/// makes the command fail, and the error is logged and rethrown. The TinyInt IDs must
 		/// lie between 0 and 255 for the same reason. Each ShowX flag is sent together with its
 		/// Showall_X partner, and the stored procedure reads the pair as one filter.
 		/// </summary>
@@ -30,9 +30,8 @@ namespace School.API.DataAccess
             bool ShowNewNonSyncRecord, bool ShowNewNonSyncRecord_All, bool ShowUpdatedNonSyncRecord, bool ShowUpdatedNonSyncRecord_All
             )
 		{
-			// The typed set is created before the query runs so there is always something to
-			// return. After any error it comes back empty, or holding only rows read before the
-			// failure, and never null.
+			// The typed set is created before the query runs, so a successful call never returns
+			// null.
 			DataSet sds = new StudentDetail();
 
             // Each VarChar parameter has a fixed size. An input string longer than its size is cut
@@ -122,7 +121,7 @@ namespace School.API.DataAccess
 				try
 				{
 					// The connection is opened inside the try block so that an open failure is
-					// logged like a query failure instead of escaping to the caller.
+					// logged like a query failure.
 					myConnection.Open();
 					// The timeout is set before Fill, because the command runs inside Fill. A long
 					// filtered report would otherwise be held to the default command timeout.
@@ -137,16 +136,16 @@ namespace School.API.DataAccess
 				{
 					// SqlException is caught ahead of the general handler because it derives from
 					// Exception. Reversing the two catch blocks would leave this one unreachable
-					// and fail to compile. Both paths log the same message and then fall through
-					// to return the set.
+					// and fail to compile. Both paths log the same message and then rethrow.
 					Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, se.Message);
+					throw;
 				}
 				catch(Exception ex)
 				{
 					// Any other failure, such as the connection failing to open, is logged and
-					// swallowed too, so callers cannot tell an error apart from a report with no
-					// matching rows.
+					// rethrown too.
 					Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodInfo.GetCurrentMethod().DeclaringType.Name, MethodInfo.GetCurrentMethod().Name, ex.Message);
+					throw;
 				}
 				finally
 				{
