@@ -10,9 +10,7 @@ namespace School.API.DataAccess
      {
           /// <summary>
           /// Fills the "Feecollectiondetail" table of the caller's DataSet with receipt detail rows
-          /// for the accounting export. As in GetFeecollection, SQL errors are logged and rethrown;
-          /// other failures are only logged, and the table may then be missing, unchanged or partly
-          /// filled.
+          /// for the accounting export. SQL errors and other failures alike are logged and rethrown.
           /// </summary>
           internal void GetFeecollectiondetail(DataSet dsFeecollection, int FeereceiptID, int SchoolyearID, System.DateTime FromReceiptDate, System.DateTime ToReceiptDate, string FromReceiptNumber, string ToReceiptNumber, bool Showcancelledentryonly, bool Shownoncancelledentryonly)
           {
@@ -44,6 +42,7 @@ namespace School.API.DataAccess
                          catch (Exception e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          finally
                          {
