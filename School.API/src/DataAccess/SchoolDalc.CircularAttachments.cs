@@ -13,9 +13,7 @@ namespace School.API.DataAccess
 
         /// <summary>
         /// Runs the custom student fee report and returns its rows as a CustomDataset with one
-        /// table named "CustomDB". No exception escapes this method. On any failure the error is
-        /// logged and the dataset comes back empty or only partly filled, so callers cannot tell a
-        /// failed run from a report with no rows.
+        /// table named "CustomDB". On any failure the error is logged and rethrown.
         /// </summary>
         internal System.Data.DataSet GetStudent_Fees_Customrpt_New(int SchoolyearID, long AdmissionID, string EnrollmentNo, string OldEnrollmentNo, string Firstname, string Lastname, byte StudentTypeID, DateTime Asondate, DateTime FeeReceivedTillDate, bool ConsiderDueDate, bool ConsiderDeEnrollDate, bool ShowOnlyRegular, bool ShowOnlyOptional, bool ShowSchedulewise,bool ShowOutstandingOnly, long UserID,string Boardclass, string strDivision, string Admissionstatus, string Instrumenttype, string Feetype, string Collectionschedule, string Columns, string ColumnName, string OrderByColumnName, string SortByColumnName, string GroupByColumnName,string Area,string Address,string UserType,string Search1, string Search2, string Search3, string Search4, string Search5)
         {
@@ -39,20 +37,21 @@ namespace School.API.DataAccess
                         // The table name "CustomDB" is what consumers of the dataset look up, so
                         // renaming it breaks any report bound to it.
                         da.Fill(ds, "CustomDB");
-                        // Returning here skips the fallback return below. The finally block still
-                        // closes the connection before the method exits.
+                        // The finally block still closes the connection before the method exits.
                         return ds;
                     }
                     catch (SqlException exp)
                     {
                         //Log the exception
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, exp.Message);
+                        throw;
                     }
                     catch (Exception exp)
                     {
                         // A non-SQL failure, such as a conversion problem while filling, is logged
-                        // the same way and also ends in the partly filled dataset.
+                        // and rethrown the same way.
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, exp.Message);
+                        throw;
                     }
                     finally
                     {
@@ -60,9 +59,6 @@ namespace School.API.DataAccess
                     }
                 }
             }
-            // This is reached only after an exception was caught, and it hands back whatever the
-            // dataset holds at that point.
-            return ds;
         }
         #endregion "MethodName   : usp_sch_student_fees_customrpt_New "
 
