@@ -444,9 +444,12 @@ public class FeeCollectionTests
         (string Name, object Value)[] custom = students.Append(("ShowOutstandingOnly", true)).Append(("ColumnName", "EnrollmentNo,Name,Outstanding")).Append(("DisplayColumnName", "Enrollment No,Name,Outstanding")).ToArray();
         Assert.Contains("CustomDB (1 rows)", Report("Student_Fees_Customrpt_New", custom));
         Assert.Contains("<th>Divisionname</th>", Report("CustomReport_Student", ("showdefault", true)));
+        string columns = "<CustomRpt><Column Name='EnrollmentNo' Lable='Enrollment No' Width='0'/></CustomRpt>";
+        Assert.Matches(@"CustomDB \(\d+ rows\)", Report("CustomReport_Student", ("SchoolyearID", s.Year), ("Columns", columns)));
         // Left out, the as-on date reads as DateTime.MinValue, which the query cannot send: the page fails, not an empty report.
         string noAsondate = string.Join("&", custom.Where(a => a.Name != "Asondate").Select(a => a.Name + "=" + Uri.EscapeDataString(Convert.ToString(a.Value))));
         Assert.Equal(HttpStatusCode.InternalServerError, Web.Get($"DefaultRpt.aspx?reportname=Student_Fees_Customrpt_New&FeeReceivedTillDate=1900-01-01&{noAsondate}").StatusCode);
+        Assert.Equal(HttpStatusCode.InternalServerError, Web.Get($"DefaultRpt.aspx?reportname=CustomReport_Student&SchoolyearID={s.Year}&Columns={Uri.EscapeDataString(columns)}").StatusCode);
 
         string summary = Report("StudentfeesummaryRpt", ("SchoolyearID", s.Year), ("Asondate", "2025-08-31"));
         Assert.Contains("tblStudentFee (1 rows)", summary);

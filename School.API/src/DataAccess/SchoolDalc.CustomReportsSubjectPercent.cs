@@ -16,16 +16,12 @@ namespace School.API.DataAccess
     internal partial class SchoolDalc : BaseDalc
     {
         /// <summary>
-        /// Runs the outstanding-fee report procedure and returns its result sets. No exception
-        /// reaches the caller. A failed call returns the same CustomDataset as an empty report, so
-        /// callers cannot tell an error from a report with no rows.
+        /// Runs the outstanding-fee report procedure and returns its result sets. Failures are
+        /// logged and rethrown.
         /// </summary>
         internal DataSet GetStudent_customRpt_OutStanding(int SchoolyearID, Int64 AdmissionID, string EnrollmentNo, string OldEnrollmentNo, string Firstname, string Lastname, Int16 StudentTypeID, bool Showall, DateTime Asondate, Int64 UserID, string Boardclass, string strDivision, string Admissionstatus, string Columns, bool Showschedulewise)
         {
 
-            // Created before the connection so the method can still return it from the catch path.
-            // After a failure it holds whatever Fill loaded before the error, which may be
-            // nothing.
             DataSet objDataSet = new CustomDataset();
             using (SqlConnection objSqlConnection = SqlUtil.GetConnection(ConnectionString))
             using (SqlCommand objSqlCommand = SqlUtil.GetSpCommand(objSqlConnection, "usp_sch_student_customrpt_outstanding",
@@ -64,13 +60,15 @@ namespace School.API.DataAccess
                     // Logs only the message. The SQL error number is not kept here, unlike the
                     // scalar methods below, which turn it into message XML.
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                    throw;
                 }
                 catch (Exception ex)
                 {
                     // Errors raised before the server runs the procedure also land here. One
                     // example is an Asondate earlier than 1753, which SqlDbType.DateTime cannot
-                    // hold. The result is the same empty dataset.
+                    // hold.
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                    throw;
                 }
                 finally
                 {
@@ -79,14 +77,12 @@ namespace School.API.DataAccess
                     SqlUtil.CloseConnection(objSqlConnection);
                 }
             }
-            // Reached only when an exception was caught.
-            return objDataSet;
         }
        
        
         /// <summary>
-        /// Runs the fee-receipt report procedure with every filter passed through unchanged. Error
-        /// handling and the "CustomDB" table naming match the outstanding-fee report. String
+        /// Runs the fee-receipt report procedure with every filter passed through unchanged. The
+        /// "CustomDB" table naming matches the outstanding-fee report. String
         /// filters longer than their declared size are truncated by SqlParameter rather than
         /// rejected. For example, a 60-character Firstname is sent as its first 50 characters.
         /// </summary>
