@@ -59,6 +59,7 @@ namespace School.API.DataAccess
                     }
                 }
             }
+            return ds;
         }
         #endregion "MethodName   : usp_sch_student_fees_customrpt_New "
 

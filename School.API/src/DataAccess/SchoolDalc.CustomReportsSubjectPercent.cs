@@ -77,6 +77,7 @@ namespace School.API.DataAccess
                     SqlUtil.CloseConnection(objSqlConnection);
                 }
             }
+            return objDataSet;
         }
        
        
