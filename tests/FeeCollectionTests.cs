@@ -410,8 +410,7 @@ public class FeeCollectionTests
         Assert.Contains("1200.0000", daily);
         Assert.Contains("FeeReceipt (1 rows)", Report("DailyCollection_Cancel", filters));
 
-        // The custom receipt report takes its column list as XML, which the page's request validation refuses in a
-        // query: shown with its own defaults (school year 1), it gives the columns the list names.
+        // The custom receipt report, shown with its own defaults (school year 1), gives the columns its column list names.
         string custom = Report("CustomRpt_FeeReceipt", ("showdefault", true));
         Assert.Matches(@"CustomDB \(\d+ rows\)", custom);
         Assert.Contains("<th>Receiptnumber</th><th>Receiptdate</th><th>Instrumenttype</th><th>Amountreceived</th>", custom);
