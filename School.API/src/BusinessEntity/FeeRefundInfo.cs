@@ -18,7 +18,7 @@ namespace School.API.BusinessEntity
         private string referencenumber;
         private int feerefundrequestID;
         private int schoolyearID;
-        private float refundamount;
+        private decimal refundamount;
         private byte instrumenttypeID;
         private string instrumentnumber;
         private DateTime instrumentdate;
@@ -69,7 +69,7 @@ namespace School.API.BusinessEntity
             get { return schoolyearID; }
             set { schoolyearID = value; }
         }
-        public float Refundamount
+        public decimal Refundamount
         {
             get { return refundamount; }
             set { refundamount = value; }

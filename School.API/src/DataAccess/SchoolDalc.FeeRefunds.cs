@@ -97,7 +97,7 @@ namespace School.API.DataAccess
 
 
         // Insert - Table -FeeRefund
-        internal string InsertFeeRefund(DateTime Refunddate, string Refundnumber, string Referencenumber, int FeerefundrequestID, int SchoolyearID, float Refundamount, byte InstrumenttypeID, string Instrumentnumber, DateTime Instrumentdate, DateTime Instrumentclearancedate, string Bankname, Boolean Cancel, int ACsubdivisionID, int AccountID, Boolean Postedtotally, byte NoofChequebounce, string Remark, string Tagfield1, int CreatedBy, string CostCenterCategory, string OH_CostCenter, out int intFeeRefundID, out string strRefundnumber, out string strRemoteID, string Costclass)
+        internal string InsertFeeRefund(DateTime Refunddate, string Refundnumber, string Referencenumber, int FeerefundrequestID, int SchoolyearID, decimal Refundamount, byte InstrumenttypeID, string Instrumentnumber, DateTime Instrumentdate, DateTime Instrumentclearancedate, string Bankname, Boolean Cancel, int ACsubdivisionID, int AccountID, Boolean Postedtotally, byte NoofChequebounce, string Remark, string Tagfield1, int CreatedBy, string CostCenterCategory, string OH_CostCenter, out int intFeeRefundID, out string strRefundnumber, out string strRemoteID, string Costclass)
         {
             string xmlOut = "";
             // Assigned before the command is built because an out parameter must be definitely
@@ -202,7 +202,7 @@ namespace School.API.DataAccess
 
 
         // Update - Table -FeeRefund
-        internal string UpdateFeeRefund(int FeerefundID, DateTime Refunddate, float Refundamount, byte InstrumenttypeID, string Instrumentnumber, DateTime Instrumentdate, DateTime Instrumentclearancedate, string Bankname, Boolean Cancel, int ACsubdivisionID, int AccountID, Boolean Postedtotally, byte NoofChequebounce, string Remark, string Tagfield1, int CreatedBy, string CostCenterCategory, string OH_CostCenter, out int intFeeRefundID, string Costclass)
+        internal string UpdateFeeRefund(int FeerefundID, DateTime Refunddate, decimal Refundamount, byte InstrumenttypeID, string Instrumentnumber, DateTime Instrumentdate, DateTime Instrumentclearancedate, string Bankname, Boolean Cancel, int ACsubdivisionID, int AccountID, Boolean Postedtotally, byte NoofChequebounce, string Remark, string Tagfield1, int CreatedBy, string CostCenterCategory, string OH_CostCenter, out int intFeeRefundID, string Costclass)
         {
             string xmlOut = "";
             using (SqlConnection conn = SqlUtil.GetConnection(ConnectionString))
