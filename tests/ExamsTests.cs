@@ -320,6 +320,11 @@ public class ExamsTests : IClassFixture<ExamsTests.School>
         List<XElement> all = Rows(Sc("GetStudentMarksheetXml", ("StudentMarksheetXml", $"<XMLRootClass CreateXmlfile='false'><StudentOSXmlInfo BoardclassID='{school.BoardClass}' " +
             $"TermID='{school.Term1}' isAvailable='true' Showall='false' /></XMLRootClass>")));
         Assert.Equal(new[] { file, "vikram.pdf" }, Values(all, "MarksheetURL"));
+
+        // Report type 2 writes each student's pages to files of their own.
+        string typeTwo(long admission, string enrollment) => student(admission, true, "").Replace("UseRptType='1'", "UseRptType='2'").Replace($"EnrollmentNo='M{school.Run}'", $"EnrollmentNo='{enrollment}'");
+        Assert.Contains("Message='Created,Created'", Sc("GenerateMarksheet2", ("MarkSheetXml", $"<XMLRootClass>{typeTwo(school.Students[0], "A" + school.Run)}{typeTwo(school.Students[1], "B" + school.Run)}</XMLRootClass>")));
+        Assert.All(new[] { "A", "B" }, s => Assert.True(File.Exists(Path.Combine(Web.RunDir, "files", "marksheet", $"{s}{school.Run}_0_T1_1.pdf"))));
     }
 
     [Fact]

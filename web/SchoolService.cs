@@ -320,8 +320,7 @@ public partial class SchoolService : System.Web.Services.WebService
                         int j = objRpt.Rows.Count;
                         for (int i = 0; i < j; i++)
                         {
-                            EnrollmentNo = i.ToString();
-                            string filename = MarksheetFilePath(MarksheetTemplatepath, EnrollmentNo + "_" + RPTFID + "_" + AppSubdatestr + ".pdf");
+                            string filename = MarksheetFilePath(MarksheetTemplatepath, EnrollmentNo + "_" + i + "_" + RPTFID + "_" + AppSubdatestr + ".pdf");
                             CrFormatTypeOptions.FirstPageNumber = (i * localformalinformal) + 1;
                             CrFormatTypeOptions.LastPageNumber = (i * localformalinformal) + localformalinformal;
                             CrFormatTypeOptions.UsePageRange = true;
