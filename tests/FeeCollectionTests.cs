@@ -333,15 +333,15 @@ public class FeeCollectionTests
         string Refund(int request, decimal amount, string cheque) => $"<FeeRefundInfo Refunddate='2026-04-05T00:00:00' Referencenumber='' FeerefundrequestID='{request}' SchoolyearID='{s.Year}' " +
             $"Refundamount='{amount}' InstrumenttypeID='2' Instrumentnumber='{cheque}' Instrumentdate='2026-04-05T00:00:00' Instrumentclearancedate='{NoDate}' Bankname='SBI' Cancel='false' " +
             "ACsubdivisionID='0' AccountID='0' Postedtotally='false' NoofChequebounce='0' Remark='' Tagfield1='' CreatedBy='1' CostCenterCategory='' OH_CostCenter='' Costclass='' />";
-        int paid = Id(S("InsertFeeRefund", ("FeeRefundInfoXml", Refund(first, 4500, "920001"))));
+        int paid = Id(S("InsertFeeRefund", ("FeeRefundInfoXml", Refund(first, 104500.35m, "920001"))));
         int other = Id(S("InsertFeeRefund", ("FeeRefundInfoXml", Refund(second, 3000, "920002"))));
-        Id(S("UpdateFeeRefund", ("FeerefundInfoXml", Refund(second, 2800, "920003").Replace("<FeeRefundInfo ", $"<FeeRefundInfo FeerefundID='{other}' "))));
+        Id(S("UpdateFeeRefund", ("FeerefundInfoXml", Refund(second, 123456.78m, "920003").Replace("<FeeRefundInfo ", $"<FeeRefundInfo FeerefundID='{other}' "))));
         List<XElement> refunds = Rows(S("GetFeeRefund", With(("FeerefundID", 0), ("Feerefundnumber", ""), ("strFromRefunddate", ""), ("strToRefunddate", ""), ("Referencenumber", ""),
             ("FeerefundrequestID", 0), ("SchoolyearID", s.Year), ("AdmissionID", 0), ("StudentID", 0), ("RefundTypeID", 0), ("RefundRequeststatusID", 0), ("EnrollmentNo", ""),
             ("ApplicationNo", ""), ("FromRefundamount", 0), ("ToRefundamount", 0), ("InstrumenttypeID", 0), ("Instrumentnumber", ""), ("strFromInstrumentdate", ""),
             ("strToInstrumentdate", ""), ("strFromInstrumentclearancedate", ""), ("strToInstrumentclearancedate", ""), ("Bankname", ""), ("Postedtotally", false),
             ("Shoallpostedtotally", true), ("MaxChequebounce", 0), ("MinChequebounce", 0), ("Remark", ""), ("Tagfield1", ""), ("Cancel", false), ("ShoallCancel", true))));
-        Assert.Equal(new[] { "4500.0000", "2800.0000" }, refunds.Select(r => (string)r.Attribute("Refundamount")));
+        Assert.Equal(new[] { "104500.3500", "123456.7800" }, refunds.Select(r => (string)r.Attribute("Refundamount")));
 
         // The first refund's cheque cleared; the other one bounced once.
         S("UpdateFeeRefund_clearancedate_checkbounce", ("FeeRefundInfoXml", "<XMLRootClass>" +
@@ -358,6 +358,8 @@ public class FeeCollectionTests
         Assert.Equal(2, DataSetRows("GetFeerefundForTally", "Feecollection", Tally()).Count);
         DataSetRows("FeeRefundPostedtoTally", "", ("intFeerefundID", paid));
         Assert.Equal(new[] { other }, DataSetRows("GetFeerefundForTally", "Feecollection", Tally()).Select(r => (int)r.Element(r.Name.Namespace + "FeerefundID")));
+        // A to-date typed with a two-digit year (0026) cannot be sent to the query: the call fails, not an empty export.
+        Assert.Single(DataSetRows("GetFeerefundForTally", "Fault", Tally().Select(a => a.Item1 == "strToRefundDate" ? (a.Item1, (object)"0026-04-05") : a).ToArray()));
     }
 
     [Fact]
@@ -414,6 +416,9 @@ public class FeeCollectionTests
         string custom = Report("CustomRpt_FeeReceipt", ("showdefault", true));
         Assert.Matches(@"CustomDB \(\d+ rows\)", custom);
         Assert.Contains("<th>Receiptnumber</th><th>Receiptdate</th><th>Instrumenttype</th><th>Amountreceived</th>", custom);
+        // Left out, the receipt dates read as DateTime.MinValue, which the query cannot send: the page fails, not an empty report.
+        string columns = Uri.EscapeDataString("<CustomRpt><Column Name='Receiptnumber' Lable='Receipt' Width='0'/></CustomRpt>");
+        Assert.Equal(HttpStatusCode.InternalServerError, Web.Get($"DefaultRpt.aspx?reportname=CustomRpt_FeeReceipt&SchoolyearID={s.Year}&Columns={columns}").StatusCode);
 
         Assert.Contains("tblFeereceiptList (1 rows)", Report("StudentReceiptList_short", ("SchoolyearID", s.Year), ("Fromamount", 0), ("Toamount", 0), ("ShowNormalInstrumentReceipt", true),
             ("ShowSpecialInstrumentReceipt", true), ("ShowOnlyCancelledReceipt", false)));

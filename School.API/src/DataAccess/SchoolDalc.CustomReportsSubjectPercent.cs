@@ -89,7 +89,6 @@ namespace School.API.DataAccess
         /// </summary>
         internal DataSet GetFeeReceipt_customRpt(int FeereceiptID, Int64 AdmissionID, Int64 StudentID, int SchoolyearID, string EnrollmentNo, string ApplicationNo, string Firstname, string Lastname, int FromReceiptNumber, int ToReceiptNumber, DateTime FromReceiptdate, DateTime ToReceiptdate, string Instrumentnumber, DateTime FromInstrumentdate, DateTime ToInstrumentdate, DateTime FromInstrumentclearancedate, DateTime ToInstrumentclearancedate, string Bankname, string Remark, string Referencenumber, string Adjustedfeereceiptnumber, bool ClearedReceipts, bool ShoallClearedReceipts, bool ChequeBounced, bool ShoallChequeBounced, bool Postedtotally, bool Shoallpostedtotally, bool Cancelledentry, bool Shoallcancelledentry, DateTime FromEntryDate, DateTime ToEntryDate, Int64 UserID, string Boardclass, string strDivision, string Admissionstatus, string Instrumenttype, string Receipttype, string Columns)
         {
-            // Returned even after an exception, so a failure looks like an empty report.
             DataSet objDataSet = new CustomDataset();
             using (var objSqlConnection = SqlUtil.GetConnection(ConnectionString))
             using (var objSqlCommand = SqlUtil.GetSpCommand(objSqlConnection, "usp_sch_feereceipt_customrpt",
@@ -149,17 +148,18 @@ namespace School.API.DataAccess
                 catch (SqlException sqlServerException)
                 {
                   Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, sqlServerException.Message);
+                    throw;
                 }
                 catch (Exception exception)
                 {
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, exception.Message);
+                    throw;
                 }
                 finally
                 {
                     SqlUtil.CloseConnection(objSqlConnection);
                 }
             }
-            // Reached only when an exception was caught.
             return objDataSet;
         }
         /// <summary>

@@ -57,7 +57,7 @@ namespace School.API.DataAccess
           /// <summary>
           /// Fills the "Feecollection" table of the caller's DataSet with fee refund rows for the
           /// accounting export. The table name differs from the one GetFeecollectiondetail uses, so
-          /// both can share one DataSet. Errors are logged, not raised.
+          /// both can share one DataSet. Errors are logged and rethrown.
           /// </summary>
           internal void GetFeerefundForTally(DataSet dsFeecollection, int FeerefundID, int SchoolyearID, DateTime FromRefundDate, DateTime ToRefundDate, string FromRefundNumber, string ToRefundNumber,  bool Showcancelledentryonly, bool Shownoncancelledentryonly)
           {
@@ -78,10 +78,12 @@ namespace School.API.DataAccess
                          catch (SqlException e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          catch (Exception e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          finally
                          {
@@ -92,14 +94,11 @@ namespace School.API.DataAccess
           }
 
           /// <summary>
-          /// Returns the typed StudentFeeReceivable set for the fees-receivable report. The set is
-          /// returned even on failure, so an error shows up as an empty or partly filled table
-          /// rather than an exception.
+          /// Returns the typed StudentFeeReceivable set for the fees-receivable report. Errors are
+          /// logged and rethrown.
           /// </summary>
           internal DataSet Studentfeereceivable_rpt_detail(int SchoolyearID, short FeetypeID, int CollectionscheduleID, DateTime Schedulestartdate, DateTime Scheduleenddate, bool Shownormalfee, bool Showoptionalfee, int SchoolyearboardID, int BoardclassID, int BoardclassdivisionID, long AdmissionID, byte StudentTypeID, string EnrollmentNo, bool ShowActive, bool Showall_Active, bool ShowCanceled, bool Showall_Canceled, bool ShowNewAdmission, bool Showall_NewAdmission, int DivisionID, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
           {
-               // The set is created before the connection so the final return always has a
-               // non-null DataSet to give back.
                DataSet ds = new StudentFeeReceivable();
                using (SqlConnection cn = SqlUtil.GetConnection(BaseDalc.ConnectionString))
                {
@@ -127,10 +126,12 @@ namespace School.API.DataAccess
                          catch (SqlException e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          catch (Exception e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          finally
                          {
@@ -138,14 +139,12 @@ namespace School.API.DataAccess
                          }
                     }
                }
-               // Reached only after an exception was logged. The set holds whatever Fill loaded
-               // before the failure.
                return ds;
           }
 
           /// <summary>
-          /// Returns the typed Receipt set with receipt header rows in "tblreceipt". On error it
-          /// returns the set, possibly empty, instead of throwing.
+          /// Returns the typed Receipt set with receipt header rows in "tblreceipt". Errors are
+          /// logged and rethrown.
           /// </summary>
           internal DataSet Selectfeereceipt_rpt(long SchoolyearboardID, int BoardclassID, long BoardclassdivisionID, int FeereceiptID, long AdmissionID, long StudentID, int SchoolyearID, int ACsubdivisionID, int AccountID, int TypeID, string EnrollmentNo, string ApplicationNo, string Receiptnumber, DateTime FromReceiptdate, DateTime ToReceiptdate, int InstrumenttypeID, string Instrumentnumber, DateTime FromInstrumentdate, DateTime ToInstrumentdate, DateTime FromInstrumentclearancedate, DateTime ToInstrumentclearancedate, string Bankname, string Remark, string Referencenumber, string Adjustedfeereceiptnumber, bool Postedtotally, bool Shoallpostedtotally, bool Cancelledentry, bool Shoallcancelledentry, DateTime FromCreateDate, DateTime ToCreateDate, int DivisionID, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
           {
@@ -170,10 +169,12 @@ namespace School.API.DataAccess
                          catch (SqlException e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          catch (Exception e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          finally
                          {
@@ -181,13 +182,12 @@ namespace School.API.DataAccess
                          }
                     }
                }
-               // Reached only after a logged exception.
                return ds;
           }
 
           /// <summary>
           /// Returns a new Receipt set with receipt detail lines in "tblreceiptdetail". The header
-          /// table of that set stays empty here. Errors are logged and the set is returned anyway.
+          /// table of that set stays empty here. Errors are logged and rethrown.
           /// </summary>
           internal DataSet Selectfeereceiptdetail_rpt(long AdmissionID, long FeereceiptID, string Remark, short FeetypeID, int CollectionscheduleID, int SchoolyearID, DateTime Asondate, bool Cancelledentry, bool Showall, bool ShowOnlyBalancreFeecomponent, bool ShowOnlyAdvanceFeecomponent, string UserType, string Search1, string Search2, string Search3, string Search4, string Search5)
           {
@@ -210,10 +210,12 @@ namespace School.API.DataAccess
                          catch (SqlException e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          catch (Exception e)
                          {
                               Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
+                              throw;
                          }
                          finally
                          {
@@ -221,8 +223,6 @@ namespace School.API.DataAccess
                          }
                     }
                }
-               // Reached only after a logged exception; the caller gets a set that may have no
-               // detail rows.
                return ds;
           }
      }

@@ -374,8 +374,7 @@ namespace School.API.DataAccess
 				
         /// <summary>
         /// This report runs the same filters as GetPaySlipReConciliation but returns the rows as a
-        /// DataSet instead of a single string. Errors are logged and never reported back to the
-        /// caller.
+        /// DataSet instead of a single string. Errors are logged and rethrown.
         /// </summary>
         internal DataSet GetPaySlipReConciliationRPT(
             int PaySlipID,
@@ -415,18 +414,17 @@ namespace School.API.DataAccess
                     // Callers locate the rows by this table name, so it must stay in step with
                     // whatever reads the report.
                     daCmd.Fill(ds, "tblPaySlipReconcile");
-                    // On success the filled DataSet is returned here. After a logged exception the
-                    // caller receives the same, possibly empty, DataSet from the final return
-                    // instead of an error message.
                     return ds;
                 }
                 catch (SqlException sqe)
                 {
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, sqe.Message);
+                    throw;
                 }
                 catch (Exception ex)
                 {
                     Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                    throw;
                 }
                 finally
                 {

@@ -110,9 +110,8 @@ namespace School.API.DataAccess
             }
 
         /// <summary>
-        /// On any error the exception is only logged and the DataSet comes back empty or partly
-        /// filled, so callers can't tell a failure from a report with no rows. The result table is
-        /// named "tbl_feerefund", which a report bound to this data set relies on.
+        /// Errors are logged and rethrown. The result table is named "tbl_feerefund", which a
+        /// report bound to this data set relies on.
         /// </summary>
         internal DataSet GetRptFeeRefund_reconcile(int SchoolyearID,
          int SchoolyearboardID, int BoardclassID, int BoardclassdivisionID, int DivisionID,
@@ -158,10 +157,12 @@ namespace School.API.DataAccess
                     catch (SqlException sx)
                         {
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, sx.Message);
+                        throw;
                         }
                     catch (Exception x)
                         {
                         Log.WriteError("  {0:s}, [{1}:{2}], exception occurred, error message: {3}", DateTime.Now, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, x.Message);
+                        throw;
                         }
                     finally
                         {
